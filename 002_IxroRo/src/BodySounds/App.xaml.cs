@@ -1,0 +1,6 @@
+namespace BodySounds
+{
+    public partial class App
+    {
+    }
+}
