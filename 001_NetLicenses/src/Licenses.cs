@@ -225,7 +225,7 @@ namespace NetLicenses
                             }
 
                             addKeyWithMachineId(key, "User", machineIdToUse);
-                            activateWithMachineId(whence, activationReply, machineIdToUse);
+                            activateWithMachineId(activationReply, whence, machineIdToUse);
                         }
                     }
                 }

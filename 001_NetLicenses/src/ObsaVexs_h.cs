@@ -112,7 +112,27 @@ namespace NetLicenses
         /// </summary>
         Support = 950,
         SimManStandard = 951,
-        Devel = 18
+        Devel = 18,
+        /// <summary>
+        /// Packages that 004 and 012 name but that had no member here (values chosen outside the
+        /// ranges above).
+        /// </summary>
+        Wireless = 301,
+        StudentMonitor = 302,
+        SimulationCenter = 303,
+        HMUCamera = 304,
+        /// <summary>
+        /// The names that 004 (Package_...) and 012 (PACKAGE_PACKAGE_...) use, as aliases.
+        /// </summary>
+        Package_None = Unknown,
+        Package_HMU_Camera = HMUCamera,
+        Package_iManS250P = SimManStandard,
+        Package_iManS251P = SimManEssential,
+        Package_iManS254P = SimManEssentialBleeding,
+        PACKAGE_PACKAGE_WIRELESS = Wireless,
+        PACKAGE_PACKAGE_STUDENT_MONITOR = StudentMonitor,
+        PACKAGE_PACKAGE_SIMULATION_CENTER = SimulationCenter,
+        PACKAGE_PACKAGE_PATIENT_MONITOR = ZalrevelPatientMonitor
     }
 
     public struct LicenseInfo
