@@ -34,6 +34,7 @@ namespace LicenseManager
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.activateButton = new System.Windows.Forms.Button();
             this.exitButton = new System.Windows.Forms.Button();
+            this.deleteButton = new System.Windows.Forms.Button();
             this.licenseDataGridView = new System.Windows.Forms.DataGridView();
             this.Available_licenses = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Status = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -63,6 +64,13 @@ namespace LicenseManager
             this.exitButton.Name = "exitButton";
             this.exitButton.UseVisualStyleBackColor = true;
             this.exitButton.Click += new System.EventHandler(this.ExitButton_Click);
+            // 
+            // deleteButton
+            // 
+            resources.ApplyResources(this.deleteButton, "deleteButton");
+            this.deleteButton.Name = "deleteButton";
+            this.deleteButton.UseVisualStyleBackColor = true;
+            this.deleteButton.Click += new System.EventHandler(this.DeleteButton_Click);
             // 
             // licenseDataGridView
             // 
@@ -173,6 +181,7 @@ namespace LicenseManager
             this.Controls.Add(this.label1);
             this.Controls.Add(this.licenseDataGridView);
             this.Controls.Add(this.exitButton);
+            this.Controls.Add(this.deleteButton);
             this.Controls.Add(this.activateButton);
             this.Name = "LicenseManagerForm";
             this.ShowIcon = false;
@@ -188,6 +197,7 @@ namespace LicenseManager
         #endregion
         private System.Windows.Forms.Button activateButton;
         private System.Windows.Forms.Button exitButton;
+        private System.Windows.Forms.Button deleteButton;
         private System.Windows.Forms.DataGridView licenseDataGridView;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;

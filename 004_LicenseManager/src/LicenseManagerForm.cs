@@ -84,12 +84,12 @@ namespace LicenseManager
 
         private string GetSelectedStatus()
         {
-            return licenseDataGridView.SelectedRows[0].Cells[2].Value.ToString();
+            return licenseDataGridView.SelectedRows[0].Cells[1].Value.ToString();
         }
 
         private string GetSelectedKey()
         {
-            return licenseDataGridView.SelectedRows[0].Cells[1].Value.ToString();
+            return licenseDataGridView.SelectedRows[0].Cells[3].Value.ToString();
         }
 
         private void activateButton_Click(object sender, EventArgs e)
