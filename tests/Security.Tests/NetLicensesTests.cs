@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Win32;
+using NetLicenses;
+using Xunit;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Keeps the licence values of HKLM "SOFTWARE\Zalrevel Medical\SimMan 3G" as they were and puts
+    /// them back on Dispose (removing the keys when the test created them). Shared with
+    /// LicenseManagerTests; both run in the "Licences registry" collection, one test at a time.
+    /// </summary>
+    sealed class LicenceRegistry : IDisposable
+    {
+        const string ParentKey = "SOFTWARE\\Zalrevel Medical";
+        const string StorageKey = ParentKey + "\\SimMan 3G";
+        readonly bool parentExisted;
+        readonly bool existed;
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        readonly Dictionary<string, RegistryValueKind> kinds = new Dictionary<string, RegistryValueKind>();
+
+        public LicenceRegistry()
+        {
+            using (RegistryKey parent = Registry.LocalMachine.OpenSubKey(ParentKey))
+            {
+                parentExisted = parent != null;
+            }
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(StorageKey))
+            {
+                existed = key != null;
+                foreach (string name in key == null ? new string[0] : key.GetValueNames())
+                {
+                    values[name] = key.GetValue(name);
+                    kinds[name] = key.GetValueKind(name);
+                }
+            }
+        }
+
+        public RegistryKey Open()
+        {
+            return Registry.LocalMachine.CreateSubKey(StorageKey);
+        }
+
+        public object Get(string name)
+        {
+            using (RegistryKey key = Open())
+            {
+                return key.GetValue(name);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!existed)
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(parentExisted ? StorageKey : ParentKey, false);
+            }
+            else
+            {
+                using (RegistryKey key = Open())
+                {
+                    foreach (string name in key.GetValueNames())
+                    {
+                        key.DeleteValue(name);
+                    }
+                    foreach (KeyValuePair<string, object> value in values)
+                    {
+                        key.SetValue(value.Key, value.Value, kinds[value.Key]);
+                    }
+                }
+            }
+            Licenses.get().load();
+        }
+    }
+
+    [Collection("Licences registry")]
+    public class NetLicensesTests
+    {
+        [Fact]
+        public void StoreAndLoadKeepTheStoredKeysAndNoneOfThemLicenses()
+        {
+            using (LicenceRegistry registry = new LicenceRegistry())
+            {
+                Licenses licenses = Licenses.get();
+                using (RegistryKey key = registry.Open())
+                {
+                    key.SetValue("LICENSES", "AAAA-BBBB-CCCC,User,1234,REPLY,0;DDDD-EEEE,Dealer,77,,0");
+                }
+
+                licenses.load();
+                Assert.Empty(licenses.allPackages());
+                Assert.Equal("", licenses.getFormattedLicenseString());
+
+                licenses.deleteKey("DDDD-EEEE");
+                Assert.True(licenses.store());
+                licenses.load();
+                Assert.True(licenses.store());
+                Assert.Equal("AAAA-BBBB-CCCC,User,1234,REPLY,0;DDDD-EEEE,Dealer,77,,1", registry.Get("LICENSES"));
+            }
+        }
+    }
+}
