@@ -256,7 +256,7 @@ namespace Lannoro.Client
                 
                 using (FileStream f = new FileStream(Path.Combine(tmppath, now_str + "_task.xml"), FileMode.Create))
                 {
-                    using (XmlWriter w = XmlWriter.Create(f, Util.DefaultXmlWriterSettings))
+                    using (XmlWriter w = XmlWriter.Create(f, Lannoro.Util.DefaultXmlWriterSettings))
                     {
                         result.asXml(w);
                     }
