@@ -38,7 +38,8 @@ namespace Security.Tests
             Directory.Delete(dir, true);
             if (!Directory.Exists(vendorFolder))
                 return;
-            foreach (string e in Directory.GetFileSystemEntries(vendorFolder).Except(vendorEntries))
+            // only the "SimStore" folders that the whitelist lookups (no product set) created here
+            foreach (string e in Directory.GetFileSystemEntries(vendorFolder, "SimStore*").Except(vendorEntries))
             {
                 if (Directory.Exists(e)) Directory.Delete(e, true); else File.Delete(e);
             }
