@@ -9,7 +9,7 @@ namespace Zalrevel.ScenarioFileLib
     /// keep this true.
     /// </summary>
     [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.choice, XmlObjectBase.XmlElementType.none, "AnyConditionType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.XmlConverter, null, false)]
-    public class AnyConditionType : ScenarioFile.XmlCommonBase
+    public class AnyConditionType : global::Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected TimeoutConditionType m_TimeoutCondition;
         protected AndConditionType m_AndCondition;
@@ -51,7 +51,7 @@ namespace Zalrevel.ScenarioFileLib
         /// </summary>
         protected override void Init()
         {
-            ScenarioFile.Registration.iRegistrationIndicator = 0x00000000;
+            global::Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0x00000000;
 
             m_TimeoutCondition = null;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Security.Permissions;
 using LiquidTechnologies.Runtime.Net40;
-using LiquidTechnologies.Runtime.Net40.Conversions;
+using static LiquidTechnologies.Runtime.Net40.Conversions;
 using LiquidTechnologies.Runtime.Net40.XPath;
 using LiquidTechnologies.Runtime.Net40.Validators;
 using WhitespaceUtils = LiquidTechnologies.Runtime.Net40.WhitespaceUtils;

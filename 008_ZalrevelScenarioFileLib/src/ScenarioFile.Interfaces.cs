@@ -1,6 +1,6 @@
 using System;
 using LiquidTechnologies.Runtime.Net40;
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 
 namespace Zalrevel.ScenarioFileLib
 {
