@@ -60,7 +60,7 @@ namespace LiquidTechnologies.Runtime.Net40
 		{
 			int enumerations = Array.FindIndex(Args, a => a is Type);
 			if (type.IsEnum && enumerations >= 0)
-				return ((Type)Args[enumerations]).GetMethod((string)Args[enumerations + 1]).Invoke(null, new object[] { text });
+				return XmlObjectBase.Invoke(((Type)Args[enumerations]).GetMethod((string)Args[enumerations + 1]), null, text);
 			return Conversions.FromString(text, Rule, type);
 		}
 	}
@@ -80,7 +80,7 @@ namespace LiquidTechnologies.Runtime.Net40
 			{
 				if (attribute.LocalName == Name && attribute.NamespaceURI != "http://www.w3.org/2000/xmlns/" && attribute.NamespaceURI != "http://www.w3.org/2001/XMLSchema-instance")
 				{
-					property.SetValue(owner, Value(attribute.Value, property.PropertyType), null);
+					XmlObjectBase.Invoke(property.GetSetMethod(), owner, Value(attribute.Value, property.PropertyType));
 					return;
 				}
 			}
@@ -113,7 +113,7 @@ namespace LiquidTechnologies.Runtime.Net40
 				var group = (XmlObjectBase)Activator.CreateInstance((Type)Args[3]);
 				int next = group.ReadContent(children, pos, context);
 				if (next > pos)
-					property.SetValue(owner, group, null);
+					XmlObjectBase.Invoke(property.GetSetMethod(), owner, group);
 				return next;
 			}
 			if (_kind == Kind.ObjectCollection || _kind == Kind.ValueCollection)
@@ -136,7 +136,7 @@ namespace LiquidTechnologies.Runtime.Net40
 			else if (_kind == Kind.AbstractObject)
 			{
 				// The class comes from the named ClassFactory method, which reads the xsi:type.
-				var created = (XmlObjectInterface)((Type)Args[3]).GetMethod((string)Args[4]).Invoke(null, new object[] { children[pos] });
+				var created = (XmlObjectInterface)XmlObjectBase.Invoke(((Type)Args[3]).GetMethod((string)Args[4]), null, children[pos]);
 				if (created == null)
 					throw new LtException(string.Format("Failed load the element {0}. No appropriate class exists for its type.", children[pos].Name));
 				Load(created.GetBase(), children[pos], context);
@@ -146,7 +146,7 @@ namespace LiquidTechnologies.Runtime.Net40
 				value = Value(children[pos].InnerText, property.PropertyType);
 			else
 				value = new Element(children[pos]);
-			property.SetValue(owner, value, null);
+			XmlObjectBase.Invoke(property.GetSetMethod(), owner, value);
 			return pos + 1;
 		}
 

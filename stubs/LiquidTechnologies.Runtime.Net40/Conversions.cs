@@ -116,7 +116,7 @@ namespace LiquidTechnologies.Runtime.Net40
 			if (type == typeof(string))
 				return value;
 			if (type.IsEnum)
-				return type.DeclaringType.GetMethod(type.Name + "FromString").Invoke(null, new object[] { value });
+				return XmlObjectBase.Invoke(type.DeclaringType.GetMethod(type.Name + "FromString"), null, value);
 			value = value.Trim();
 			if (type == typeof(bool))
 			{

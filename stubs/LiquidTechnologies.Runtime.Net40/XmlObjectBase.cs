@@ -10,6 +10,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Xml;
 
 namespace LiquidTechnologies.Runtime.Net40
@@ -114,7 +115,7 @@ namespace LiquidTechnologies.Runtime.Net40
 			}
 			PropertyInfo primitiveValue = GetType().GetProperty("PrimitiveValue");
 			if (primitiveValue != null)
-				primitiveValue.SetValue(this, Conversions.FromString(xmlParent.InnerText, WhitespaceUtils.WhitespaceRule.Preserve, primitiveValue.PropertyType), null);
+				Invoke(primitiveValue.GetSetMethod(), this, Conversions.FromString(xmlParent.InnerText, WhitespaceUtils.WhitespaceRule.Preserve, primitiveValue.PropertyType));
 			List<XmlElement> children = xmlParent.ChildNodes.OfType<XmlElement>().ToList();
 			int pos = ReadContent(children, 0, context);
 			if (pos < children.Count)
@@ -147,6 +148,20 @@ namespace LiquidTechnologies.Runtime.Net40
 				.OrderBy(p => p.MetadataToken)
 				.Select(p => new KeyValuePair<PropertyInfo, XmlInfoAttribute>(p, (XmlInfoAttribute)Attribute.GetCustomAttribute(p, typeof(XmlInfoAttribute))))
 				.Where(m => m.Value != null);
+		}
+
+		// Calls a generated method or setter; what it throws comes out as itself.
+		internal static object Invoke(MethodInfo method, object target, params object[] args)
+		{
+			try
+			{
+				return method.Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
+			}
 		}
 
 		internal static bool IsPseudo(Type type)
