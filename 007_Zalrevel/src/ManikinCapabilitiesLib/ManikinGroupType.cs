@@ -1,0 +1,93 @@
+namespace Zalrevel.ManikinCapabilitiesLib
+{
+using System;
+using Zalrevel.ManikinCapabilities;
+using LiquidTechnologies.Runtime.Net40;
+    /// <summary>
+    /// A named group of manikins, listed as Manikin child elements.
+    /// </summary>
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"ManikinGroupType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    public class ManikinGroupType : XmlCommonBase
+    {
+        protected String m_Name;
+        protected XmlTypeCollection<Enumerations.ManikinNameEnum> m_ManikinCol;
+
+        public ManikinGroupType() :
+            base ()
+        {
+            _elementName = "ManikinGroupType";
+            Init();
+        }
+
+        public ManikinGroupType(string elementName) :
+            base ()
+        {
+            _elementName = elementName;
+            Init();
+        }
+
+        protected override void Init() 
+        {
+
+            Registration.iRegistrationIndicator = 0;
+            m_Name = "";
+            m_ManikinCol = new XmlTypeCollection<Enumerations.ManikinNameEnum>("Manikin","",Conversions.ConversionType.Custom,0,-1,null,WhitespaceUtils.WhitespaceRule.COLLAPSE,new PrimitiveRestrictions("",-1,-1,"","","","",-1));
+
+        }
+
+        public override Object Clone()
+        {
+            ManikinGroupType newObject = new ManikinGroupType(_elementName);
+            newObject.m_Name = m_Name;
+
+            foreach (Enumerations.ManikinNameEnum value in m_ManikinCol)
+            {
+                newObject.m_ManikinCol.Add(value);
+            }
+
+            return newObject;
+        }
+        protected override string TargetNamespace
+        {
+            get { return "http://www.zalrevel.com/ManikinCapabilities"; }
+        }
+
+        [AttributeInfoPrimitive("Name", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        public String Name
+        {
+            get 
+            {
+                return m_Name;
+            }
+
+            set
+            {
+                value = WhitespaceUtils.Preserve(value);
+                m_Name = value;
+            }
+        }
+
+        [ElementInfoSeqPrimColAttribute("Manikin","")]
+        public XmlTypeCollection<Enumerations.ManikinNameEnum> ManikinCol
+        {
+            get
+            {
+                return m_ManikinCol;
+            }
+        }
+
+        public override string Namespace
+        {
+            get
+            {
+                return "http://www.zalrevel.com/ManikinCapabilities";
+            }
+        }
+
+        public override XmlObjectBase GetBase()
+        {
+            return this as XmlObjectBase;
+        }
+
+    }
+}
