@@ -42,7 +42,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper
 
         public ManikinCapabilitiesModel()
         {
-            ManikinCapabilities s = null;
+            ManikinCapabilitiesLib.ManikinCapabilities s = null;
             try
             {
                 // A virtual call from the constructor; an override runs before the subclass's own
@@ -66,7 +66,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper
                     }
 
                     string xml = System.IO.File.ReadAllText(fileName);
-                    s = new ManikinCapabilities();
+                    s = new ManikinCapabilitiesLib.ManikinCapabilities();
                     s.FromXml(xml);
                 }
                 catch (Exception)
@@ -230,9 +230,9 @@ namespace Zalrevel.ManikinCapabilitiesHelper
 
             // If enums were not validated we try double values
             double d;
-            // Anything other than Dynamic only has to parse as a number; the range is never
-            // checked for it.
-            if (setType != ScenarioFileLib.Enumerations.SetTypeEnum.Dynamic)
+            // A relative set (add, subtract, multiply, divide) only has to parse as a number; the
+            // range is checked for a value that is set as it is.
+            if (setType != ScenarioFileLib.Enumerations.SetTypeEnum.SET_ABSOLUTE)
             {
                 // Not a valid double formatted string
                 if (!ManikinCapabilitiesModel.TryParseDouble(newValue, out d))

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using ManikinCapabilitiesHelperCsNet;
+using Zalrevel.ManikinCapabilitiesHelper;
+using AllResponsesEnum = Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum;
+using ManikinEnumerations = Zalrevel.ManikinCapabilitiesLib.Enumerations;
+
+namespace ManikinCapabilitiesExample
+{
+    /// <summary>
+    /// Prints, for the manikin named on the command line, each response that ResponseCapabilities.xml
+    /// describes: whether the manikin has it, its data type, and its range or choices.
+    /// </summary>
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            if (args.Length != 1)
+            {
+                Console.Error.WriteLine("usage: ManikinCapabilitiesExample.exe <manikin>, one of: " + string.Join(", ", ManikinEnumerations.ManikinNameEnumNames()));
+                return 2;
+            }
+            ManikinEnumerations.ManikinNameEnum manikin = ManikinEnumerations.ManikinNameEnumFromString(args[0]);
+            ManikinCapabilitiesModel model = ManikinCapabilitiesModel.get();
+            Console.WriteLine(manikin);
+            foreach (AllResponsesEnum response in Enum.GetValues(typeof(AllResponsesEnum)))
+            {
+                bool canBeSetRelative, hasMapping;
+                string dataType = model.GetDataType(response, manikin, out canBeSetRelative, out hasMapping);
+                if (dataType == null)
+                    continue;
+                if (!model.HasFeature(response, manikin))
+                {
+                    Console.WriteLine("  {0}: not supported", response);
+                    continue;
+                }
+                string text = dataType + (canBeSetRelative ? ", can be set relative" : "");
+                ResponseRange range = model.GetRange(response, manikin);
+                if (range != null)
+                    text += string.Format(", {0} to {1}, default {2}, {3} decimals", range.Min, range.Max, range.Default, range.Decimals);
+                List<string> choices = model.GetChoices(response, manikin);
+                if (choices != null && choices.Count > 0)
+                    text += ", choices " + string.Join(" ", choices);
+                Console.WriteLine("  {0}: {1}", response, text);
+            }
+            return 0;
+        }
+    }
+}
