@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ManikinCapabilitiesHelperCsNet;
 using Zalrevel.ManikinCapabilitiesHelper;
+using Zalrevel.ScenarioFileLib;
 using AllResponsesEnum = Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum;
 using ManikinEnumerations = Zalrevel.ManikinCapabilitiesLib.Enumerations;
 
@@ -23,7 +25,7 @@ namespace ManikinCapabilitiesExample
             ManikinEnumerations.ManikinNameEnum manikin = ManikinEnumerations.ManikinNameEnumFromString(args[0]);
             ManikinCapabilitiesModel model = ManikinCapabilitiesModel.get();
             Console.WriteLine(manikin);
-            foreach (AllResponsesEnum response in Enum.GetValues(typeof(AllResponsesEnum)))
+            foreach (AllResponsesEnum response in Enum.GetValues(typeof(AllResponsesEnum)).Cast<AllResponsesEnum>().Distinct())
             {
                 bool canBeSetRelative, hasMapping;
                 string dataType = model.GetDataType(response, manikin, out canBeSetRelative, out hasMapping);
@@ -31,7 +33,7 @@ namespace ManikinCapabilitiesExample
                     continue;
                 if (!model.HasFeature(response, manikin))
                 {
-                    Console.WriteLine("  {0}: not supported", response);
+                    Console.WriteLine("  {0}: not supported", Enumerations.AllResponsesEnumToString(response));
                     continue;
                 }
                 string text = dataType + (canBeSetRelative ? ", can be set relative" : "");
@@ -41,7 +43,7 @@ namespace ManikinCapabilitiesExample
                 List<string> choices = model.GetChoices(response, manikin);
                 if (choices != null && choices.Count > 0)
                     text += ", choices " + string.Join(" ", choices);
-                Console.WriteLine("  {0}: {1}", response, text);
+                Console.WriteLine("  {0}: {1}", Enumerations.AllResponsesEnumToString(response), text);
             }
             return 0;
         }

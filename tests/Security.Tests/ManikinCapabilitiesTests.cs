@@ -39,7 +39,8 @@ namespace Security.Tests
         {
             Assert.False(Model.HasFeature(AllResponsesEnum.ZalrevelResponseAirwayTrismus, Manikin.SimBaby));
             Assert.True(Model.HasFeature(AllResponsesEnum.ZalrevelResponseAirwayTrismus, Manikin.SimMan3G));
-            Assert.True(Model.HasFeature(AllResponsesEnum.ZalrevelResponsePulsesNeck, Manikin.SimBaby));
+            Assert.True(Model.HasFeature(AllResponsesEnum.ZalrevelResponseEcgHeartRate_bpm, Manikin.SimBaby));
+            Assert.True(Model.HasFeature(AllResponsesEnum.ZalrevelResponseTOFCount, Manikin.SimBaby));
         }
 
         [Fact]
@@ -65,7 +66,7 @@ namespace Security.Tests
         [Fact]
         public void GetEnumMapMapsTheManikinsChoicesToNumbers()
         {
-            IEnumMap map = Model.GetEnumMap(AllResponsesEnum.ZalrevelResponseAirwayLungComplianceLeft_Percent, Manikin.SimBaby);
+            IEnumMap map = Model.GetEnumMap(AllResponsesEnum.ZalrevelResponseAirwayLungComplianceRight_Percent, Manikin.SimBaby);
             Assert.Equal(new[] { "1", "3" }, map.GetChoices().Select(c => c.Name));
             Assert.Equal("50", map.LookUp("3"));
             Assert.Null(map.LookUp("2"));
@@ -79,7 +80,7 @@ namespace Security.Tests
             Assert.Equal("Double", Model.GetDataType(AllResponsesEnum.ZalrevelResponseEcgHeartRate_bpm, Manikin.SimMan, out relative, out mapping));
             Assert.True(relative);
             Assert.False(mapping);
-            Assert.Equal("Double", Model.GetDataType(AllResponsesEnum.ZalrevelResponseAirwayLungComplianceLeft_Percent, Manikin.SimMan, out relative, out mapping));
+            Assert.Equal("Double", Model.GetDataType(AllResponsesEnum.ZalrevelResponseAirwayLungComplianceRight_Percent, Manikin.SimMan, out relative, out mapping));
             Assert.False(relative);
             Assert.True(mapping);
         }
