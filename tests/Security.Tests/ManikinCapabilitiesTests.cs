@@ -21,7 +21,7 @@ namespace Security.Tests
         {
             string built = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(ManikinCapabilitiesModel).Assembly.CodeBase).LocalPath), "ResponseCapabilities.xml");
             if (!File.Exists(DataFile))
-                File.Copy(built, DataFile);
+                File.Copy(built, DataFile, true);
         }
 
         static ManikinCapabilitiesModel Model
