@@ -13,16 +13,7 @@ namespace Security.Tests
     // Answers computed from the ResponseCapabilities.xml that ships with 003 next to its assembly.
     public class ManikinCapabilitiesTests
     {
-        // Where the runner shadow-copies the assemblies, the data file is put beside the copy, as
-        // it is beside the built assembly.
         static readonly string DataFile = Path.Combine(Path.GetDirectoryName(typeof(ManikinCapabilitiesModel).Assembly.Location), "ResponseCapabilities.xml");
-
-        static ManikinCapabilitiesTests()
-        {
-            string built = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(ManikinCapabilitiesModel).Assembly.CodeBase).LocalPath), "ResponseCapabilities.xml");
-            if (!File.Exists(DataFile))
-                File.Copy(built, DataFile, true);
-        }
 
         static ManikinCapabilitiesModel Model
         {
