@@ -5,6 +5,9 @@ using System.Globalization;
 using System.IO;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.Threading.Tasks;
 using NetDataLib;
 using NetParamLibCS;
 using NetRpcLib;
@@ -19,6 +22,8 @@ namespace NetClientLib {
 	public class NetClientManager : INetClient, INetRpcCallback {
 		/// <summary>The appSettings key of the server address, e.g. net.tcp://127.0.0.1:8733/SimulationServer.</summary>
 		public const string AddressSetting = "simulationServerAddress";
+
+		private static readonly TimeSpan PingTimeout = TimeSpan.FromSeconds(3);
 
 		private static readonly NetClientManager instance = new NetClientManager();
 
@@ -46,8 +51,8 @@ namespace NetClientLib {
 		/// <summary>Connects to the server at address; false if it cannot be reached.</summary>
 		public bool connect(string address) {
 			stopClient();
-			AddressHeader idHeader = AddressHeader.CreateAddressHeader(NetRpcBinding.ClientIdHeader, NetRpcBinding.Namespace, clientId);
-			DuplexChannelFactory<INetRpcService> newFactory = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), new EndpointAddress(new Uri(address), idHeader));
+			DuplexChannelFactory<INetRpcService> newFactory = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), address);
+			newFactory.Endpoint.Behaviors.Add(new ClientIdStamp(clientId));
 			INetRpcService channel = newFactory.CreateChannel();
 			ICommunicationObject link = (ICommunicationObject)channel;
 			try {
@@ -65,14 +70,38 @@ namespace NetClientLib {
 				server = channel;
 				lostReported = false;
 			}
-			link.Faulted += linkLost;
-			link.Closed += linkLost;
+			link.Faulted += (sender, args) => linkLost(channel);
+			link.Closed += (sender, args) => linkLost(channel);
 			return true;
 		}
 
-		private void linkLost(object sender, EventArgs args) {
+		/// <summary>Puts the client's id on every request. (Mono sends no address headers, so the
+		/// id is added here.)</summary>
+		private class ClientIdStamp : IEndpointBehavior, IClientMessageInspector {
+			private readonly string clientId;
+
+			public ClientIdStamp(string clientId) {
+				this.clientId = clientId;
+			}
+
+			public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) {
+				clientRuntime.MessageInspectors.Add(this);
+			}
+
+			public object BeforeSendRequest(ref Message request, IClientChannel channel) {
+				request.Headers.Add(MessageHeader.CreateHeader(NetRpcBinding.ClientIdHeader, NetRpcBinding.Namespace, clientId));
+				return null;
+			}
+
+			public void AfterReceiveReply(ref Message reply, object correlationState) { }
+			public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+			public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
+			public void Validate(ServiceEndpoint endpoint) { }
+		}
+
+		private void linkLost(INetRpcService channel) {
 			lock (this) {
-				if (sender != server || lostReported) {
+				if (channel != server || lostReported) {
 					return;
 				}
 				lostReported = true;
@@ -96,14 +125,18 @@ namespace NetClientLib {
 			if (current == null || lostReported || ((ICommunicationObject)current).State != CommunicationState.Opened) {
 				return false;
 			}
+			// A server that has gone away may leave the call unanswered, so the answer is waited
+			// for only a short time; without it the link counts as lost.
+			Task ping = Task.Run(() => current.ping());
 			try {
-				current.ping();
-				return true;
+				if (ping.Wait(PingTimeout)) {
+					return true;
+				}
 			}
-			catch (Exception) {
-				((ICommunicationObject)current).Abort();
-				return false;
+			catch (AggregateException) {
 			}
+			((ICommunicationObject)current).Abort();
+			return false;
 		}
 
 		/// <summary>Drops the connection; the mirrors stay, for a reconnect and addOldJobs.</summary>
