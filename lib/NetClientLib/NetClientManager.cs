@@ -51,20 +51,23 @@ namespace NetClientLib {
 		/// <summary>Connects to the server at address; false if it cannot be reached.</summary>
 		public bool connect(string address) {
 			stopClient();
-			DuplexChannelFactory<INetRpcService> newFactory = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), address);
-			newFactory.Endpoint.Behaviors.Add(new ClientIdStamp(clientId));
-			INetRpcService channel = newFactory.CreateChannel();
-			ICommunicationObject link = (ICommunicationObject)channel;
+			DuplexChannelFactory<INetRpcService> newFactory = null;
+			INetRpcService channel;
 			try {
-				link.Open();
+				newFactory = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), address);
+				newFactory.Endpoint.Behaviors.Add(new ClientIdStamp(clientId));
+				channel = newFactory.CreateChannel();
+				((ICommunicationObject)channel).Open();
 				channel.ping();
 			}
 			catch (Exception e) {
 				ClientWarningManager.get().reportException(e, "Cannot connect to the simulation server at " + address);
-				link.Abort();
-				newFactory.Abort();
+				if (newFactory != null) {
+					newFactory.Abort();
+				}
 				return false;
 			}
+			ICommunicationObject link = (ICommunicationObject)channel;
 			lock (this) {
 				factory = newFactory;
 				server = channel;
