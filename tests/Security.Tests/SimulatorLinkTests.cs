@@ -13,7 +13,9 @@ using Xunit;
 
 namespace Security.Tests
 {
-    /// <summary>NetClientLib against the stand-in simulation server on a free loopback port.</summary>
+    /// <summary>NetClientLib against the stand-in simulation server on a free loopback port. Tests
+    /// that use the one NetClientManager of the process belong in the collection "NetClientManager".</summary>
+    [Collection("NetClientManager")]
     public class SimulatorLinkTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "SimulatorLinkTests-" + Guid.NewGuid());
