@@ -14,7 +14,8 @@ namespace NetRpcLib {
 			binding.MaxReceivedMessageSize = int.MaxValue;
 			binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
 			binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-			binding.ReceiveTimeout = TimeSpan.MaxValue;
+			// An idle link stays open (the timeout must fit a socket timeout in milliseconds).
+			binding.ReceiveTimeout = TimeSpan.FromDays(20);
 			return binding;
 		}
 	}
