@@ -35,43 +35,44 @@ namespace NetRpcLib.Wcf.Server
 			string clientId = request.Headers.GetHeader<string>(header);
 			MessageBuffer buffer = request.CreateBufferedCopy(int.MaxValue);
 			request = buffer.CreateMessage();
-			string body;
 			using (Message copy = buffer.CreateMessage()) {
 				XmlDictionaryReader reader = copy.GetReaderAtBodyContents();
-				reader.MoveToContent();
-				body = reader.ReadOuterXml();
-			}
-			OperationDescription operation = findOperation(body);
-			if (operation == null) {
-				return null;
-			}
-			if (operation.Name == "subscribe") {
-				lock (savedRequests) {
-					List<string> saved;
-					if (!savedRequests.TryGetValue(clientId, out saved)) {
-						saved = new List<string>();
-						savedRequests.Add(clientId, saved);
-					}
-					if (!saved.Contains(body)) {
-						saved.Add(body);
-					}
+				OperationDescription operation = findOperation(reader);
+				if (operation == null) {
+					return null;
 				}
-			}
-			else if (operation.Name == "restoreCallbacks") {
-				restore(clientId, instanceContext.GetServiceInstance(request));
+				if (operation.Name == nameof(INetRpcService.subscribe)) {
+					save(clientId, reader.ReadOuterXml());
+				}
+				else if (operation.Name == nameof(INetRpcService.restoreCallbacks)) {
+					restore(clientId, instanceContext.GetServiceInstance(request));
+				}
 			}
 			return null;
 		}
 
 		public void BeforeSendReply(ref Message reply, object correlationState) { }
 
-		private OperationDescription findOperation(string body)
+		/// <summary>The operation of a request, from the wrapper element of its body.</summary>
+		private OperationDescription findOperation(XmlReader body)
 		{
-			using (XmlReader reader = XmlReader.Create(new StringReader(body))) {
-				reader.MoveToContent();
-				OperationDescription operation;
-				methods.TryGetValue(new XmlQualifiedName(reader.LocalName, reader.NamespaceURI), out operation);
-				return operation;
+			body.MoveToContent();
+			OperationDescription operation;
+			methods.TryGetValue(new XmlQualifiedName(body.LocalName, body.NamespaceURI), out operation);
+			return operation;
+		}
+
+		private static void save(string clientId, string body)
+		{
+			lock (savedRequests) {
+				List<string> saved;
+				if (!savedRequests.TryGetValue(clientId, out saved)) {
+					saved = new List<string>();
+					savedRequests.Add(clientId, saved);
+				}
+				if (!saved.Contains(body)) {
+					saved.Add(body);
+				}
 			}
 		}
 
@@ -87,9 +88,8 @@ namespace NetRpcLib.Wcf.Server
 				saved = new List<string>(saved);
 			}
 			foreach (string body in saved) {
-				OperationDescription operation = findOperation(body);
 				using (XmlReader reader = XmlReader.Create(new StringReader(body))) {
-					reader.MoveToContent();
+					OperationDescription operation = findOperation(reader);
 					reader.ReadStartElement();
 					MessagePartDescriptionCollection parts = operation.Messages[0].Body.Parts;
 					object[] args = new object[parts.Count];
