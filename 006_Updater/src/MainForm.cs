@@ -105,7 +105,7 @@ namespace Updater
                     var installFolder = Path.GetTempPath();
                     var installerFileName = installFolder + "installUpdate.exe";
                     File.Copy(Application.ExecutablePath, installerFileName, true);
-                    File.Copy(Path.GetDirectoryName(Application.ExecutablePath) + "\\updater.txt", installFolder + "updater.txt", true);
+                    File.Copy(Path.GetDirectoryName(Application.ExecutablePath) + "\\Updater.txt", installFolder + "Updater.txt", true);
 
                     if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + @"\launch.txt"))
                         File.Copy(Path.GetDirectoryName(Application.ExecutablePath) + @"\launch.txt", installFolder + "launch.txt", true);
@@ -149,6 +149,7 @@ namespace Updater
             {
                 splashForm = new SplashForm(updater);
                 splashForm.Show();
+                splashForm.StartSplash();
             }
 
             try
@@ -187,7 +188,7 @@ namespace Updater
                     // Delete updater.txt
                     try
                     {
-                        File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\updater.txt");
+                        File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\Updater.txt");
                     }
                     catch
                     {

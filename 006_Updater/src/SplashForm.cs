@@ -23,6 +23,7 @@ namespace Updater
 
         private void pictureBox1_Load(object sender, EventArgs e)
         {
+            pictureBox1.Load(updater.splash);
         }
 
         public void StartSplash()

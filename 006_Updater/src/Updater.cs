@@ -82,18 +82,22 @@ namespace Updater
                 }
 
                 // Avoid cached responses
-                if (!vurl.Contains("?"))
+                if (vurl != "" && !vurl.Contains("?"))
                     vurl += "?";
-                vurl = vurl + "rnd=" + Guid.NewGuid().ToString();
-                if (!url.Contains("?"))
+                if (vurl != "")
+                    vurl = vurl + "rnd=" + Guid.NewGuid().ToString();
+                if (url != "" && !url.Contains("?"))
                     url += "?";
-                url = url + "rnd=" + Guid.NewGuid().ToString();
-                if (!bigVUrl.Contains("?"))
+                if (url != "")
+                    url = url + "rnd=" + Guid.NewGuid().ToString();
+                if (bigVUrl != "" && !bigVUrl.Contains("?"))
                     bigVUrl += "?";
-                bigVUrl = bigVUrl + "rnd=" + Guid.NewGuid().ToString();
-                if (!bigUrl.Contains("?"))
+                if (bigVUrl != "")
+                    bigVUrl = bigVUrl + "rnd=" + Guid.NewGuid().ToString();
+                if (bigUrl != "" && !bigUrl.Contains("?"))
                     bigUrl += "?";
-                bigUrl = bigUrl + "rnd=" + Guid.NewGuid().ToString();
+                if (bigUrl != "")
+                    bigUrl = bigUrl + "rnd=" + Guid.NewGuid().ToString();
             }
         }
 
