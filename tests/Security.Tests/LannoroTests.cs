@@ -22,8 +22,18 @@ namespace Security.Tests
             var crypt = new Crypt(new MemoryStream(Encrypt(plain)), Crypt.Direction.Decrypt);
             var back = new MemoryStream();
             crypt.CopyTo(back);
-            crypt.FlushFinal();
+            Assert.True(crypt.FlushFinal());
             Assert.Equal(plain, back.ToArray());
+        }
+
+        [Fact]
+        public void CryptFlushFinalFailsOnATamperedFile()
+        {
+            byte[] cipher = Encrypt(System.Text.Encoding.UTF8.GetBytes("<simstore version=\"1\"/>"));
+            cipher[0] ^= 1;
+            var crypt = new Crypt(new MemoryStream(cipher), Crypt.Direction.Decrypt);
+            crypt.CopyTo(new MemoryStream());
+            Assert.False(crypt.FlushFinal());
         }
     }
 }

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Security.Tests
+{
+    public class UpdaterTests
+    {
+        // Serves `version` (404 when null) on a free loopback port and records the requested paths.
+        sealed class VersionServer : IDisposable
+        {
+            readonly HttpListener listener = new HttpListener();
+            public readonly List<string> Paths = new List<string>();
+            public readonly string Url;
+
+            public VersionServer(string version)
+            {
+                Url = "http://127.0.0.1:" + FreePort() + "/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            var context = listener.GetContext();
+                            lock (Paths) Paths.Add(context.Request.Url.PathAndQuery);
+                            context.Response.StatusCode = version == null ? 404 : 200;
+                            byte[] body = Encoding.ASCII.GetBytes(version ?? "");
+                            context.Response.OutputStream.Write(body, 0, body.Length);
+                            context.Response.Close();
+                        }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose() { listener.Close(); }
+        }
+
+        static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        [Theory]
+        [InlineData("2.1.0.5", true)]
+        [InlineData("2.1.0.4", false)]
+        [InlineData(null, false)] // server down
+        public void CheckForUpdateComparesTheServedVersionWithTheInstalledOne(string served, bool expected)
+        {
+            // A Mono process's first request takes longer than the shipped 500 ms.
+            var settings = (SettingsBase)typeof(Updater.Updater).Assembly.GetType("Updater.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["RequestTimeout"] = 10000;
+            string regVersion = @"Software\Security.Tests\" + Guid.NewGuid();
+            Registry.LocalMachine.CreateSubKey(regVersion).SetValue("Version", "2.1.0.4");
+            var server = new VersionServer(served);
+            try
+            {
+                if (served == null)
+                    server.Dispose();
+                var updater = new Updater.Updater { vurl = server.Url + "version.txt", regVersion = regVersion };
+                Assert.Equal(expected, updater.CheckForUpdate());
+            }
+            finally
+            {
+                server.Dispose();
+                Registry.LocalMachine.DeleteSubKeyTree(regVersion);
+            }
+        }
+
+        // Runs a copy of updater.exe from a temp folder holding the given Updater.txt; returns its exit code.
+        static int RunUpdater(string updaterTxt, string args)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "UpdaterTests-" + Guid.NewGuid());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string exe = typeof(Updater.Updater).Assembly.Location;
+                File.Copy(exe, Path.Combine(dir, "updater.exe"));
+                File.Copy(exe + ".config", Path.Combine(dir, "updater.exe.config"));
+                File.WriteAllText(Path.Combine(dir, "Updater.txt"), updaterTxt);
+                using (var process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "updater.exe") + "\" " + args) { UseShellExecute = false }))
+                {
+                    Assert.True(process.WaitForExit(30000), "updater.exe did not close");
+                    return process.ExitCode;
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void UpdaterTxtIsReadAndArgumentsOverrideIt()
+        {
+            using (var server = new VersionServer(null))
+            {
+                Assert.Equal(0, RunUpdater("title=Test\nversionUrl=" + server.Url + "file.txt\n", "versionUrl=" + server.Url + "arg.txt"));
+                string path = Assert.Single(server.Paths);
+                Assert.StartsWith("/arg.txt?rnd=", path);
+            }
+        }
+
+        [Fact]
+        public void WithoutVersionUrlTheUpdaterClosesWithoutACrash()
+        {
+            Assert.Equal(0, RunUpdater("title=Test\n", ""));
+        }
+    }
+}
