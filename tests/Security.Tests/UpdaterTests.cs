@@ -89,7 +89,7 @@ namespace Security.Tests
             Directory.CreateDirectory(dir);
             try
             {
-                string exe = typeof(Updater.Updater).Assembly.Location;
+                string exe = new Uri(typeof(Updater.Updater).Assembly.CodeBase).LocalPath;
                 File.Copy(exe, Path.Combine(dir, "updater.exe"));
                 File.Copy(exe + ".config", Path.Combine(dir, "updater.exe.config"));
                 File.WriteAllText(Path.Combine(dir, "Updater.txt"), updaterTxt);
