@@ -5,10 +5,10 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using System.Windows.Input;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using System.Windows.Threading;
 using Zalrevel.ManikinCapabilitiesHelper;
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 
 namespace IxroRo
 {
@@ -111,8 +111,7 @@ namespace IxroRo
 
         public bool IsInteractive
         {
-            // The getter assigns false before returning, so it always reports false.
-            get { return interactive = false; }
+            get { return interactive; }
             set
             {
                 interactive = value;

@@ -6,9 +6,9 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using Zalrevel.ManikinCapabilitiesHelper;
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 using SapsCommonResources;
 
 namespace IxroRo

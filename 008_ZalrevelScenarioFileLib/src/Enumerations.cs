@@ -5912,6 +5912,13 @@ namespace Zalrevel.ScenarioFileLib
 			ZalrevelResponseTOFPercent = 171 ,
 			ZalrevelResponseTOFPercentTrendMin = 172 ,
 			ZalrevelResponseTOFPercentTrendMax = 173 ,
+			// The names 002 IxroRo asks about, as aliases of the members above (no new values).
+			Compliance = ZalrevelResponseAirwayLungComplianceRight_Percent , Resistance = ZalrevelResponseAirwayLungResistanceRight_Percent ,
+			AWAIRWAY_ISSUE_CERVICAL = ZalrevelResponseAirwayDecreasedCervicalMotion , AWAIRWAY_ISSUE_MILDPNEUMOTHORAX = ZalrevelResponseAirwayPneumothoraxRight , AWAIRWAY_ISSUE_MODERATEPNEUMOTHORAX = ZalrevelResponseAirwayPneumothoraxLeft ,
+			AWAIRWAY_ISSUE_TONGUE = ZalrevelResponseAirwayTongueEdema_Percent , AWAIRWAY_ISSUE_TRISMUS = ZalrevelResponseAirwayTrismus , AWAIRWAY_ISSUE_FOREIGNBODYAIRWAYOBSTRUCTION = ZalrevelResponseAirwayFBAO ,
+			AWAIRWAY_ISSUE_PHARYNX = ZalrevelResponseAirwayPharyngealObstruction , AWAIRWAY_ISSUE_LARYNX = ZalrevelResponseAirwayLaryngospasm ,
+			Circulation_Radialis_Right = ZalrevelResponsePulsesRightHand , Circulation_Radialis_Left = ZalrevelResponsePulsesLeftHand , Circulation_Brachialis_Left = ZalrevelResponsePulsesLeftArm , Circulation_Neck_right = ZalrevelResponsePulsesNeck ,
+			Circulation_Femoralis_Right = ZalrevelResponsePulsesRightLeg , Circulation_Femoralis_Left = ZalrevelResponsePulsesLeftLeg , Circulation_Tibialis_Right = ZalrevelResponsePulsesRightFoot , Circulation_Tibialis_Left = ZalrevelResponsePulsesLeftFoot ,
 		}
 
 		
