@@ -5913,7 +5913,7 @@ namespace Zalrevel.ScenarioFileLib
 			ZalrevelResponseTOFPercentTrendMin = 172 ,
 			ZalrevelResponseTOFPercentTrendMax = 173 ,
 			// The names 002 IxroRo asks about, as aliases of the members above (no new values).
-			Compliance = ZalrevelResponseAirwayLungComplianceLeft_Percent , Resistance = ZalrevelResponseAirwayLungResistanceLeft_Percent ,
+			Compliance = ZalrevelResponseAirwayLungComplianceRight_Percent , Resistance = ZalrevelResponseAirwayLungResistanceRight_Percent ,
 			AWAIRWAY_ISSUE_CERVICAL = ZalrevelResponseAirwayDecreasedCervicalMotion , AWAIRWAY_ISSUE_MILDPNEUMOTHORAX = ZalrevelResponseAirwayPneumothoraxRight , AWAIRWAY_ISSUE_MODERATEPNEUMOTHORAX = ZalrevelResponseAirwayPneumothoraxLeft ,
 			AWAIRWAY_ISSUE_TONGUE = ZalrevelResponseAirwayTongueEdema_Percent , AWAIRWAY_ISSUE_TRISMUS = ZalrevelResponseAirwayTrismus , AWAIRWAY_ISSUE_FOREIGNBODYAIRWAYOBSTRUCTION = ZalrevelResponseAirwayFBAO ,
 			AWAIRWAY_ISSUE_PHARYNX = ZalrevelResponseAirwayPharyngealObstruction , AWAIRWAY_ISSUE_LARYNX = ZalrevelResponseAirwayLaryngospasm ,
