@@ -16,10 +16,21 @@ namespace ObsaVex
         Standard = 0x01,
         Essential = 0x02,
         EssentialBleeding = 0x04,
+        Wireless = 0x08,
+        Student = 0x10,
+        SimulationCenter = 0x20,
         /// <summary>
         /// Sets every bit, including ones no named license uses.
         /// </summary>
         All = 0xFF,
+    }
+
+    public static class Util
+    {
+        /// <summary>
+        /// The main window of the program; the program that owns it sets it.
+        /// </summary>
+        public static Form MainForm { get; set; }
     }
 
 	public enum SerializedFormat
