@@ -99,6 +99,67 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void UserCheckCleansUpOnceThenCreatesTheUserFoldersAndCopiesTheDefaults()
+        {
+            FolderManager folders = FolderManager.get();
+            string defaultUser = Path.Combine(folders.getLocalOldUserdataDirectory(), "default");
+            Write(Path.Combine(defaultUser, "scenarios", "a.scx"), "<a/>");
+            Write(Path.Combine(defaultUser, "other", "b.scx"), "<b/>");
+            Write(Path.Combine(folders.getLocalOldProfileDirectory(), "default", "default.ricfg"), "profile");
+            Write(Path.Combine(folders.getLocalOldProfileDirectory(), "default", "monitor.monlt"), "layout");
+            Write(Path.Combine(folders.getLocalOldProfileDirectory(), "default", "notes.txt"), "notes");
+            Write(Path.Combine(folders.getDefaultPatientsDirectory(), "p.useraction"), "p");
+            Write(Path.Combine(folders.getDefaultPatientsDirectory(), "q.customaction"), "q");
+            Write(Path.Combine(folders.getDefaultPatientsDirectory(), "r.txt"), "r");
+            // A user folder from before: one file as shipped, one of the user's own.
+            string userScenario = Write(Path.Combine(folders.getLocalScenarioDirectory(), "a.scx"), "<a/>");
+            string ownScenario = Write(Path.Combine(folders.getLocalScenarioDirectory(), "own.scx"), "<own/>");
+
+            const string keyName = "Software\\Zalrevel Medical\\SimMan 3G", flag = "UserDataCleanUpDone";
+            object savedFlag = Registry.CurrentUser.CreateSubKey(keyName).GetValue(flag);
+            Registry.CurrentUser.CreateSubKey(keyName).DeleteValue(flag, false);
+            try
+            {
+                UserManager.get().userCheck("anna");
+                Assert.False(File.Exists(userScenario));
+                Assert.True(File.Exists(ownScenario));
+                Assert.Equal("true", Registry.CurrentUser.OpenSubKey(keyName).GetValue(flag));
+
+                // The clean-up is done once; a missing user folder is copied from the defaults.
+                Directory.Delete(folders.getLocalUserdataDirectory(), true);
+                UserManager.get().userCheck("anna");
+                Assert.True(File.Exists(userScenario));
+                Assert.False(Directory.Exists(Path.Combine(folders.getLocalUserdataDirectory(), "other")));
+                Assert.True(File.Exists(Path.Combine(folders.getLocalProfileDirectory(), "default.ricfg")));
+                Assert.True(File.Exists(Path.Combine(folders.getLocalProfileDirectory(), "monitor.monlt")));
+                Assert.False(File.Exists(Path.Combine(folders.getLocalProfileDirectory(), "notes.txt")));
+                Assert.True(File.Exists(Path.Combine(folders.getUserPatientsDirectory(), "p.useraction")));
+                Assert.True(File.Exists(Path.Combine(folders.getUserPatientsDirectory(), "q.customaction")));
+                Assert.False(File.Exists(Path.Combine(folders.getUserPatientsDirectory(), "r.txt")));
+                foreach (string created in new[] { folders.getUserVocalSoundDirectory(), folders.getUserXRayDirectory(),
+                    folders.getUserMediaDirectory(), folders.getUserLabsDirectory(), folders.getUserWindowLayoutsDirectory(),
+                    folders.getLocalSavedSessionFolder(), folders.GetTempFolder() })
+                {
+                    Assert.True(Directory.Exists(created), created);
+                }
+            }
+            finally
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
+                {
+                    if (savedFlag == null)
+                    {
+                        key.DeleteValue(flag, false);
+                    }
+                    else
+                    {
+                        key.SetValue(flag, savedFlag);
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void LicenceChecksRefuseLicensedContentAndAllowPlainContent()
         {
             ObsaVex.LicenseManager manager = new ObsaVex.LicenseManager(false);
