@@ -210,18 +210,26 @@ namespace NetClientLib {
 			return parameter;
 		}
 
-		void INetRpcCallback.parameterChanged(string listName, string paramName, string value) {
+		// Under Mono a callback runs on the thread that also reads the server's replies, so a listener
+		// that calls the server (012 MasterManager does) would wait for a reply nobody reads. The
+		// callbacks are handed on, in their order, to a worker.
+		private Task callbacks = Task.FromResult(0);
+
+		private void handOn(string listName, string paramName, Action<ParameterDoc> call) {
 			ParameterDoc parameter = findMirror(listName, paramName);
 			if (parameter != null) {
-				parameter.receiveValue(value);
+				lock (mirrors) {
+					callbacks = callbacks.ContinueWith(t => call(parameter));
+				}
 			}
 		}
 
+		void INetRpcCallback.parameterChanged(string listName, string paramName, string value) {
+			handOn(listName, paramName, parameter => parameter.receiveValue(value));
+		}
+
 		void INetRpcCallback.eventTriggered(string listName, string paramName) {
-			ParameterDoc parameter = findMirror(listName, paramName);
-			if (parameter != null) {
-				parameter.receiveEvent();
-			}
+			handOn(listName, paramName, parameter => parameter.receiveEvent());
 		}
 
 		public int getSimulationID() {
