@@ -7,27 +7,111 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using Microsoft.Win32;
+using NetClientLib;
 using NetRpcLib;
 using ObsaVex;
+using SimulationServer;
 using Xunit;
 
 namespace Security.Tests
 {
     /// <summary>
     /// 012 ObsaVex. The user-data root is the local application data folder, which Mono takes from
-    /// XDG_DATA_HOME: each test points it at a temporary folder of its own.
+    /// XDG_DATA_HOME: each test points it at a temporary folder of its own. The managers reach the
+    /// stand-in simulation server on a free loopback port through the one NetClientManager.
     /// </summary>
-    public class ObsaVexTests : IDisposable
+    [Collection("NetClientManager")]
+    public class ObsaVexTests : IDisposable, IClassFixture<ObsaVexTests.Server>
     {
         readonly string temp = Path.Combine(Path.GetTempPath(), "obsavex-" + Guid.NewGuid().ToString("N"));
         readonly Dictionary<string, string> savedEnvironment = new Dictionary<string, string>();
+        readonly Server server;
 
-        public ObsaVexTests()
+        public ObsaVexTests(Server server)
         {
+            this.server = server;
             Directory.CreateDirectory(temp);
             SetEnvironment("XDG_DATA_HOME", Path.Combine(temp, "data"));
+        }
+
+        /// <summary>The server, and the managers connected to it as a client program connects them.</summary>
+        public class Server : IDisposable
+        {
+            public readonly string uploads = Path.Combine(Path.GetTempPath(), "obsavex-server-" + Guid.NewGuid().ToString("N"));
+            public readonly SimulationService service;
+            public readonly string address;
+            readonly ServiceHost host;
+
+            public Server()
+            {
+                int port = FreePort();
+                address = "net.tcp://127.0.0.1:" + port + "/SimulationServer";
+                service = new SimulationService(uploads);
+                host = SimulationServer.Program.open(service, port);
+                Assert.True(NetClientManager.sGet().connect(address));
+                // MasterManager mirrors its parameters once per process: make it anew on this connection.
+                typeof(MasterManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                SessionManager.get().ConnectionObtained(NetClientManager.sGet());
+                UserManager.get().ConnectionObtained(NetClientManager.sGet());
+                UserManager.get().init("anna");
+            }
+
+            public void Dispose()
+            {
+                NetClientManager.sGet().terminateClient();
+                host.Abort();
+                if (Directory.Exists(uploads))
+                {
+                    Directory.Delete(uploads, true);
+                }
+            }
+
+            public string Uploaded(params string[] relativePath)
+            {
+                return Path.Combine(uploads, Path.Combine(relativePath));
+            }
+        }
+
+        /// <summary>Another client of the server, written against the contract alone.</summary>
+        class OtherClient : INetRpcCallback, IDisposable
+        {
+            public readonly List<string> heard = new List<string>();
+            public readonly INetRpcService server;
+
+            public OtherClient(string address)
+            {
+                server = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), address).CreateChannel();
+            }
+
+            public void parameterChanged(string listName, string paramName, string value)
+            {
+            }
+
+            public void eventTriggered(string listName, string paramName)
+            {
+                lock (heard)
+                {
+                    heard.Add(paramName);
+                }
+            }
+
+            public void Dispose()
+            {
+                ((ICommunicationObject)server).Abort();
+            }
+        }
+
+        static void Wait(Func<bool> condition, string what)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.True(condition(), what);
         }
 
         public void Dispose()
@@ -96,6 +180,135 @@ namespace Security.Tests
             Assert.Equal(Path.Combine("userdata", "scenarios", "a.scx"), folders.makePathRelative(scenario));
             string elsewhere = Path.Combine(temp, "elsewhere.scx");
             Assert.Equal(elsewhere, folders.makePathRelative(elsewhere));
+        }
+
+        [Fact]
+        public void StartScenarioUploadsScenarioHandlersAndProfileThenStartsIt()
+        {
+            FolderManager folders = FolderManager.get();
+            Write(Path.Combine(folders.getLocalScenarioDirectory(), "a.scx"), "<a/>");
+            Write(folders.getDefaultPerfusionStopHandlerClassicPath(), "classic");
+            Write(folders.getDefaultPerfusionStopHandler3GPath(), "3g");
+            Write(Path.Combine(folders.getLocalProfileDirectory(), "default.ricfg"), "profile");
+            Write(Path.Combine(folders.getLocalProfileDirectory(), "monitor.monlt"), "layout");
+            int before = SessionManager.get().getCurrentSimulationID();
+
+            Assert.True(SessionManager.get().startScenario("a.scx"));
+
+            Assert.Equal("<a/>", File.ReadAllText(server.Uploaded("userdata", "scenarios", "a.scx")));
+            Assert.Equal("classic", File.ReadAllText(server.Uploaded("defaults", "handlers", "PerfusionStopClassic.handler")));
+            Assert.Equal("3g", File.ReadAllText(server.Uploaded("defaults", "handlers", "PerfusionStop3G.handler")));
+            Assert.Equal("profile", File.ReadAllText(server.Uploaded("profiles", "default.ricfg")));
+            Assert.Equal("layout", File.ReadAllText(server.Uploaded("profiles", "monitor.monlt")));
+            Assert.Equal("startScenario a.scx anna default.ricfg " + MasterManager.getOwnMasterId() + " " + (before + 1), server.service.started);
+            Assert.Equal(before + 1, SessionManager.get().getCurrentSimulationID());
+            Wait(() => SessionManager.get().getLastStartedSimulationID() == before + 1, "simulation id mirror");
+            Wait(() => SessionManager.get().isMasterClient(), "master id mirror");
+            Assert.True(SessionManager.get().ongoingSessionExist());
+        }
+
+        [Fact]
+        public void StartPatientUploadsUserActionsAndMergeProfilesThenStartsIt()
+        {
+            FolderManager folders = FolderManager.get();
+            Write(Path.Combine(folders.getUserPatientsDirectory(), "p.useraction"), "actions");
+            Write(Path.Combine(folders.getLocalProfileDirectory(), "extra.ricfg"), "extra");
+
+            Assert.True(SessionManager.get().startPatient("patient-7", "p.useraction", "extra.ricfg;missing.ricfg"));
+
+            Assert.Equal("actions", File.ReadAllText(server.Uploaded("userdata", "patients", "p.useraction")));
+            Assert.Equal("extra", File.ReadAllText(server.Uploaded("profiles", "extra.profile_ricfg")));
+            Assert.StartsWith("startPatient patient-7 default.ricfg " + MasterManager.getOwnMasterId() + " ", server.service.started);
+        }
+
+        [Fact]
+        public void RestartDebriefUploadsTheSessionAndRunsFromItsTime()
+        {
+            string saved = Write(Path.Combine(temp, "run.debrief"), "debrief");
+
+            Assert.True(SessionManager.get().restartDebrief(saved, 120));
+
+            Assert.Equal("debrief", File.ReadAllText(server.Uploaded("userdata", "restarted", "run.debrief")));
+            Assert.StartsWith("restartDebrief run.debrief anna default.ricfg " + MasterManager.getOwnMasterId() + " ", server.service.started);
+            Wait(() => SessionManager.get().getSimulationTime() >= 120, "seconds mirror");
+            SessionManager.get().savingSession();
+            Assert.True(SessionManager.get().SessionSavedTime >= 120);
+        }
+
+        [Fact]
+        public void MasterPublishesItsClockAndFollowsAnotherMastersClock()
+        {
+            MasterManager master = MasterManager.get();
+            master.clearMasterId();
+            master.setMeAsDebriefClient();
+            master.masterClientDoc.paramValue = MasterManager.getOwnMasterId();
+            Assert.Equal(MasterManager.getOwnMasterId(), server.service.getParameter("UT", "SAPS_debriefClientId"));
+            Assert.Equal(MasterManager.getOwnMasterId(), server.service.getParameter("UT", "SAPS_masterId"));
+            Assert.Equal(System.Globalization.DateTimeFormatInfo.CurrentInfo.LongTimePattern, server.service.getParameter("UT", "SAPS_masterTimeFormat"));
+            long localNow = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
+            Assert.InRange(master.getMastersNow(), localNow - 2, localNow + 2);
+
+            // Another client becomes master an hour ahead of UTC.
+            using (OtherClient other = new OtherClient(server.address))
+            {
+                long utcNow = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+                other.server.setParameter("UT", "SAPS_masterId", "other 1");
+                other.server.setParameter("UT", "SAPS_masterLocalTime", (utcNow + 3600).ToString());
+                Wait(() => Math.Abs(master.getMastersNow() - (utcNow + 3600)) <= 2, "master clock");
+                Assert.Equal("other 1", master.masterClientDoc.paramValue);
+                Assert.False(SessionManager.get().isMasterClient());
+            }
+            master.removeMeAsMasterManager();
+            Assert.Equal("other 1", server.service.getParameter("UT", "SAPS_masterId"));
+            master.clearMasterId();
+            Assert.Equal("", server.service.getParameter("UT", "SAPS_masterId"));
+        }
+
+        [Fact]
+        public void UserManagerHasTheLocalUserAndFollowsTheServerUser()
+        {
+            Assert.Equal("anna", UserManager.get().localUserId);
+            using (OtherClient other = new OtherClient(server.address))
+            {
+                other.server.setParameter("UT", "SAPS_serverUserId", "bert");
+                Wait(() => UserManager.get().serverUserId == "bert", "server user mirror");
+            }
+        }
+
+        [Fact]
+        public void ArchivesFollowTheirServerParametersAndAskForReloads()
+        {
+            UnifiedLogArchive log = new UnifiedLogArchive();
+            ActiveDocArchive events = new ActiveDocArchive();
+            List<string> heard = new List<string>();
+            log.OnChanged += (archive, action) => { lock (heard) heard.Add("log " + action); };
+            events.OnChanged += (archive, action) => { lock (heard) heard.Add("events " + action); };
+            string head = new string('h', 20), tail = new string('t', 19);
+            char r = ActiveDocArchive.RecordSeparator, f = ActiveDocArchive.FieldSeparator;
+            using (OtherClient other = new OtherClient(server.address))
+            {
+                other.server.subscribe("UT", "logArchiveRequestReload");
+                other.server.subscribe("UT", "eventArchiveRequestReload");
+                log.RequestReload();
+                events.RequestReload();
+                Wait(() => { lock (other.heard) return other.heard.Count == 2; }, "reload requests");
+
+                other.server.setParameter("UT", "logArchiveReload", head + "line 1\n\tmore" + tail);
+                Wait(() => log.Records == "line 1\nmore", "log reload");
+                other.server.setParameter("UT", "logArchiveChanges", head + "\tline 2" + tail);
+                Wait(() => log.Records == "line 1\nmore   line 2", "log change");
+
+                other.server.setParameter("UT", "eventArchiveReload", "1" + f + "a" + f + "x" + f + "y" + f + "z" + r + "2" + f + "b" + f + "x" + f + "y" + f + "z");
+                Wait(() => events.Records.Count == 2, "event reload");
+                other.server.setParameter("UT", "eventArchiveChanges", "2" + f + "B" + f + "x" + f + "y" + f + "z");
+                Wait(() => events.Records[1][1] == "B", "event change");
+                other.server.setParameter("UT", "eventArchiveChanges", "3" + f + "c" + f + "x" + f + "y" + f + "z");
+                Wait(() => events.Records.Count == 3, "event added");
+            }
+            lock (heard)
+            {
+                Assert.Equal(new[] { "log Reloaded", "log Reloaded", "events Reloaded", "events Changed", "events Added" }, heard);
+            }
         }
 
         [Fact]
