@@ -491,6 +491,17 @@ namespace Security.Tests
             string linkFile = Path.Combine(temp, "Links", "SimMan Scenarios.lnk");
             try
             {
+                // Mono reports the kernel's version: before 6 the code takes its XP branch, a
+                // PlacesBar value in the registry.
+                if (Environment.OSVersion.Version.Major <= 5)
+                {
+                    const string places = "Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\ComDlg32\\PlacesBar";
+                    Assert.True(link.Show());
+                    Assert.Contains(target, Array.ConvertAll(Registry.CurrentUser.OpenSubKey(places).GetValueNames(), n => (string)Registry.CurrentUser.OpenSubKey(places).GetValue(n)));
+                    Assert.True(link.Hide());
+                    Assert.Null(Registry.CurrentUser.OpenSubKey(places));
+                    return;
+                }
                 Assert.True(link.Show());
                 byte[] written = File.ReadAllBytes(linkFile);
                 Assert.Equal(0x4C, BitConverter.ToInt32(written, 0));
