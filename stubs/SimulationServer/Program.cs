@@ -3,6 +3,7 @@
 using System;
 using System.Configuration;
 using System.ServiceModel;
+using System.ServiceModel.Dispatcher;
 using NetRpcLib;
 using NetRpcLib.Wcf.Server;
 
@@ -19,6 +20,16 @@ namespace SimulationServer
 				host.Description.Behaviors.Add(new SaveRestoreAbleAttribute());
 			}
 			host.Open();
+			// Mono opens the service's one instance context at the first request, and two first
+			// requests at once make one of them fail: open it now.
+			foreach (ChannelDispatcher cd in host.ChannelDispatchers) {
+				foreach (EndpointDispatcher ed in cd.Endpoints) {
+					InstanceContext context = ed.DispatchRuntime.SingletonInstanceContext;
+					if (context != null && context.State == CommunicationState.Created) {
+						context.Open();
+					}
+				}
+			}
 			return host;
 		}
 
