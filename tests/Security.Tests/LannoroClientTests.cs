@@ -57,15 +57,6 @@ namespace Security.Tests
             return h;
         }
 
-        static byte[] Encrypt(byte[] plain)
-        {
-            MemoryStream sink = new MemoryStream();
-            Crypt crypt = new Crypt(sink, Crypt.Direction.Encrypt);
-            crypt.Write(plain, 0, plain.Length);
-            crypt.FlushFinal();
-            return sink.ToArray();
-        }
-
         [Fact]
         public void PackageMadeByCreateIsReadBackAndRefusedWithoutWhitelist()
         {
@@ -119,7 +110,7 @@ namespace Security.Tests
             {
                 byte[] xml = Encoding.UTF8.GetBytes("<patientcase id=\"case-7\"/>");
                 zip.PutNextEntry(new ZipEntry("patientcase.xml.cy8"));
-                byte[] data = Encrypt(header.guid.ToByteArray().Concat(xml).ToArray());
+                byte[] data = LannoroTests.Encrypt(header.guid.ToByteArray().Concat(xml).ToArray());
                 zip.Write(data, 0, data.Length);
             }
 

@@ -6,7 +6,7 @@ namespace Security.Tests
 {
     public class LannoroTests
     {
-        static byte[] Encrypt(byte[] plain)
+        internal static byte[] Encrypt(byte[] plain)
         {
             var sink = new MemoryStream();
             var crypt = new Crypt(sink, Crypt.Direction.Encrypt);
