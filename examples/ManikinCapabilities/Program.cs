@@ -17,9 +17,9 @@ namespace ManikinCapabilitiesExample
     {
         static int Main(string[] args)
         {
-            if (args.Length != 1)
+            if (args.Length != 1 || !ManikinEnumerations.ManikinNameEnumNames().Contains(args[0]))
             {
-                Console.Error.WriteLine("usage: ManikinCapabilitiesExample.exe <manikin>, one of: " + string.Join(", ", ManikinEnumerations.ManikinNameEnumNames()));
+                Console.Error.WriteLine("usage: ManikinCapabilitiesExample.exe <manikin>, one of: " + string.Join(", ", ManikinEnumerations.ManikinNameEnumNames().Cast<string>()));
                 return 2;
             }
             ManikinEnumerations.ManikinNameEnum manikin = ManikinEnumerations.ManikinNameEnumFromString(args[0]);
