@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -50,12 +51,14 @@ namespace Security.Tests
                 form.Show();
                 List<string[]> rows = Rows(Field<DataGridView>(form, "licenseDataGridView"));
 
-                List<string> names = rows.ConvertAll(row => row[0]);
-                Assert.Contains("SimMan 3G", names);
-                Assert.Contains("Zalrevel Patient Monitor", names);
-                Assert.DoesNotContain("Unknown package", names);
-                Assert.DoesNotContain("HMU Camera", names);
-                Assert.Equal(names.Count, new HashSet<string>(names).Count);
+                // Each named product once; no "Unknown package", no HMU Camera.
+                string[] products = { "ACLS Scenarios", "ACLS SimMan 3G Patient Cases", "All-in-One Scenario and Patient Case Products",
+                    "Development", "Emergency Preparedness Scenarios", "Emergency: Respiratory & Cardiac SimMan 3G Patient Cases",
+                    "Resusci Anne Wireless SkillReporter", "SimMan 3G", "SimMan Essential", "SimMan Essential Bleeding",
+                    "Simulation Center", "Simulation In Nursing Education II Scenarios", "Simulation In Nursing Education II SimMan 3G Patient Cases",
+                    "Simulation In Nursing Education Scenarios", "Simulation In Nursing Education SimMan 3G Patient Cases", "Student Monitor",
+                    "Support", "Trauma: Head Injury & Bleeding SimMan 3G Patient Cases", "Wireless", "Zalrevel Patient Monitor" };
+                Assert.Equal(products, rows.ConvertAll(row => row[0]).OrderBy(name => name, StringComparer.Ordinal));
                 Assert.All(rows, row => Assert.Equal(new[] { row[0], "Not active", "", "" }, row));
                 Assert.Equal(Licenses.get().getMachineId().ToString(), Field<Label>(form, "machineIdLabel").Text);
                 Assert.Equal("This computer is not licensed to run a SimMan manikin.", Field<Label>(form, "licenseLabel").Text);
