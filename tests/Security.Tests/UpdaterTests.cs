@@ -65,7 +65,7 @@ namespace Security.Tests
             // A Mono process's first request takes longer than the shipped 500 ms.
             var settings = (SettingsBase)typeof(Updater.Updater).Assembly.GetType("Updater.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["RequestTimeout"] = 10000;
-            string regVersion = @"Software\Security.Tests\" + Guid.NewGuid();
+            string regVersion = @"Software\Security.Tests-" + Guid.NewGuid();
             Registry.LocalMachine.CreateSubKey(regVersion).SetValue("Version", "2.1.0.4");
             var server = new VersionServer(served);
             try
@@ -82,17 +82,24 @@ namespace Security.Tests
             }
         }
 
-        // Runs a copy of updater.exe from a temp folder holding the given Updater.txt; returns its exit code.
-        static int RunUpdater(string updaterTxt, string args)
+        // A copy of updater.exe in a new temp folder holding the given Updater.txt; returns that folder.
+        static string CopyUpdater(string updaterTxt)
         {
             string dir = Path.Combine(Path.GetTempPath(), "UpdaterTests-" + Guid.NewGuid());
             Directory.CreateDirectory(dir);
+            string exe = new Uri(typeof(Updater.Updater).Assembly.CodeBase).LocalPath;
+            File.Copy(exe, Path.Combine(dir, "updater.exe"));
+            File.Copy(exe + ".config", Path.Combine(dir, "updater.exe.config"));
+            File.WriteAllText(Path.Combine(dir, "Updater.txt"), updaterTxt);
+            return dir;
+        }
+
+        // Runs a copy of updater.exe from a temp folder holding the given Updater.txt; returns its exit code.
+        static int RunUpdater(string updaterTxt, string args)
+        {
+            string dir = CopyUpdater(updaterTxt);
             try
             {
-                string exe = new Uri(typeof(Updater.Updater).Assembly.CodeBase).LocalPath;
-                File.Copy(exe, Path.Combine(dir, "updater.exe"));
-                File.Copy(exe + ".config", Path.Combine(dir, "updater.exe.config"));
-                File.WriteAllText(Path.Combine(dir, "Updater.txt"), updaterTxt);
                 using (var process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "updater.exe") + "\" " + args) { UseShellExecute = false }))
                 {
                     Assert.True(process.WaitForExit(30000), "updater.exe did not close");
@@ -113,6 +120,32 @@ namespace Security.Tests
                 Assert.Equal(0, RunUpdater("title=Test\nversionUrl=" + server.Url + "file.txt\n", "versionUrl=" + server.Url + "arg.txt"));
                 string path = Assert.Single(server.Paths);
                 Assert.StartsWith("/arg.txt?rnd=", path);
+            }
+        }
+
+        [Fact]
+        public void TheCopiedInstallerRunsTheSetupAndStartsTheUpdaterAgain()
+        {
+            using (var server = new VersionServer(null))
+            {
+                // The "setup" and the installed updater are updater copies that ask the server for setup.txt and restart.txt.
+                string setupDir = CopyUpdater("versionUrl=" + server.Url + "setup.txt\n");
+                string installDir = CopyUpdater("versionUrl=" + server.Url + "restart.txt\n");
+                try
+                {
+                    string setup = Path.Combine(setupDir, "updater.exe");
+                    Assert.Equal(0, RunUpdater("title=Test\n", "\"install=" + setup + "\" \"installPath=" + installDir + "\""));
+                    for (int i = 0; i < 150 && server.Paths.Count < 2; i++)
+                        Thread.Sleep(200);
+                    lock (server.Paths)
+                        Assert.Equal(new[] { "/setup.txt", "/restart.txt" }, server.Paths.ConvertAll(p => p.Substring(0, p.IndexOf('?'))));
+                    Assert.False(File.Exists(setup));
+                }
+                finally
+                {
+                    Directory.Delete(setupDir, true);
+                    Directory.Delete(installDir, true);
+                }
             }
         }
 
