@@ -12,9 +12,7 @@ namespace vbAccelerator.Components.Shell
     {
         public enum LinkDisplayMode : uint
         {
-            edmNormal = 1,
-            edmMaximized = 3,
-            edmMinimized = 7
+            edmNormal = 1
         }
 
         public string Target { get; set; } = "";
