@@ -514,8 +514,9 @@ namespace Security.Tests
             }
             finally
             {
-                // The empty temp file the icon's name was made from.
+                // The empty temp file the icon's name was made from, and the icon if Hide did not run.
                 File.Delete(iconPath.Substring(0, iconPath.Length - ".ico".Length));
+                File.Delete(iconPath);
             }
         }
 
