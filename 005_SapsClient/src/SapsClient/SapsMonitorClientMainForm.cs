@@ -16,6 +16,7 @@ namespace  SapsClient
 	using Microsoft.Win32;
 	using NetClientLib;
 	using System.Globalization;
+	using Properties = SapsMonitorClient.Properties;
 
 	
 
@@ -32,6 +33,25 @@ namespace  SapsClient
 		private bool hideSplash = false;
 		private int splashDisplayTime = 5000;
 		private int lastSessionID = 0;
+
+		public SapsMonitorClientMainForm()
+		{
+			InitializeComponent();
+			this.allAppSettings = System.Configuration.ConfigurationManager.AppSettings;
+
+			this.splash = new ZalrevelUserControls.Splash(Properties.Resources.splash_pm);
+			this.splashTimer = new System.Timers.Timer(this.splashDisplayTime);
+			this.splashTimer.Elapsed += new ElapsedEventHandler(this.splashTimer_Elapsed);
+			this.splashTimer.Enabled = true;
+
+			this.mfcPatientMonitorControl = new MFCPatientMonitorControl();
+			this.mfcPatientMonitorControl.Dock = DockStyle.Fill;
+			this.monitorPanel.Controls.Add(this.mfcPatientMonitorControl);
+
+			this.monitorClientLoginManager = new MonitorClientLoginManager(this);
+			this.monitorClientLoginManager.ConnectionObtained += new MonitorClientLoginManager.ConnectionObtainedHandler(this.ConnectionObtained);
+			ObsaVex.Util.MainForm = this;
+		}
 
 		#region Form methods
 
@@ -245,7 +265,8 @@ namespace  SapsClient
 						{
 							this.removeLastConnection();
 							MessageBox.Show(SapsCommonResources.Translator.gettextTranslate("SessionHasChangedWillRestart"), SapsCommonResources.Translator.gettextTranslate("SessionHasChanged"), MessageBoxButtons.OK);
-							Process.Start(Application.ExecutablePath);
+							string[] startArgs = Environment.GetCommandLineArgs();
+							Process.Start(Application.ExecutablePath, string.Join(" ", startArgs, 1, startArgs.Length - 1));
 							this.Close();
 							Environment.Exit(0);
 							return;
