@@ -162,8 +162,12 @@ namespace SapsClient
 			}
 		}
 
+		/// <summary>
+		/// Leaves the simulator for good: a lost connection is no longer reported to the form.
+		/// </summary>
 		public void Disconnect()
 		{
+			NetClientManager.sGet().ConnectionLost -= new EventHandler(this.connectionLost);
 			NetClientManager.sGet().stopClient();
 		}
 
