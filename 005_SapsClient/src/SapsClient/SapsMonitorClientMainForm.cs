@@ -265,8 +265,7 @@ namespace  SapsClient
 						{
 							this.removeLastConnection();
 							MessageBox.Show(SapsCommonResources.Translator.gettextTranslate("SessionHasChangedWillRestart"), SapsCommonResources.Translator.gettextTranslate("SessionHasChanged"), MessageBoxButtons.OK);
-							string[] startArgs = Environment.GetCommandLineArgs();
-							Process.Start(Application.ExecutablePath, string.Join(" ", startArgs, 1, startArgs.Length - 1));
+							this.restart();
 							this.Close();
 							Environment.Exit(0);
 							return;
@@ -286,7 +285,7 @@ namespace  SapsClient
 						// manikin again.
 						this.removeLastConnection();
 						retry = false;
-						Application.Restart();
+						this.restart();
 						Environment.Exit(0);
 						return;
 					}
@@ -299,6 +298,16 @@ namespace  SapsClient
 			}
 
 			this.reconnectDialog = null;
+		}
+
+		/// <summary>
+		/// Starts the program again with the same start arguments. (Application.Restart closes the
+		/// forms first, and this form's FormClosing ends the process before the new one starts.)
+		/// </summary>
+		private void restart()
+		{
+			string[] startArgs = Environment.GetCommandLineArgs();
+			Process.Start(Application.ExecutablePath, string.Join(" ", startArgs, 1, startArgs.Length - 1));
 		}
 
 		private void ShowHelp()
