@@ -115,6 +115,8 @@ namespace Security.Tests
 
     /// <summary>
     /// Answers, in turn, the modal dialogs that open on this thread; Seen lists their type names.
+    /// A dialog the answer does not fit (no such button) or that comes after the last answer is
+    /// closed, so that the test fails instead of waiting for ever.
     /// </summary>
     sealed class DialogAnswers : IDisposable
     {
@@ -131,12 +133,16 @@ namespace Security.Tests
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (dialog.Modal && dialog.Visible && this.answers.Count > 0 && answered.Add(dialog))
+                    if (dialog.Modal && dialog.Visible && answered.Add(dialog))
                     {
                         Seen.Add(dialog.GetType().Name);
                         // Later, not in the tick: an answer may open the next dialog.
-                        Action<Form> answer = this.answers.Dequeue();
-                        dialog.BeginInvoke(new MethodInvoker(() => answer(dialog)));
+                        Action<Form> answer = this.answers.Count > 0 ? this.answers.Dequeue() : d => d.Close();
+                        dialog.BeginInvoke(new MethodInvoker(() =>
+                        {
+                            try { answer(dialog); }
+                            catch (InvalidOperationException) { dialog.Close(); }
+                        }));
                     }
                 }
             };
@@ -158,6 +164,9 @@ namespace Security.Tests
         /// <summary>The appSettings this test sets, with the values they had.</summary>
         readonly Dictionary<string, string> appSettings = new Dictionary<string, string>();
         readonly string lastConnection = PatientMonitor.LastConnection;
+        /// <summary>Whether the registry key the program writes the last simulator to was there before.</summary>
+        readonly bool hadPatientMonitorKey = Registry.CurrentUser.OpenSubKey(PatientMonitorKey) != null;
+        const string PatientMonitorKey = "Software\\Zalrevel Medical\\Patient Monitor";
         readonly List<SapsMonitorClientMainForm> forms = new List<SapsMonitorClientMainForm>();
         ServiceHost host;
 
@@ -190,6 +199,13 @@ namespace Security.Tests
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
             PatientMonitor.LastConnection = lastConnection;
+            if (!hadPatientMonitorKey)
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(PatientMonitorKey, false);
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Zalrevel Medical"))
+                    if (key.SubKeyCount == 0 && key.ValueCount == 0)
+                        Registry.CurrentUser.DeleteSubKey("Software\\Zalrevel Medical");
+            }
             foreach (KeyValuePair<string, string> setting in appSettings)
                 PatientMonitor.SetAppSetting(setting.Key, setting.Value);
             SapsMonitorClient.Properties.Settings.Default.Reset();
