@@ -9,7 +9,6 @@ public class MFCPatientMonitorControl : UserControl
 	public MFCPatientMonitorControl()
 	{
 		this.BackColor = Color.Black;
-		this.ForeColor = Color.Lime;
 	}
 
 	/// <summary>
@@ -28,12 +27,5 @@ public class MFCPatientMonitorControl : UserControl
 	public void PMShowLabsDialog()
 	{
 		MessageBox.Show(this, "No lab results.", "Labs");
-	}
-
-	protected override void OnPaint(PaintEventArgs e)
-	{
-		base.OnPaint(e);
-		TextRenderer.DrawText(e.Graphics, "Patient monitor", this.Font, this.ClientRectangle, this.ForeColor,
-			TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 	}
 }
