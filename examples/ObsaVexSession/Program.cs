@@ -8,7 +8,8 @@ namespace ObsaVexSession
 {
     /// <summary>
     /// Runs a session through ObsaVex: connects to the simulation server named in App.config,
-    /// starts a scenario there and prints the simulation id and time. "router" starts the
+    /// starts a scenario there (its argument: a name in the user's scenario folder or a full path; without
+    /// one, an example it writes) and prints the simulation id and time. "router" starts the
     /// baseboard router of App.config instead.
     /// </summary>
     class Program
@@ -32,7 +33,13 @@ namespace ObsaVexSession
             UserManager.get().ConnectionObtained(NetClientManager.sGet());
             UserManager.get().init(Environment.UserName);
 
-            string scenario = args.Length > 0 ? args[0] : Path.Combine(FolderManager.get().getLocalScenarioDirectory(), "example.scx");
+            // As startScenario reads it: a name in the user's scenario folder, or a full path.
+            string scenario = Path.Combine(FolderManager.get().getLocalScenarioDirectory(), args.Length > 0 ? args[0] : "example.scx");
+            if (args.Length > 0 && !File.Exists(scenario))
+            {
+                Console.WriteLine("No scenario " + scenario);
+                return 3;
+            }
             if (!File.Exists(scenario))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(scenario));
