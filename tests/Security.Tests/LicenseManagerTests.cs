@@ -83,18 +83,48 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void TheSelectedRowGivesItsStatusAndKeyColumns()
+        public void DeactivateStoresTheSelectedKeyAsDeletedOnlyWhenConfirmed()
         {
+            using (LicenceRegistry registry = new LicenceRegistry())
+            {
+                using (Microsoft.Win32.RegistryKey key = registry.Open())
+                {
+                    key.SetValue("LICENSES", "AAAA-BBBB-CCCC,User,1234,REPLY,0");
+                }
+                using (LicenseManagerForm form = new LicenseManagerForm(Licenses.get()))
+                {
+                    form.Show();
+                    // The engine grants no key, so no row shows one: the row a licensed key would have.
+                    DataGridView grid = Field<DataGridView>(form, "licenseDataGridView");
+                    grid.ClearSelection();
+                    grid.Rows[grid.Rows.Add("SimMan 3G", "Activated", "Unlimited", "AAAA-BBBB-CCCC")].Selected = true;
+                    Button deactivate = Field<Button>(form, "deleteButton");
+
+                    using (DialogAnswers answers = new DialogAnswers(dialog => PatientMonitor.Press(dialog, "Cancel")))
+                    {
+                        deactivate.PerformClick();
+                        Assert.Equal(new[] { "MessageBoxForm" }, answers.Seen);
+                    }
+                    Assert.Equal("AAAA-BBBB-CCCC,User,1234,REPLY,0", registry.Get("LICENSES"));
+
+                    using (new DialogAnswers(dialog => PatientMonitor.Press(dialog, "OK")))
+                    {
+                        deactivate.PerformClick();
+                    }
+                    Assert.Equal("AAAA-BBBB-CCCC,User,1234,REPLY,1", registry.Get("LICENSES"));
+                    Assert.DoesNotContain(Rows(grid), row => row[3] == "AAAA-BBBB-CCCC");
+                }
+            }
+        }
+
+        [Fact]
+        public void HelpStartsTheRegisteredViewerOnTheLicenseManagerHelp()
+        {
+            using (RegisteredViewer viewer = new RegisteredViewer())
             using (LicenseManagerForm form = new LicenseManagerForm(Licenses.get()))
             {
-                form.Show();
-                DataGridView grid = Field<DataGridView>(form, "licenseDataGridView");
-                grid.Rows.Clear();
-                grid.Rows.Add("SimMan 3G", "Activated", "12", "AAAA-BBBB");
-                grid.Rows[0].Selected = true;
-
-                Assert.Equal("Activated", form.GetType().GetMethod("GetSelectedStatus", Private).Invoke(form, null));
-                Assert.Equal("AAAA-BBBB", form.GetType().GetMethod("GetSelectedKey", Private).Invoke(form, null));
+                Call(form, "HelpPictureBox_Click");
+                Assert.Equal("doc=licenseManagerHelp", viewer.Arguments());
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Microsoft.Win32;
 using NetLicenses;
 using Xunit;
@@ -46,6 +47,20 @@ namespace Security.Tests
         {
             using (RegistryKey key = Open())
             {
+                return key.GetValue(name);
+            }
+        }
+
+        /// <summary>
+        /// A value as another process stored it: Mono keeps each registry key it has read in memory
+        /// and does not look at the disk again, so the key is read again first.
+        /// </summary>
+        public object Stored(string name)
+        {
+            using (RegistryKey key = Open())
+            {
+                object handler = typeof(RegistryKey).GetField("handle", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(key);
+                handler.GetType().GetMethod("Load", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(handler, null);
                 return key.GetValue(name);
             }
         }

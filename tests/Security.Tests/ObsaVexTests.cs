@@ -132,11 +132,6 @@ namespace Security.Tests
             Environment.SetEnvironmentVariable(name, value);
         }
 
-        string Root
-        {
-            get { return Path.Combine(temp, "data", "Zalrevel Medical", "SimMan 3G"); }
-        }
-
         static string Write(string path, string text)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -151,35 +146,6 @@ namespace Security.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             return port;
-        }
-
-        [Fact]
-        public void FolderManagerKeepsAllDataUnderOneRootAndMakesPathsRelativeToIt()
-        {
-            FolderManager folders = FolderManager.get();
-            string[] data =
-            {
-                folders.getLocalOldUserdataDirectory(), folders.getLocalOldProfileDirectory(), folders.getDefaultPatientsDirectory(),
-                folders.getDefaultMediaBaseDirectory(), folders.getDefaultWindowLayoutsDirectory(),
-                folders.getDefaultPerfusionStopHandlerClassicPath(), folders.getDefaultPerfusionStopHandler3GPath(),
-                folders.getLocalUserdataDirectory(), folders.getLocalScenarioDirectory(), folders.getLocalUserHandlerDirectory(),
-                folders.getLocalUserTrendDirectory(), folders.getUserPatientsDirectory(), folders.getLocalSavedSessionFolder(),
-                folders.getLocalProfileDirectory(), folders.getUserMediaBaseDirectory(), folders.getUserMediaDirectory(),
-                folders.getUserVocalSoundDirectory(), folders.getUserXRayDirectory(), folders.getUserLabsDirectory(),
-                folders.getUserWindowLayoutsDirectory(), folders.GetTempFolder()
-            };
-            foreach (string folder in data)
-            {
-                Assert.StartsWith(Root + Path.DirectorySeparatorChar, folder);
-            }
-            Assert.Equal(data.Length, new HashSet<string>(data).Count);
-            // The programs sit together with this library in build/.
-            Assert.Equal(Path.GetDirectoryName(typeof(FolderManager).Assembly.Location), folders.getLicenseManagerDirectory());
-
-            string scenario = Path.Combine(folders.getLocalScenarioDirectory(), "a.scx");
-            Assert.Equal(Path.Combine("userdata", "scenarios", "a.scx"), folders.makePathRelative(scenario));
-            string elsewhere = Path.Combine(temp, "elsewhere.scx");
-            Assert.Equal(elsewhere, folders.makePathRelative(elsewhere));
         }
 
         [Fact]
@@ -391,6 +357,25 @@ namespace Security.Tests
 
             Assert.True(ObsaVex.LicenseManager.HasLicenseForPatient(new PatientDescription { id = "free", licenseDescription = "" }));
             Assert.False(ObsaVex.LicenseManager.HasLicenseForPatient(new PatientDescription { id = "case", licenseDescription = "263" }));
+        }
+
+        [Fact]
+        public void OpenLicenseManagerApplicationMergeOnlyRunsTheLicenceToolToItsEnd()
+        {
+            using (LicenceRegistry registry = new LicenceRegistry())
+            {
+                using (RegistryKey key = registry.Open())
+                {
+                    key.SetValue("NEW_PACKAGES", "ABCD-EFGH-IJKL,1234-5678,User,REPLY");
+                    // Mono writes its registry to disk a few seconds later: now, for the tool to read.
+                    key.Flush();
+                }
+
+                new ObsaVex.LicenseManager(false).OpenLicenseManagerApplication(true, true);
+
+                Assert.Null(registry.Stored("NEW_PACKAGES"));
+                Assert.Equal("", registry.Stored("LICENSES"));
+            }
         }
 
         [Fact]

@@ -43,6 +43,10 @@ namespace Security.Tests
         /// <summary>A new main form, its splash closed, without the handler that kills the process.</summary>
         public static SapsMonitorClientMainForm NewForm()
         {
+            // Mono's WinForms keeps one mouse-hover timer for all threads, and the splash runs on a
+            // thread of its own: with the pointer where the splash never is, the splash's thread and
+            // this one do not handle pointer events at once.
+            Cursor.Position = new Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
             SapsMonitorClientMainForm form = new SapsMonitorClientMainForm();
             form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form,
                 typeof(SapsMonitorClientMainForm).GetMethod("SapsMonitorClientMainForm_FormClosing", Members));
@@ -146,6 +150,9 @@ namespace Security.Tests
                     }
                 }
             };
+            // A timer started on a thread that has not pumped yet would tick on the next thread
+            // that runs a message loop (under Mono, the splash's).
+            Application.DoEvents();
             timer.Start();
         }
 
@@ -190,6 +197,10 @@ namespace Security.Tests
         {
             foreach (SapsMonitorClientMainForm form in forms)
             {
+                // A form that was never shown never closed its splash.
+                Splash splash = PatientMonitor.Field<Splash>(form, "splash");
+                if (!splash.IsDisposed)
+                    splash.CloseSplash();
                 PatientMonitor.Field<MonitorClientLoginManager>(form, "monitorClientLoginManager").Disconnect();
                 form.Dispose();
             }
@@ -348,6 +359,18 @@ namespace Security.Tests
             Assert.Equal("Machine id: " + new ObsaVex.LicenseManager(false).GetMachineId(), texts[3]);
             // The licence engine stand-in grants nothing.
             Assert.Equal("No licenses found.", texts[4]);
+        }
+
+        [Fact]
+        public void HelpStartsTheRegisteredViewerOnThePatientMonitorHelp()
+        {
+            SapsMonitorClientMainForm form = PatientMonitor.NewForm();
+            forms.Add(form);
+            using (RegisteredViewer viewer = new RegisteredViewer())
+            {
+                PatientMonitor.Field<ToolStripMenuItem>(form, "helpToolStripMenuItem").PerformClick();
+                Assert.Equal("doc=patientMonitorHelp", viewer.Arguments());
+            }
         }
     }
 }

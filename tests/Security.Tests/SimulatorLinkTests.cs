@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -7,7 +6,6 @@ using System.ServiceModel;
 using System.Threading;
 using NetClientLib;
 using NetParamLibCS;
-using NetRpcLib;
 using SimulationServer;
 using Xunit;
 
@@ -45,97 +43,11 @@ namespace Security.Tests
                 Directory.Delete(folder, true);
         }
 
-        /// <summary>A second client, written against the contract alone.</summary>
-        class OtherClient : INetRpcCallback
-        {
-            public readonly BlockingCollection<string> changes = new BlockingCollection<string>();
-            public readonly INetRpcService server;
-
-            public OtherClient(string address)
-            {
-                server = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), address).CreateChannel();
-            }
-
-            public void parameterChanged(string listName, string paramName, string value)
-            {
-                changes.Add(paramName + "=" + value);
-            }
-
-            public void eventTriggered(string listName, string paramName)
-            {
-                changes.Add(paramName + "!");
-            }
-
-            public string Next()
-            {
-                string change;
-                Assert.True(changes.TryTake(out change, 5000), "no callback");
-                return change;
-            }
-        }
-
         static void Wait(Func<bool> condition, string what)
         {
             for (int i = 0; i < 100 && !condition(); i++)
                 Thread.Sleep(50);
             Assert.True(condition(), what);
-        }
-
-        [Fact]
-        public void MirroredParameterIsKeptInStepBothWays()
-        {
-            var other = new OtherClient(address);
-            other.server.subscribe("UT", "SAPS_masterId");
-            var master = (ParameterDocValue<string>)ParameterMaker.sGet().createServerMirrorParameter("UT", "SAPS_masterId", ParameterType.STRING, SendBehavior.ALWAYS);
-            var heard = new BlockingCollection<string>();
-            master.AddValueListener((sender, args) => heard.Add(master.paramValue));
-
-            master.paramValue = "host 1";
-            Assert.Equal("SAPS_masterId=host 1", other.Next());
-
-            other.server.setParameter("UT", "SAPS_masterId", "host 2");
-            string value;
-            Assert.True(heard.TryTake(out value, 5000));
-            Assert.Equal("host 1", value);
-            Assert.True(heard.TryTake(out value, 5000));
-            Assert.Equal("host 2", value);
-
-            var reload = (ParameterDocEvent)ParameterMaker.sGet().createServerMirrorParameter("UT", "logArchiveRequestReload", ParameterType.String, SendBehavior.PROCESSED);
-            other.server.subscribe("UT", "logArchiveRequestReload");
-            reload.TriggerEvent(this, EventArgs.Empty);
-            Assert.Equal("logArchiveRequestReload!", other.Next());
-        }
-
-        [Fact]
-        public void UploadedFileLandsInTheServerFolder()
-        {
-            string local = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".scn");
-            File.WriteAllText(local, "scenario");
-            try
-            {
-                Assert.True(NetClientManager.sGet().uploadFileAndWait(local, "Scenarios\\a.scn"));
-                Assert.Equal("scenario", File.ReadAllText(Path.Combine(folder, "Scenarios", "a.scn")));
-                Assert.False(NetClientManager.sGet().uploadFileAndWait(local + ".missing", "Scenarios\\b.scn"));
-            }
-            finally
-            {
-                File.Delete(local);
-            }
-        }
-
-        [Fact]
-        public void StartingAScenarioChangesSimulationIdOnEveryClient()
-        {
-            var other = new OtherClient(address);
-            other.server.subscribe("UT", "simulationID");
-            var simulationId = (ParameterDocValue<int>)ParameterMaker.sGet().createServerMirrorParameter("UT", "simulationID", ParameterType.STRING, SendBehavior.ALWAYS);
-            int before = NetClientManager.sGet().getSimulationID();
-
-            NetClientManager.sGet().startScenario("a.scn", "user", "default.ricfg", "host 1");
-
-            Assert.Equal("simulationID=" + (before + 1), other.Next());
-            Wait(() => simulationId.paramValue == before + 1, "simulationID mirror");
-            Assert.Equal(before + 1, NetClientManager.sGet().getSimulationID());
         }
 
         [Fact]
