@@ -19,12 +19,8 @@ namespace Security.Tests
     /// </summary>
     sealed class RegisteredViewer : IDisposable
     {
-        const string ParentKey = "Software\\Zalrevel Medical";
-        const string ViewerKey = ParentKey + "\\Zalrevel Documentation Viewer";
+        readonly SavedRegistryKey registration = new SavedRegistryKey("Zalrevel Documentation Viewer");
         readonly string folder = Path.Combine(Path.GetTempPath(), "RegisteredViewer-" + Guid.NewGuid().ToString("N"));
-        readonly bool parentExisted = Registry.LocalMachine.OpenSubKey(ParentKey) != null;
-        readonly bool existed = Registry.LocalMachine.OpenSubKey(ViewerKey) != null;
-        readonly object launchPath = Registry.GetValue("HKEY_LOCAL_MACHINE\\" + ViewerKey, "LaunchPath", null);
         readonly string recorded;
 
         public RegisteredViewer()
@@ -34,7 +30,7 @@ namespace Security.Tests
             string program = Path.Combine(folder, "viewer");
             File.WriteAllText(program, "#!/bin/sh\necho \"$@\" > '" + recorded + ".part' && mv '" + recorded + ".part' '" + recorded + "'\n");
             Process.Start("chmod", "+x '" + program + "'").WaitForExit();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ViewerKey))
+            using (RegistryKey key = registration.Open())
                 key.SetValue("LaunchPath", program);
         }
 
@@ -48,16 +44,7 @@ namespace Security.Tests
 
         public void Dispose()
         {
-            if (!existed)
-                Registry.LocalMachine.DeleteSubKeyTree(parentExisted ? ViewerKey : ParentKey, false);
-            else
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ViewerKey))
-                {
-                    if (launchPath == null)
-                        key.DeleteValue("LaunchPath");
-                    else
-                        key.SetValue("LaunchPath", launchPath);
-                }
+            registration.Dispose();
             Directory.Delete(folder, true);
         }
     }

@@ -8,26 +8,26 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// Keeps the licence values of HKLM "SOFTWARE\Zalrevel Medical\SimMan 3G" as they were and puts
-    /// them back on Dispose (removing the keys when the test created them). Shared with
-    /// LicenseManagerTests; both run in the "Licences registry" collection, one test at a time.
+    /// Keeps the values of an HKLM key under "SOFTWARE\Zalrevel Medical" as they were and puts them
+    /// back on Dispose (removing the keys when the test created them).
     /// </summary>
-    sealed class LicenceRegistry : IDisposable
+    class SavedRegistryKey : IDisposable
     {
         const string ParentKey = "SOFTWARE\\Zalrevel Medical";
-        const string StorageKey = ParentKey + "\\SimMan 3G";
+        readonly string keyName;
         readonly bool parentExisted;
         readonly bool existed;
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         readonly Dictionary<string, RegistryValueKind> kinds = new Dictionary<string, RegistryValueKind>();
 
-        public LicenceRegistry()
+        public SavedRegistryKey(string subKey)
         {
+            keyName = ParentKey + "\\" + subKey;
             using (RegistryKey parent = Registry.LocalMachine.OpenSubKey(ParentKey))
             {
                 parentExisted = parent != null;
             }
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(StorageKey))
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(keyName))
             {
                 existed = key != null;
                 foreach (string name in key == null ? new string[0] : key.GetValueNames())
@@ -40,7 +40,7 @@ namespace Security.Tests
 
         public RegistryKey Open()
         {
-            return Registry.LocalMachine.CreateSubKey(StorageKey);
+            return Registry.LocalMachine.CreateSubKey(keyName);
         }
 
         public object Get(string name)
@@ -65,11 +65,11 @@ namespace Security.Tests
             }
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             if (!existed)
             {
-                Registry.LocalMachine.DeleteSubKeyTree(parentExisted ? StorageKey : ParentKey, false);
+                Registry.LocalMachine.DeleteSubKeyTree(parentExisted ? keyName : ParentKey, false);
             }
             else
             {
@@ -85,6 +85,23 @@ namespace Security.Tests
                     }
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// The licence values of HKLM "SOFTWARE\Zalrevel Medical\SimMan 3G", put back on Dispose and read
+    /// again by the licences. Shared with LicenseManagerTests; both run in the "Licences registry"
+    /// collection, one test at a time.
+    /// </summary>
+    sealed class LicenceRegistry : SavedRegistryKey
+    {
+        public LicenceRegistry() : base("SimMan 3G")
+        {
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
             Licenses.get().load();
         }
     }
