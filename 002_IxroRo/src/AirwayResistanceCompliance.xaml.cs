@@ -444,10 +444,10 @@ namespace IxroRo
                     compNeg3Text.Visibility = Visibility.Hidden; 
                     break;
                 case 3: 
-                    ComplianceNeg2.Visibility = Visibility.Hidden; 
-                    ComplianceNeg3.Visibility = Visibility.Visible; 
-                    compNeg2Text.Visibility = Visibility.Hidden;
-                    compNeg3Text.Visibility = Visibility.Visible; 
+                    ComplianceNeg2.Visibility = Visibility.Visible; 
+                    ComplianceNeg3.Visibility = Visibility.Hidden; 
+                    compNeg2Text.Visibility = Visibility.Visible;
+                    compNeg3Text.Visibility = Visibility.Hidden; 
                     break;
                 case 4: 
                     ComplianceNeg2.Visibility = Visibility.Visible; 
