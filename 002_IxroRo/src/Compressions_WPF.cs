@@ -299,9 +299,9 @@ namespace IxroRo
                 target = (Rate - (minOKRate - 30.0)) * (36.0) / 30.0 - 66.0;
             else if (Rate > maxOKRate && Rate < ((double)maxOKRate + 30.0))//above top, up to top+30
                 target = (Rate - (double)maxOKRate) * (36.0) / 30.0 + 30.0;
-            else if (Rate < minOKRate - 30.0)//below hard limit
+            else if (Rate <= minOKRate - 30.0)//below hard limit
                 target = -66.0;
-            else if (Rate > maxOKRate + 30.0)//above hard limit
+            else if (Rate >= maxOKRate + 30.0)//above hard limit
                 target = 66.0;
 
             DoubleAnimation anim = new DoubleAnimation();
