@@ -220,9 +220,8 @@ namespace Zalrevel.ManikinCapabilitiesHelper
                 if (typeof(T) == typeof(Double))
                 {
                     Double v;
-                    // Parses with the current culture, unlike TryParseDouble, so "2,5" can be read
-                    // differently depending on the machine.
-                    if (!Double.TryParse(value, out v))
+                    // Parses with the invariant culture, matching the unified format LookUp returns.
+                    if (!Double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
                         return false;
 
                     T valueT = (T)Convert.ChangeType(v, typeof(T), CultureInfo.InvariantCulture);
