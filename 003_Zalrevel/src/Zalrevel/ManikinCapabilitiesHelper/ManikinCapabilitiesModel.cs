@@ -234,8 +234,8 @@ namespace Zalrevel.ManikinCapabilitiesHelper
             // range is checked for a value that is set as it is.
             if (setType != ScenarioFileLib.Enumerations.SetTypeEnum.SET_ABSOLUTE)
             {
-                // Not a valid double formatted string
-                if (!ManikinCapabilitiesModel.TryParseDouble(newValue, out d))
+                // Not a valid double formatted string, unless already validated by the enum map
+                if ((map == null || map.IsEmpty) && !ManikinCapabilitiesModel.TryParseDouble(newValue, out d))
                 {
                     return CompatibilityStatusEnum.ValueOutOfRange;
                 }
@@ -479,6 +479,10 @@ namespace Zalrevel.ManikinCapabilitiesHelper
         {
             List<string> choices = GetChoices(responseId, false, manikinName);
             List<Enum> result = new List<Enum>();
+            if (choices == null)
+            {
+                return result;
+            }
             foreach (string choice in choices)
             {
                 // Case-sensitive; throws if a choice is not a member of enumType.
