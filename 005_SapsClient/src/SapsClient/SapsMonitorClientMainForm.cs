@@ -318,13 +318,15 @@ namespace  SapsClient
 			try
 			{
 				// LaunchPath is tried first; if it is missing, the exe name is joined to Path. An
-				// absent key throws again from the fallback.
+				// absent key leaves the help viewer unopened.
 				RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\Zalrevel Medical\\Zalrevel Documentation Viewer", false);
 				docExecPath = key.GetValue("LaunchPath").ToString();
 			}
 			catch
 			{
 				RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\Zalrevel Medical\\Zalrevel Documentation Viewer", false);
+				if (key == null)
+					return;
 				docExecPath = System.IO.Path.Combine(key.GetValue("Path").ToString(), "DocumentationViewer.exe");
 			}
 
