@@ -59,7 +59,7 @@ namespace Updater
 
 
             WebClient client = new WebClient();
-            client.Headers.Add("Accept-Encoding", "gzip, deflate");
+            client.Headers.Add("Accept-Encoding", "identity");
 
             if (!Directory.Exists(path))
                 Directory.CreateDirectory(path);
