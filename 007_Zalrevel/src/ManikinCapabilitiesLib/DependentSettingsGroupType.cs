@@ -58,7 +58,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("DependsOn", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("DependsOn", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
         public String DependsOn
         {
             get 
