@@ -59,7 +59,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("Manikin", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("Manikin", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
         public String Manikin
         {
             get 
