@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib
     /// EventAliasType has one mandatory element, ZalrevelEventId, and two optional ones, Alias and
     /// Definition, each gated by its own validity flag.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Standard, XmlObjectBase.XmlElementType.Standard, "EventAliasType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.String, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Standard, "EventAliasType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class EventAliasType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         #region Members
