@@ -163,6 +163,8 @@ namespace Lannoro.Client
                     // downloaded.
                     if (declaredLength < 0 || declaredLength > int.MaxValue)
                     {
+                        responseStream.Close();
+                        response.Close();
                         throw new ProtocolViolationException(String.Format("Unsupported content length {0}", declaredLength));
                     }
                     contentLength = (int)declaredLength;
@@ -254,8 +256,16 @@ namespace Lannoro.Client
                         // Bodies without a declared length are not read, and content stays null.
                         if (l >= 0 && l <= int.MaxValue)
                         {
-                            content = ReadBody(response.GetResponseStream(), (int)l);
+                            try
+                            {
+                                content = ReadBody(response.GetResponseStream(), (int)l);
+                            }
+                            catch (Exception)
+                            {
+                                content = null;
+                            }
                         }
+                        response.Close();
                     }
                 }
                 this.callback(this.state, Result.Exception, new System.ApplicationException(message, e),
