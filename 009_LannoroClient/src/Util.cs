@@ -86,6 +86,13 @@ namespace Lannoro.Client
                 // Logged here and rethrown so the caller can map it to CorruptedData.
                 throw;
             }
+            finally
+            {
+                if (zf != null)
+                {
+                    zf.Dispose();
+                }
+            }
         }
 
         /// <summary>
