@@ -83,7 +83,17 @@ namespace ObsaVex
             TcpClient tcpBaseboardClient = new TcpClient();
 
             //open a new communication channel to the baseboard
-            tcpBaseboardClient.Connect(baseboardAddress, baseboardPort);
+            try
+            {
+                tcpBaseboardClient.Connect(baseboardAddress, baseboardPort);
+            }
+            catch (SocketException e)
+            {
+                Log("Could not connect to baseboard: " + e.Message);
+                tcpBaseboardClient.Close();
+                tcpRouterClient.Close();
+                return;
+            }
 
             if (tcpBaseboardClient.Connected)
             {
