@@ -25,6 +25,7 @@ namespace ObsaVex
 		private ParameterDocEvent archiveRequestReload;
 
 		private string log = "";
+		private readonly object logLock = new object();
 
 		public UnifiedLogArchive()
 		{
@@ -48,7 +49,7 @@ namespace ObsaVex
 		private void OnAllRecordsDocUpdate(Object sender, EventArgs args)
 		{
 			string param;
-			lock (log)
+			lock (logLock)
 			{
 				param = archiveReload.paramValue;
 
@@ -73,7 +74,7 @@ namespace ObsaVex
 		private void OnChangedRecordsDocUpdate(Object sender, EventArgs args)
 		{
 			string param;
-			lock (log)
+			lock (logLock)
 			{
 				param = archiveChanges.paramValue;
 
