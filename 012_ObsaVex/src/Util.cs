@@ -207,9 +207,9 @@ namespace ObsaVex
                     } else if( oldrecord.Length < record.Length ) {
                         int index = -1;
 
-                        // This lookup matches on field 0 only.
+                        // This lookup finds the stored record that matched above.
                         for( int i = 0; i < this.records.Count; i++ ) {
-                            if( this.records[i][0] == record[0] ) {
+                            if( object.ReferenceEquals( this.records[i], oldrecord ) ) {
                                 index = i;
                                 break;
                             }
