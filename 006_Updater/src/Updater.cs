@@ -21,7 +21,7 @@ namespace Updater
 
             public MyWebClient() :base()
             {
-                this.Headers.Add("Accept-Encoding", "gzip, deflate");
+                this.Headers.Add("Accept-Encoding", "identity");
             }
 
             protected override WebRequest GetWebRequest(Uri uri)
