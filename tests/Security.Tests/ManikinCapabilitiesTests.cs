@@ -52,6 +52,8 @@ namespace Security.Tests
             Assert.Equal(new[] { "CLOSED", "WIDE_OPEN" }, Model.GetChoices(AllResponsesEnum.ZalrevelResponseEyesEyelidStatus, Manikin.SimBaby));
             Assert.Equal(7, Model.GetChoices(AllResponsesEnum.ZalrevelResponseEyesBlinkRate, Manikin.SimBaby).Count);
             Assert.Null(Model.GetChoices(AllResponsesEnum.ZalrevelResponseEyesBlinkRate, true, Manikin.SimBaby));
+            // A response the capabilities do not list has no choices.
+            Assert.Empty(Model.GetEnumChoices(typeof(Zalrevel.ScenarioFileLib.Enumerations.EyelidStatusEnum), AllResponsesEnum.ZalrevelResponseTOFCount, Manikin.SimBaby));
         }
 
         [Fact]
@@ -96,6 +98,7 @@ namespace Security.Tests
             Assert.Equal(CompatibilityStatusEnum.ValueOutOfRange, Model.IsCompatible(AllResponsesEnum.ZalrevelResponseEcgHeartRate_bpm, Manikin.SimMan3G, SetTypeEnum.SET_ADD, "ten"));
             Assert.Equal(CompatibilityStatusEnum.Compatible, Model.IsCompatible(AllResponsesEnum.ZalrevelResponseEcgHeartRate_bpm, Manikin.SimBaby, SetTypeEnum.SET_ABSOLUTE, "310"));
             Assert.Equal(CompatibilityStatusEnum.Compatible, Model.IsCompatible(AllResponsesEnum.ZalrevelResponseEcgHeartRate_bpm, Manikin.SimMan3G, SetTypeEnum.SET_ADD, "310"));
+            Assert.Equal(CompatibilityStatusEnum.Compatible, Model.IsCompatible(AllResponsesEnum.ZalrevelResponseEyesEyelidStatus, Manikin.SimBaby, SetTypeEnum.SET_ADD, "WIDE_OPEN"));
         }
 
         [Fact]

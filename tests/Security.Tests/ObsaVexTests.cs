@@ -270,10 +270,15 @@ namespace Security.Tests
                 Wait(() => events.Records[1][1] == "B", "event change");
                 other.server.setParameter("UT", "eventArchiveChanges", "3" + f + "c" + f + "x" + f + "y" + f + "z");
                 Wait(() => events.Records.Count == 3, "event added");
+                // A longer record replaces the stored record it matches, not another with the same field 0.
+                other.server.setParameter("UT", "eventArchiveChanges", "2" + f + "d" + f + "p" + f + "q" + f + "z" + r + "2" + f + "D" + f + "p" + f + "q" + f + "z" + f + "w");
+                Wait(() => events.Records.Count == 4, "event added and replaced");
+                Assert.Equal("B", events.Records[1][1]);
+                Assert.Equal(new[] { "2", "D", "p", "q", "z", "w" }, events.Records[3]);
             }
             lock (heard)
             {
-                Assert.Equal(new[] { "log Reloaded", "log Reloaded", "events Reloaded", "events Changed", "events Added" }, heard);
+                Assert.Equal(new[] { "log Reloaded", "log Reloaded", "events Reloaded", "events Changed", "events Added", "events Added" }, heard);
             }
         }
 
@@ -407,6 +412,15 @@ namespace Security.Tests
                 Relay(routerMain, mainBoard);
                 Relay(routerService, serviceBoard);
                 Assert.True(File.Exists(Path.Combine(temp, "baseboard.log")));
+
+                // With no baseboard to reach, the router closes the client's connection and goes on.
+                mainBoard.Stop();
+                using (TcpClient client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, routerMain);
+                    client.ReceiveTimeout = 5000;
+                    Assert.Equal(0, client.GetStream().Read(new byte[1], 0, 1));
+                }
             }
             finally
             {

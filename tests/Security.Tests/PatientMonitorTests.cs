@@ -370,6 +370,10 @@ namespace Security.Tests
             {
                 PatientMonitor.Field<ToolStripMenuItem>(form, "helpToolStripMenuItem").PerformClick();
                 Assert.Equal("doc=patientMonitorHelp", viewer.Arguments());
+
+                // Without the viewer's key Help opens nothing, and does not throw.
+                Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Zalrevel Medical\\Zalrevel Documentation Viewer");
+                PatientMonitor.Field<ToolStripMenuItem>(form, "helpToolStripMenuItem").PerformClick();
             }
         }
     }
