@@ -8,7 +8,7 @@ namespace Zalrevel.ScenarioFileLib
     /// element name of that field, or "" when none is set. Every setter goes through ClearChoice to
     /// keep this true.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.choice, XmlObjectBase.XmlElementType.none, "AnyConditionType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.XmlConverter, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Element, "AnyConditionType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class AnyConditionType : global::Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected TimeoutConditionType m_TimeoutCondition;
@@ -216,7 +216,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("TimeoutCondition", "", XmlElementType.none, typeof(TimeoutConditionType))]
+        [ElementInfoChoiceClsOpt("TimeoutCondition", "", XmlElementType.Element, typeof(TimeoutConditionType))]
         public TimeoutConditionType TimeoutCondition
         {
             get { return m_TimeoutCondition; }
@@ -243,7 +243,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("AndCondition", "", XmlElementType.none, typeof(AndConditionType))]
+        [ElementInfoChoiceClsOpt("AndCondition", "", XmlElementType.Element, typeof(AndConditionType))]
         public AndConditionType AndCondition
         {
             get { return m_AndCondition; }
@@ -264,7 +264,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("OrCondition", "", XmlElementType.none, typeof(OrConditionType))]
+        [ElementInfoChoiceClsOpt("OrCondition", "", XmlElementType.Element, typeof(OrConditionType))]
         public OrConditionType OrCondition
         {
             get { return m_OrCondition; }
@@ -289,7 +289,7 @@ namespace Zalrevel.ScenarioFileLib
         /// Unlike the other options, this one is resolved through the class factory, because the
         /// property type is an interface rather than a concrete class.
         /// </summary>
-        [ElementInfoChoiceAbsClsOpt("EventCondition", "", XmlElementType.none, typeof(Zalrevel.ScenarioFileLib.ClassFactory), "ISimpleConditionTypeCreateObject")]
+        [ElementInfoChoiceAbsClsOpt("EventCondition", "", XmlElementType.Element, typeof(Zalrevel.ScenarioFileLib.ClassFactory), "ISimpleConditionTypeCreateObject")]
         public ISimpleConditionType EventCondition
         {
             get { return m_EventCondition; }
@@ -313,7 +313,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("EventCountCondition", "", XmlElementType.none, typeof(EventCountConditionType))]
+        [ElementInfoChoiceClsOpt("EventCountCondition", "", XmlElementType.Element, typeof(EventCountConditionType))]
         public EventCountConditionType EventCountCondition
         {
             get { return m_EventCountCondition; }
@@ -339,7 +339,7 @@ namespace Zalrevel.ScenarioFileLib
         /// SingleValueConditionType. Only the element name given by SetElementName, and
         /// ChoiceSelectedElement, tell them apart.
         /// </summary>
-        [ElementInfoChoiceClsOpt("EventValueCondition", "", XmlElementType.none, typeof(SingleValueConditionType))]
+        [ElementInfoChoiceClsOpt("EventValueCondition", "", XmlElementType.Element, typeof(SingleValueConditionType))]
         public SingleValueConditionType EventValueCondition
         {
             get { return m_EventValueCondition; }
@@ -360,7 +360,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("EventValueSetCondition", "", XmlElementType.none, typeof(ValueSetConditionType))]
+        [ElementInfoChoiceClsOpt("EventValueSetCondition", "", XmlElementType.Element, typeof(ValueSetConditionType))]
         public ValueSetConditionType EventValueSetCondition
         {
             get { return m_EventValueSetCondition; }
@@ -381,7 +381,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("ParamValueCondition", "", XmlElementType.none, typeof(SingleValueConditionType))]
+        [ElementInfoChoiceClsOpt("ParamValueCondition", "", XmlElementType.Element, typeof(SingleValueConditionType))]
         public SingleValueConditionType ParamValueCondition
         {
             get { return m_ParamValueCondition; }
@@ -402,7 +402,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("UserDefinedValueCondition", "", XmlElementType.none, typeof(SingleValueConditionType))]
+        [ElementInfoChoiceClsOpt("UserDefinedValueCondition", "", XmlElementType.Element, typeof(SingleValueConditionType))]
         public SingleValueConditionType UserDefinedValueCondition
         {
             get { return m_UserDefinedValueCondition; }
@@ -423,7 +423,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("CompositeEventCondition", "", XmlElementType.none, typeof(CompositeEventConditionType))]
+        [ElementInfoChoiceClsOpt("CompositeEventCondition", "", XmlElementType.Element, typeof(CompositeEventConditionType))]
         public CompositeEventConditionType CompositeEventCondition
         {
             get { return m_CompositeEventCondition; }
@@ -444,7 +444,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("DrugAmountCondition", "", XmlElementType.none, typeof(DrugAmountConditionType))]
+        [ElementInfoChoiceClsOpt("DrugAmountCondition", "", XmlElementType.Element, typeof(DrugAmountConditionType))]
         public DrugAmountConditionType DrugAmountCondition
         {
             get { return m_DrugAmountCondition; }
@@ -465,7 +465,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("DrugInfusionCondition", "", XmlElementType.none, typeof(DrugInfusionConditionType))]
+        [ElementInfoChoiceClsOpt("DrugInfusionCondition", "", XmlElementType.Element, typeof(DrugInfusionConditionType))]
         public DrugInfusionConditionType DrugInfusionCondition
         {
             get { return m_DrugInfusionCondition; }
@@ -486,7 +486,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoChoiceClsOpt("ExpressionCondition", "", XmlElementType.none, typeof(ExpressionConditionType))]
+        [ElementInfoChoiceClsOpt("ExpressionCondition", "", XmlElementType.Element, typeof(ExpressionConditionType))]
         public ExpressionConditionType ExpressionCondition
         {
             get { return m_ExpressionCondition; }

@@ -9,7 +9,7 @@ namespace Zalrevel.ScenarioFileLib
     /// Wrapper for an xml choice. At most one of the eight child slots is filled, and _validElement
     /// records which property holds it. An empty string means none is selected.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.NamedComplexContent, "AnyViewItemType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Element, "AnyViewItemType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class AnyViewItemType : XmlCommonBase
     {
         /// <summary>
@@ -151,7 +151,7 @@ namespace Zalrevel.ScenarioFileLib
         /// The element is named "Event", but the property is event_, and that property name is what
         /// gets stored as the selection.
         /// </summary>
-        [ElementInfoChoiceAbsClsOpt("Event", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(ClassFactory), "IEventTypeCreateObject")]
+        [ElementInfoChoiceAbsClsOpt("Event", "", XmlObjectBase.XmlElementType.Element, typeof(ClassFactory), "IEventTypeCreateObject")]
         public IEventType event_
         {
             get
@@ -179,7 +179,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
         
-        [ElementInfoChoiceClsOpt("DrugEvent", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(DrugEventType))]
+        [ElementInfoChoiceClsOpt("DrugEvent", "", XmlObjectBase.XmlElementType.Element, typeof(DrugEventType))]
         public DrugEventType DrugEvent
         {
             get
@@ -209,7 +209,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
         
-        [ElementInfoChoiceClsOpt("BoolEvent", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(BoolEventType))]
+        [ElementInfoChoiceClsOpt("BoolEvent", "", XmlObjectBase.XmlElementType.Element, typeof(BoolEventType))]
         public BoolEventType BoolEvent
         {
             get
@@ -233,7 +233,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
         
-        [ElementInfoChoiceClsOpt("IntEvent", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(IntEventType))]
+        [ElementInfoChoiceClsOpt("IntEvent", "", XmlObjectBase.XmlElementType.Element, typeof(IntEventType))]
         public IntEventType IntEvent
         {
             get
@@ -257,7 +257,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
         
-        [ElementInfoChoiceClsOpt("DoubleEvent", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(DoubleEventType))]
+        [ElementInfoChoiceClsOpt("DoubleEvent", "", XmlObjectBase.XmlElementType.Element, typeof(DoubleEventType))]
         public DoubleEventType DoubleEvent
         {
             get
@@ -281,7 +281,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
         
-        [ElementInfoChoiceClsOpt("EnumEvent", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(EnumEventType))]
+        [ElementInfoChoiceClsOpt("EnumEvent", "", XmlObjectBase.XmlElementType.Element, typeof(EnumEventType))]
         public EnumEventType EnumEvent
         {
             get
@@ -305,7 +305,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
         
-        [ElementInfoChoiceClsOpt("StringEvent", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(StringEventType))]
+        [ElementInfoChoiceClsOpt("StringEvent", "", XmlObjectBase.XmlElementType.Element, typeof(StringEventType))]
         public StringEventType StringEvent
         {
             get
@@ -329,7 +329,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
         
-        [ElementInfoChoiceClsOpt("CompositeViewItem", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(CompositeViewItemType))]
+        [ElementInfoChoiceClsOpt("CompositeViewItem", "", XmlObjectBase.XmlElementType.Element, typeof(CompositeViewItemType))]
         public CompositeViewItemType CompositeViewItem
         {
             get

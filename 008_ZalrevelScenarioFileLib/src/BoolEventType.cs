@@ -13,7 +13,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// m_IsValid flag, and the getter throws while the flag is false. Optional child elements use
 	/// null for absent instead.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.NamedComplexContent, "BoolEventType", "http://www.zalrevel.com/Scenario", true, true, ConversionType.None, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "BoolEventType", "http://www.zalrevel.com/Scenario", true, true, ConversionType.type_none, null, false)]
 	public class BoolEventType : XmlCommonBase, IValueEventType
 	{
 		/// <summary>
@@ -162,7 +162,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", ConversionType.String, null, WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", ConversionType.type_string, null, WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Id
 		{
 			get
@@ -179,7 +179,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[AttributeInfoPrimitive("Alias", "", "IsValidAlias", ConversionType.String, null, WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Alias", "", "IsValidAlias", ConversionType.type_string, null, WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Alias
 		{
 			get
@@ -228,7 +228,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[AttributeInfoPrimitive("Lang", "", "IsValidLang", ConversionType.String, null, WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Lang", "", "IsValidLang", ConversionType.type_string, null, WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Lang
 		{
 			get
@@ -264,7 +264,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[AttributeInfoPrimitive("Description", "", "IsValidDescription", ConversionType.String, null, WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Description", "", "IsValidDescription", ConversionType.type_string, null, WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Description
 		{
 			get
@@ -303,7 +303,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Key is a uint, and it is parsed with whitespace collapsed.
 		/// </summary>
-		[AttributeInfoPrimitive("Key", "", "IsValidKey", ConversionType.UInt32, null, WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Key", "", "IsValidKey", ConversionType.type_ui4, null, WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public uint Key
 		{
 			get
@@ -343,7 +343,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// it serialises under that element name whatever name it was created with. The object is
 		/// stored by reference, not copied.
 		/// </summary>
-		[ElementInfoSeqClsOpt("Keywords", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(KeywordsType))]
+		[ElementInfoSeqClsOpt("Keywords", "", XmlObjectBase.XmlElementType.Element, typeof(KeywordsType))]
 		public KeywordsType Keywords
 		{
 			get
@@ -366,7 +366,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[ElementInfoSeqClsOpt("Roles", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(RolesType))]
+		[ElementInfoSeqClsOpt("Roles", "", XmlObjectBase.XmlElementType.Element, typeof(RolesType))]
 		public RolesType Roles
 		{
 			get
@@ -389,7 +389,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[ElementInfoSeqClsOpt("InstructorProperties", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(InstructorPropertiesType))]
+		[ElementInfoSeqClsOpt("InstructorProperties", "", XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType))]
 		public InstructorPropertiesType InstructorProperties
 		{
 			get
@@ -412,7 +412,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[ElementInfoSeqClsOpt("LogMessage", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(TranslatableStringType))]
+		[ElementInfoSeqClsOpt("LogMessage", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType LogMessage
 		{
 			get
@@ -435,7 +435,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", ConversionType.String, null, WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", ConversionType.type_string, null, WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string FilterTag
 		{
 			get
@@ -474,7 +474,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// The attribute metadata declares the default "false", the same value Init applies.
 		/// </summary>
-		[AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", ConversionType.Boolean, null, WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", ConversionType.type_boolean, null, WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
 		public bool AllowReportWithoutValue
 		{
 			get
@@ -510,7 +510,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[AttributeInfoPrimitive("Unit", "", "IsValidUnit", ConversionType.String, null, WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Unit", "", "IsValidUnit", ConversionType.type_string, null, WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Unit
 		{
 			get
@@ -550,7 +550,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// Optional child element. As with the others, a non-null value is renamed to "UnsetEvent"
 		/// and stored by reference.
 		/// </summary>
-		[ElementInfoSeqClsOpt("UnsetEvent", "", XmlObjectBase.XmlElementType.NamedComplexContent, typeof(UnsetEventType))]
+		[ElementInfoSeqClsOpt("UnsetEvent", "", XmlObjectBase.XmlElementType.Element, typeof(UnsetEventType))]
 		public UnsetEventType UnsetEvent
 		{
 			get
@@ -577,7 +577,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// This attribute has no schema default, unlike AllowReportWithoutValue. Until it is set,
 		/// reading it throws rather than returning false.
 		/// </summary>
-		[AttributeInfoPrimitive("PreselectedValue", "", "IsValidPreselectedValue", ConversionType.Boolean, null, WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("PreselectedValue", "", "IsValidPreselectedValue", ConversionType.type_boolean, null, WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool PreselectedValue
 		{
 			get
@@ -612,7 +612,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 		
-		[AttributeInfoPrimitive("AutoSetTo", "", "IsValidAutoSetTo", ConversionType.Boolean, null, WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("AutoSetTo", "", "IsValidAutoSetTo", ConversionType.type_boolean, null, WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool AutoSetTo
 		{
 			get

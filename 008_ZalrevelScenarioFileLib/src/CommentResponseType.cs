@@ -5,7 +5,7 @@ namespace Zalrevel.ScenarioFileLib {
 	/// <summary>
 	/// Represents the XML complexType CommentResponseType
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.COMPLEX, "CommentResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.UNDEFINED, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "CommentResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class CommentResponseType: global::Zalrevel.ScenarioFile.XmlCommonBase, IResponseType
 	{
 		// Member Declarations		
@@ -51,7 +51,7 @@ namespace Zalrevel.ScenarioFileLib {
 			global::Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0; // This variable is needed to make sure the static constructor on the Regsitration class is run
 			// The initial value is parsed from the schema default "0", so a new object matches a
 			// document that omits Delay_Seconds.
-			this.m_Delay_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			this.m_Delay_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			this.m_IsValidDelay_Seconds = true; // Mandatory items are always valid
 
 			// NOT_APPLICABLE is the schema default for CommentType, matching the default named in
@@ -113,7 +113,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the attribute <Delay_Seconds> of type System.UInt32</summary>
-		[AttributeInfoPrimitive("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public System.UInt32 Delay_Seconds
 		{
 			get 
@@ -191,7 +191,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <Comment> of type TranslatableStringType</summary>
-		[ElementInfoSeqClsOpt("Comment", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
+		[ElementInfoSeqClsOpt("Comment", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
 		public global::Zalrevel.ScenarioFileLib.TranslatableStringType Comment
 		{
 			get { return m_Comment; }
@@ -213,7 +213,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <Grade> of type TranslatableStringType</summary>
-		[ElementInfoSeqClsOpt("Grade", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
+		[ElementInfoSeqClsOpt("Grade", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
 		public global::Zalrevel.ScenarioFileLib.TranslatableStringType Grade
 		{
 			get { return m_Grade; }
@@ -233,7 +233,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <GradeLogMessage> of type TranslatableStringType</summary>
-		[ElementInfoSeqClsOpt("GradeLogMessage", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
+		[ElementInfoSeqClsOpt("GradeLogMessage", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
 		public global::Zalrevel.ScenarioFileLib.TranslatableStringType GradeLogMessage
 		{
 			get { return m_GradeLogMessage; }

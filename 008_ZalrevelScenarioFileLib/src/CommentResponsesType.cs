@@ -6,7 +6,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// A wrapper holding a sequence of CommentResponse elements.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Standard, XmlObjectBase.XmlElementType.Standard, "CommentResponsesType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.String, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "CommentResponsesType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_string, null, false)]
     public class CommentResponsesType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         #region Members
@@ -69,7 +69,7 @@ namespace Zalrevel.ScenarioFileLib
         /// Read-only: callers change the contents through the collection, never by replacing it, so
         /// the element name and bounds set in Init stay in force.
         /// </summary>
-        [ElementInfoSeqClsCol("CommentResponse", "", XmlElementType.Standard)]
+        [ElementInfoSeqClsCol("CommentResponse", "", XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<CommentResponseType> CommentResponseCol
         {
             get {

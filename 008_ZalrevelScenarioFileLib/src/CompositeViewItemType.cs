@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib {
 	/// child that Init always creates. Keywords, Roles and InstructorProperties are optional
 	/// children, where null means absent.
 	/// </summary>
-	[global::LiquidTechnologies.Runtime.Net40.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.SeqCls, global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, "CompositeViewItemType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
+	[global::LiquidTechnologies.Runtime.Net40.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "CompositeViewItemType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
 	public class CompositeViewItemType : global::Zalrevel.ScenarioFile.XmlCommonBase, IViewItemType {
 
 		protected global::System.String m_Id;
@@ -119,7 +119,7 @@ namespace Zalrevel.ScenarioFileLib {
 		/// Id is always present and namespace-qualified, unlike the other attributes, which pass an
 		/// empty namespace.
 		/// </summary>
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Id {
 			get {
 				return m_Id;
@@ -134,7 +134,7 @@ namespace Zalrevel.ScenarioFileLib {
 
 		
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Alias", "", "IsValidAlias", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Alias", "", "IsValidAlias", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Alias {
 			get {
 				if (m_IsValidAlias == false)
@@ -167,7 +167,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Lang", "", "IsValidLang", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Lang", "", "IsValidLang", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Lang {
 			get {
 				if (m_IsValidLang == false)
@@ -199,7 +199,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Description", "", "IsValidDescription", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Description", "", "IsValidDescription", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Description {
 			get {
 				if (m_IsValidDescription == false)
@@ -231,7 +231,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Key", "", "IsValidKey", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UIntType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Key", "", "IsValidKey", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.UInt32 Key {
 			get {
 				if (m_IsValidKey == false)
@@ -263,7 +263,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Keywords", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(KeywordsType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Keywords", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(KeywordsType))]
 		public KeywordsType  Keywords {
 			get {
 				return m_Keywords;
@@ -283,7 +283,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Roles", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(RolesType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Roles", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(RolesType))]
 		public RolesType  Roles {
 			get {
 				return m_Roles;
@@ -301,7 +301,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("InstructorProperties", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(InstructorPropertiesType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("InstructorProperties", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType))]
 		public InstructorPropertiesType  InstructorProperties {
 			get {
 				return m_InstructorProperties;
@@ -331,7 +331,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsMnd("ViewItems", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(ViewItemsType), false)]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsMnd("ViewItems", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(ViewItemsType), false)]
 		public ViewItemsType  ViewItems {
 			get {
 				return m_ViewItems;

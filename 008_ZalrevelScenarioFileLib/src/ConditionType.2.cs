@@ -5,7 +5,7 @@ namespace Zalrevel.ScenarioFileLib {
 	/// <summary>
 	/// Represents the XML complexType ConditionType
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.COMPLEX, "ConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.UNDEFINED, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class ConditionType: global::Zalrevel.ScenarioFile.XmlCommonBase, IConditionType
 	{
 		// Member Declarations		
@@ -52,7 +52,7 @@ namespace Zalrevel.ScenarioFileLib {
 
 			// Initializing from the schema default "0" gives the same value, 0, that a document
 			// without this attribute reads back as.
-			this.m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			this.m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			this.m_IsValidNextExecutionElementStorageId = true; // Mandatory items are always valid
 
 
@@ -142,7 +142,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		/// <summary>Get/Set the attribute <NextExecutionElementStorageId> of type System.UInt32</summary>
-		[AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public System.UInt32 NextExecutionElementStorageId
 		{
 			get 
@@ -180,7 +180,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <Description> of type TranslatableStringType</summary>
-		[ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
+		[ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
 		public global::Zalrevel.ScenarioFileLib.TranslatableStringType Description
 		{
 			get { return m_Description; }
@@ -202,7 +202,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <Response> of type ResponseGroupType</summary>
-		[ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.ResponseGroupType))]
+		[ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.ResponseGroupType))]
 		public global::Zalrevel.ScenarioFileLib.ResponseGroupType Response
 		{
 			get { return m_Response; }

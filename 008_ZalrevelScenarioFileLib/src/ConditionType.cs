@@ -9,7 +9,7 @@ namespace Zalrevel.ScenarioFileLib
 #pragma warning disable 1591 // warning CS1591: Missing XML comment for publicly visible type or member
 #pragma warning disable 169 // warning CS0169: The field is never used
 
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "SingleValueConditionType", "http://www.zalrevel.com/Scenario", 
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "SingleValueConditionType", "http://www.zalrevel.com/Scenario", 
       true, 
       true, 
       Conversions.ConversionType.type_none, 
@@ -90,7 +90,7 @@ namespace Zalrevel.ScenarioFileLib
       }
 
       protected TranslatableStringType m_Description;
-      [ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Class, typeof(TranslatableStringType))]
+      [ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
       public TranslatableStringType Description
       {
         get { return m_Description; }
@@ -102,7 +102,7 @@ namespace Zalrevel.ScenarioFileLib
       }
 
       protected ResponseGroupType m_Response;
-      [ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.Class, typeof(ResponseGroupType))]
+      [ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
       public ResponseGroupType Response
       {
         get { return m_Response; }
@@ -324,7 +324,7 @@ namespace Zalrevel.ScenarioFileLib
 
     }
 
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "ZalrevelEquipmentType", "http://www.zalrevel.com/Scenario", 
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ZalrevelEquipmentType", "http://www.zalrevel.com/Scenario", 
       true, 
       false, 
       Conversions.ConversionType.type_none, 
@@ -375,7 +375,7 @@ namespace Zalrevel.ScenarioFileLib
 
     }
 
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "CategoryType", "http://www.zalrevel.com/Scenario", 
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "CategoryType", "http://www.zalrevel.com/Scenario", 
       true, 
       false, 
       Conversions.ConversionType.type_none, 
@@ -451,7 +451,7 @@ namespace Zalrevel.ScenarioFileLib
       }
 
       protected TranslatableStringType m_DisplayName;
-      [ElementInfoSeqClsMnd("DisplayName", "", XmlObjectBase.XmlElementType.Class, typeof(TranslatableStringType), false)]
+      [ElementInfoSeqClsMnd("DisplayName", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType), false)]
       public TranslatableStringType DisplayName
       {
         get { return m_DisplayName; }
@@ -466,7 +466,7 @@ namespace Zalrevel.ScenarioFileLib
       }
 
       protected XmlObjectCollection<ViewItemsType> m_ViewItemsCol;
-      [ElementInfoSeqClsCol("ViewItems", "", XmlObjectBase.XmlElementType.Class)]
+      [ElementInfoSeqClsCol("ViewItems", "", XmlObjectBase.XmlElementType.Element)]
       public XmlObjectCollection<ViewItemsType> ViewItemsCol { get { return m_ViewItemsCol; } }
 
       // overrides -----------------------------------------
@@ -506,7 +506,7 @@ namespace Zalrevel.ScenarioFileLib
 
     }
 
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "VariableDefinitionType", "http://www.zalrevel.com/Scenario", 
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "VariableDefinitionType", "http://www.zalrevel.com/Scenario", 
       true, 
       false, 
       Conversions.ConversionType.type_none, 
@@ -529,7 +529,7 @@ namespace Zalrevel.ScenarioFileLib
       // properties ----------------------------------------
 
       protected TranslatableStringType m_Name;
-      [ElementInfoSeqClsMnd("Name", "", XmlObjectBase.XmlElementType.Class, typeof(TranslatableStringType), false)]
+      [ElementInfoSeqClsMnd("Name", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType), false)]
       public TranslatableStringType Name
       {
         get { return m_Name; }
@@ -580,7 +580,7 @@ namespace Zalrevel.ScenarioFileLib
       }
 
       protected AllowedValuesType m_AllowedValues;
-      [ElementInfoSeqClsOpt("AllowedValues", "", XmlObjectBase.XmlElementType.Class, typeof(AllowedValuesType))]
+      [ElementInfoSeqClsOpt("AllowedValues", "", XmlObjectBase.XmlElementType.Element, typeof(AllowedValuesType))]
       public AllowedValuesType AllowedValues
       {
         get { return m_AllowedValues; }
@@ -629,7 +629,7 @@ namespace Zalrevel.ScenarioFileLib
 
     }
 
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "ResponseType", "http://www.zalrevel.com/Scenario", 
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ResponseType", "http://www.zalrevel.com/Scenario", 
       true, 
       true, 
       Conversions.ConversionType.type_none, 

@@ -10,7 +10,7 @@ namespace Zalrevel.ScenarioFileLib {
 	/// optional attributes, each guarded by an IsValid flag. Keywords, Roles, InstructorProperties,
 	/// LogMessage and UnsetEvent are optional child elements, where null means absent.
 	/// </summary>
-	[global::LiquidTechnologies.Runtime.Net40.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.SeqCls, global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, "DoubleEventType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
+	[global::LiquidTechnologies.Runtime.Net40.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "DoubleEventType", "http://www.zalrevel.com/Scenario", true, true, global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
 	public class DoubleEventType : global::Zalrevel.ScenarioFile.XmlCommonBase, IValueEventType {
 
 		protected global::System.String m_Id;
@@ -180,7 +180,7 @@ namespace Zalrevel.ScenarioFileLib {
 		/// Id has no validity flag and is always present. It is the only attribute here declared
 		/// with the target namespace, unlike the other attributes which pass an empty namespace.
 		/// </summary>
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Id {
 			get {
 				return m_Id;
@@ -200,7 +200,7 @@ namespace Zalrevel.ScenarioFileLib {
 		/// check IsValidAlias before reading, or set Alias first. Setting Alias, even to "", marks
 		/// it present.
 		/// </summary>
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Alias", "", "IsValidAlias", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Alias", "", "IsValidAlias", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Alias {
 			get {
 				if (m_IsValidAlias == false)
@@ -235,7 +235,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Lang", "", "IsValidLang", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Lang", "", "IsValidLang", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Lang {
 			get {
 				if (m_IsValidLang == false)
@@ -267,7 +267,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Description", "", "IsValidDescription", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Description", "", "IsValidDescription", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Description {
 			get {
 				if (m_IsValidDescription == false)
@@ -299,7 +299,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Key", "", "IsValidKey", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UIntType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Key", "", "IsValidKey", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.UInt32 Key {
 			get {
 				if (m_IsValidKey == false)
@@ -332,7 +332,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Keywords", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(KeywordsType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Keywords", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(KeywordsType))]
 		public KeywordsType  Keywords {
 			get {
 				return m_Keywords;
@@ -353,7 +353,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Roles", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(RolesType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("Roles", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(RolesType))]
 		public RolesType  Roles {
 			get {
 				return m_Roles;
@@ -371,7 +371,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("InstructorProperties", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(InstructorPropertiesType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("InstructorProperties", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType))]
 		public InstructorPropertiesType  InstructorProperties {
 			get {
 				return m_InstructorProperties;
@@ -389,7 +389,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("LogMessage", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(TranslatableStringType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("LogMessage", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType  LogMessage {
 			get {
 				return m_LogMessage;
@@ -407,7 +407,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String FilterTag {
 			get {
 				if (m_IsValidFilterTag == false)
@@ -439,7 +439,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.BooleanType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_boolean, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
 		public global::System.Boolean AllowReportWithoutValue {
 			get {
 				if (m_IsValidAllowReportWithoutValue == false)
@@ -469,7 +469,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Unit", "", "IsValidUnit", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.StringType, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Unit", "", "IsValidUnit", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.String Unit {
 			get {
 				if (m_IsValidUnit == false)
@@ -501,7 +501,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("UnsetEvent", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Optional, typeof(UnsetEventType))]
+		[global::LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOpt("UnsetEvent", "", global::LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(UnsetEventType))]
 		public UnsetEventType  UnsetEvent {
 			get {
 				return m_UnsetEvent;
@@ -521,7 +521,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("PreselectedValue", "", "IsValidPreselectedValue", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Real8Type, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("PreselectedValue", "", "IsValidPreselectedValue", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.Double PreselectedValue {
 			get {
 				if (m_IsValidPreselectedValue == false)
@@ -557,7 +557,7 @@ namespace Zalrevel.ScenarioFileLib {
 		/// This attribute is always written because it has no validity flag. The default is 0 from
 		/// Init.
 		/// </summary>
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MaxValue", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Real8Type, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MaxValue", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.Double MaxValue {
 			get {
 				return m_MaxValue;
@@ -569,7 +569,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MinValue", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Real8Type, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MinValue", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public global::System.Double MinValue {
 			get {
 				return m_MinValue;
@@ -581,7 +581,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		
-		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("StepSize", "", "IsValidStepSize", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Real8Type, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "1", "", -1, -1, "", "", "", "", -1)]
+		[global::LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("StepSize", "", "IsValidStepSize", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, global::LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "1", "", -1, -1, "", "", "", "", -1)]
 		public global::System.Double StepSize {
 			get {
 				if (m_IsValidStepSize == false)

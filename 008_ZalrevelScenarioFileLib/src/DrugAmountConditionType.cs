@@ -8,7 +8,7 @@ namespace Zalrevel.ScenarioFileLib
     /// attributes, which are gated by flags, and optional child elements, which are null when
     /// absent.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Standard, XmlObjectBase.XmlElementType.Standard, "DrugAmountConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.String, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "DrugAmountConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_string, null, false)]
     public class DrugAmountConditionType : Zalrevel.ScenarioFile.XmlCommonBase, IDrugConditionType, ISimpleConditionType, IConditionType, XmlObjectInterface, System.ICloneable
     {
         #region Members
@@ -177,7 +177,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// The default "0" keeps this attribute always present; its flag cannot be cleared.
         /// </summary>
-        [AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.Int, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint NextExecutionElementStorageId
         {
             get {
@@ -207,7 +207,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoSeqClsOpt("Description", "", XmlElementType.Standard, typeof(TranslatableStringType))]
+        [ElementInfoSeqClsOpt("Description", "", XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType Description
         {
             get {
@@ -230,7 +230,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoSeqClsOpt("Response", "", XmlElementType.Standard, typeof(ResponseGroupType))]
+        [ElementInfoSeqClsOpt("Response", "", XmlElementType.Element, typeof(ResponseGroupType))]
         public ResponseGroupType Response
         {
             get {
@@ -253,7 +253,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitiveAttribute("IdToTest", "", Conversions.ConversionType.UntrimmedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("IdToTest", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string IdToTest
         {
             get {
@@ -282,7 +282,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.Int, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint MustBeTrueFor_Seconds
         {
             get {
@@ -312,7 +312,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", Conversions.ConversionType.Int, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint Timeout_Seconds
         {
             get {
@@ -377,7 +377,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", Conversions.ConversionType.UntrimmedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string TimerId
         {
             get {
@@ -410,7 +410,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", Conversions.ConversionType.UntrimmedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string RouteEnumId
         {
             get {
@@ -443,7 +443,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoSeqClsOpt("Amount", "", XmlElementType.Standard, typeof(DrugAmountType))]
+        [ElementInfoSeqClsOpt("Amount", "", XmlElementType.Element, typeof(DrugAmountType))]
         public DrugAmountType Amount
         {
             get {

@@ -4,7 +4,7 @@ namespace Zalrevel.ScenarioFileLib{
 	using Zalrevel.ScenarioFile;
 	
 		
-[LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "DrugConditionType", "http://www.zalrevel.example/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "DrugConditionType", "http://www.zalrevel.example/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
 	public class DrugConditionType: XmlCommonBase, IDrugConditionType, ISimpleConditionType, IConditionType, XmlObjectInterface, System.ICloneable
 	{	
 		//------------------------------------------------
@@ -56,15 +56,15 @@ namespace Zalrevel.ScenarioFileLib{
 			m_IsValidTransition = true;
 			// Parsing "0" gives the value 0, the schema default that is also named in the
 			// property's attribute metadata.
-			m_NextExecutionElementStorageId = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_COLLAPSE);
+			m_NextExecutionElementStorageId = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidNextExecutionElementStorageId = true;
 			m_Description = null;  
 			m_Response = null;  
 			m_IdToTest = "";  
 			m_TrueWhen = Enumerations.TrueWhenEnum.WHEN_TRUE;  
-			m_MustBeTrueFor_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_COLLAPSE);
+			m_MustBeTrueFor_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidMustBeTrueFor_Seconds = true;
-			m_Timeout_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_COLLAPSE);
+			m_Timeout_Seconds = Conversions.ui4FromString("0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidTimeout_Seconds = true;
 			m_TypeOfTimeout = Enumerations.TimeoutEnum.NONE;  
 			m_IsValidTypeOfTimeout = true;
@@ -168,7 +168,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Property: NextExecutionElementStorageId
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UI4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_COLLAPSE, "0" , "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0" , "", -1, -1, "", "", "", "", -1)]
 		public uint NextExecutionElementStorageId
 		{ 	
 			get 
@@ -211,7 +211,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Class: Description of type: TranslatableStringType
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Description", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(TranslatableStringType))]
+		[LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Description", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType Description
 		{ 	
 			get 
@@ -236,7 +236,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Class: Response of type: ResponseGroupType
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Response", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(ResponseGroupType))]
+		[LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Response", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
 		public ResponseGroupType Response
 		{ 	
 			get 
@@ -261,7 +261,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Property: IdToTest
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("IdToTest", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.XS_STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_PRESERVE, null , "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("IdToTest", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null , "", -1, -1, "", "", "", "", -1)]
 		public string IdToTest
 		{ 	
 			get 
@@ -298,7 +298,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Property: MustBeTrueFor_Seconds
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UI4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_COLLAPSE, "0" , "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0" , "", -1, -1, "", "", "", "", -1)]
 		public uint MustBeTrueFor_Seconds
 		{ 	
 			get 
@@ -340,7 +340,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Property: Timeout_Seconds
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UI4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_COLLAPSE, "0" , "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0" , "", -1, -1, "", "", "", "", -1)]
 		public uint Timeout_Seconds
 		{ 	
 			get 
@@ -426,7 +426,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Property: TimerId
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.XS_STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_PRESERVE, null , "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null , "", -1, -1, "", "", "", "", -1)]
 		public string TimerId
 		{ 	
 			get 
@@ -472,7 +472,7 @@ namespace Zalrevel.ScenarioFileLib{
 		/// <summary>
 		/// Property: RouteEnumId
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.XS_STRING, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_PRESERVE, null , "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null , "", -1, -1, "", "", "", "", -1)]
 		public string RouteEnumId
 		{ 	
 			get 
@@ -533,7 +533,7 @@ namespace Zalrevel.ScenarioFileLib{
 /// <summary>
 /// Holds a simple list of strings serialised as repeated AllowedValue elements.
 /// </summary>
-[LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "AllowedValuesType", "http://www.zalrevel.example/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
+[LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "AllowedValuesType", "http://www.zalrevel.example/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
 	public class AllowedValuesType: XmlCommonBase
 	{	
 		//------------------------------------------------
@@ -564,7 +564,7 @@ namespace Zalrevel.ScenarioFileLib{
 			
 			// The collection requires at least 1 item and has no upper bound (-1). Values keep
 			// their whitespace.
-			m_AllowedValueCol = new XmlSimpleTypeCollection<string>("AllowedValue", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.XS_STRING, 1, -1, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.WS_PRESERVE, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
+			m_AllowedValueCol = new XmlSimpleTypeCollection<string>("AllowedValue", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, 1, -1, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
 		}
 
 

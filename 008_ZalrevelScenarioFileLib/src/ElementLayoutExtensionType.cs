@@ -6,7 +6,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Open extension point holding at most one untyped element from any namespace.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Normal, "ElementLayoutExtensionType", "http://www.zalrevel.com/Scenario", Valid=true, Conversion=Conversions.ConversionType.NotApplicable)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ElementLayoutExtensionType", "http://www.zalrevel.com/Scenario", Valid=true, Conversion=Conversions.ConversionType.type_none)]
     public  class ElementLayoutExtensionType : XmlCommonBase
     {
         protected Element m_AnyElement;

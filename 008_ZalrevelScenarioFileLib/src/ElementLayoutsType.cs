@@ -8,13 +8,13 @@ namespace Zalrevel.ScenarioFileLib
     /// A list of element layouts with a Version attribute, at least one ElementLayout entry and no
     /// upper limit.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Normal, "ElementLayoutsType", "http://www.zalrevel.com/Scenario", Valid=true, Conversion=Conversions.ConversionType.NotApplicable)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ElementLayoutsType", "http://www.zalrevel.com/Scenario", Valid=true, Conversion=Conversions.ConversionType.type_none)]
     public  class ElementLayoutsType : XmlCommonBase
     {
         protected bool m_IsValidVersion;
         protected uint m_Version;
         #region VersionAttribute Property
-        [AttributeInfoPrimitive("Version", "", "IsValidVersion", Conversions.ConversionType.UnsignedInt, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse, DefaultValue="0")]
+        [AttributeInfoPrimitive("Version", "", "IsValidVersion", Conversions.ConversionType.type_ui4, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse, DefaultValue="0")]
         public uint Version
         {
             get
@@ -47,7 +47,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected XmlObjectCollection<ElementLayoutType> m_ElementLayoutCol;
         #region ElementLayoutCol Property
-		[ElementInfoSeqClsCol("ElementLayout", "", XmlObjectBase.XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("ElementLayout", "", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<ElementLayoutType> ElementLayoutCol
 		{
 			get

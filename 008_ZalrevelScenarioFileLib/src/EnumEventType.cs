@@ -9,12 +9,12 @@ namespace Zalrevel.ScenarioFileLib
     /// ones in PreselectedValueCol, plus optional attributes and child elements whose presence is
     /// tracked separately from their values.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Normal, "EnumEventType", "http://www.zalrevel.com/Scenario", Valid=true, Nillable=true, Conversion=Conversions.ConversionType.NotApplicable)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "EnumEventType", "http://www.zalrevel.com/Scenario", Valid=true, Nillable=true, Conversion=Conversions.ConversionType.type_none)]
     public  class EnumEventType : XmlCommonBase, IValueEventType
     {
         protected string m_Id;
         #region IdAttribute Property
-        [AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.DotNetString, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
+        [AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.type_string, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
         public string Id
         {
             get
@@ -34,7 +34,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidAlias;
         protected string m_Alias;
         #region AliasAttribute Property
-        [AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.DotNetString, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
+        [AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.type_string, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
         public string Alias
         {
             get
@@ -78,7 +78,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidLang;
         protected string m_Lang;
         #region LangAttribute Property
-        [AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.DotNetString, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
+        [AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.type_string, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
         public string Lang
         {
             get
@@ -115,7 +115,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidDescription;
         protected string m_Description;
         #region DescriptionAttribute Property
-        [AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.DotNetString, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
+        [AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.type_string, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
         public string Description
         {
             get
@@ -152,7 +152,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidKey;
         protected uint m_Key;
         #region KeyAttribute Property
-        [AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.UnsignedInt, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse)]
+        [AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.type_ui4, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse)]
         public uint Key
         {
             get
@@ -189,7 +189,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected KeywordsType m_Keywords;
         #region Keywords Property
-		[ElementInfoSeqClsOptAttribute("Keywords", "", XmlObjectBase.XmlElementType.Normal, typeof(KeywordsType))]
+		[ElementInfoSeqClsOptAttribute("Keywords", "", XmlObjectBase.XmlElementType.Element, typeof(KeywordsType))]
 		public KeywordsType Keywords
 		{
 			get
@@ -215,7 +215,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected RolesType m_Roles;
         #region Roles Property
-		[ElementInfoSeqClsOptAttribute("Roles", "", XmlObjectBase.XmlElementType.Normal, typeof(RolesType))]
+		[ElementInfoSeqClsOptAttribute("Roles", "", XmlObjectBase.XmlElementType.Element, typeof(RolesType))]
 		public RolesType Roles
 		{
 			get
@@ -240,7 +240,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected InstructorPropertiesType m_InstructorProperties;
         #region InstructorProperties Property
-		[ElementInfoSeqClsOptAttribute("InstructorProperties", "", XmlObjectBase.XmlElementType.Normal, typeof(InstructorPropertiesType))]
+		[ElementInfoSeqClsOptAttribute("InstructorProperties", "", XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType))]
 		public InstructorPropertiesType InstructorProperties
 		{
 			get
@@ -265,7 +265,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected TranslatableStringType m_LogMessage;
         #region LogMessage Property
-		[ElementInfoSeqClsOptAttribute("LogMessage", "", XmlObjectBase.XmlElementType.Normal, typeof(TranslatableStringType))]
+		[ElementInfoSeqClsOptAttribute("LogMessage", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType LogMessage
 		{
 			get
@@ -291,7 +291,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidFilterTag;
         protected string m_FilterTag;
         #region FilterTagAttribute Property
-        [AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.DotNetString, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
+        [AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.type_string, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
         public string FilterTag
         {
             get
@@ -328,7 +328,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidAllowReportWithoutValue;
         protected bool m_AllowReportWithoutValue;
         #region AllowReportWithoutValueAttribute Property
-        [AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.Boolean, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse, DefaultValue="false")]
+        [AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.type_boolean, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse, DefaultValue="false")]
         public bool AllowReportWithoutValue
         {
             get
@@ -364,7 +364,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidUnit;
         protected string m_Unit;
         #region UnitAttribute Property
-        [AttributeInfoPrimitive("Unit", "", "IsValidUnit", Conversions.ConversionType.DotNetString, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
+        [AttributeInfoPrimitive("Unit", "", "IsValidUnit", Conversions.ConversionType.type_string, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Preserve)]
         public string Unit
         {
             get
@@ -398,7 +398,7 @@ namespace Zalrevel.ScenarioFileLib
 
         protected UnsetEventType m_UnsetEvent;
         #region UnsetEvent Property
-		[ElementInfoSeqClsOptAttribute("UnsetEvent", "", XmlObjectBase.XmlElementType.Normal, typeof(UnsetEventType))]
+		[ElementInfoSeqClsOptAttribute("UnsetEvent", "", XmlObjectBase.XmlElementType.Element, typeof(UnsetEventType))]
 		public UnsetEventType UnsetEvent
 		{
 			get
@@ -424,7 +424,7 @@ namespace Zalrevel.ScenarioFileLib
         protected bool m_IsValidAllowMultiple;
         protected bool m_AllowMultiple;
         #region AllowMultipleAttribute Property
-        [AttributeInfoPrimitive("AllowMultiple", "", "IsValidAllowMultiple", Conversions.ConversionType.Boolean, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse, DefaultValue="false")]
+        [AttributeInfoPrimitive("AllowMultiple", "", "IsValidAllowMultiple", Conversions.ConversionType.type_boolean, WhitespaceRule=WhitespaceUtils.WhitespaceRule.Collapse, DefaultValue="false")]
         public bool AllowMultiple
         {
             get
@@ -544,9 +544,9 @@ namespace Zalrevel.ScenarioFileLib
 			
             // Minimum 1 and maximum -1: at least one EnumValue is required and there is no upper
             // limit. The PreselectedValue list below uses minimum 0, so it may be empty.
-            m_EnumValueCol = new XmlSimpleTypeCollection<string>("EnumValue", "", Conversions.ConversionType.DotNetString, 1, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
+            m_EnumValueCol = new XmlSimpleTypeCollection<string>("EnumValue", "", Conversions.ConversionType.type_string, 1, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
             
-            m_PreselectedValueCol = new XmlSimpleTypeCollection<string>("PreselectedValue", "", Conversions.ConversionType.DotNetString, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
+            m_PreselectedValueCol = new XmlSimpleTypeCollection<string>("PreselectedValue", "", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
             
         }
         

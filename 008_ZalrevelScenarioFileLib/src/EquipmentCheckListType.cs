@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib
   /// <summary>
   /// Holds the equipment a scenario needs, each item written as an EquipmentNeeded element.
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.XmlElement, "EquipmentCheckListType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.Object, null, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "EquipmentCheckListType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
   public class EquipmentCheckListType : XmlCommonBase
   {
     protected XmlObjectCollection<TranslatableStringType> m_EquipmentNeededCol;
@@ -54,7 +54,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Read-only property; callers add or remove items on the returned collection.
     /// </summary>
-    [ElementInfoSeqClsCol("EquipmentNeeded", "http://www.zalrevel.com/Scenario", XmlObjectBase.XmlElementType.XmlElement)]
+    [ElementInfoSeqClsCol("EquipmentNeeded", "http://www.zalrevel.com/Scenario", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<TranslatableStringType> EquipmentNeededCol
     {
       get

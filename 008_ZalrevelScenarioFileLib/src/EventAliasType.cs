@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib
     /// EventAliasType has one mandatory element, ZalrevelEventId, and two optional ones, Alias and
     /// Definition, each gated by its own validity flag.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Standard, "EventAliasType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "EventAliasType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class EventAliasType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         #region Members
@@ -77,7 +77,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoSeqPrimMnd("ZalrevelEventId", "", null, Conversions.ConversionType.UntrimmedString, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMnd("ZalrevelEventId", "", null, Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string ZalrevelEventId
         {
             get {
@@ -91,7 +91,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoSeqPrimOpt("Alias", "", "IsValidAlias", null, Conversions.ConversionType.UntrimmedString, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOpt("Alias", "", "IsValidAlias", null, Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Alias
         {
             // Reading an absent Alias throws instead of returning "", so callers must check
@@ -131,7 +131,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoSeqPrimOpt("Definition", "", "IsValidDefinition", null, Conversions.ConversionType.UntrimmedString, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOpt("Definition", "", "IsValidDefinition", null, Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Definition
         {
             get {

@@ -12,7 +12,7 @@ namespace Zalrevel.ScenarioFileLib
     /// Maps EventLibraryStandard to its element in the Scenario namespace, holding library
     /// attributes and a list of Event children.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.ELEMENT_SIMPLE, XmlObjectBase.XmlElementType.DATA_STRUCTURE, @"EventLibraryStandard", @"http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, @"EventLibraryStandard", @"http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, false)]
     public class EventLibraryStandard : Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected bool m_IsValidVersion;
@@ -104,7 +104,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets Version
         /// </summary>
-        [AttributeInfoPrimitive(@"Version", @"", @"IsValidVersion", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "1", @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"Version", @"", @"IsValidVersion", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "1", @"", -1, -1, "", "", "", "", -1)]
         public uint Version
         {
             get
@@ -142,7 +142,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets Description
         /// </summary>
-        [AttributeInfoPrimitive(@"Description", @"", @"IsValidDescription", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"Description", @"", @"IsValidDescription", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
         public String Description
         {
             get
@@ -182,7 +182,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets ApprovedBy
         /// </summary>
-        [AttributeInfoPrimitive(@"ApprovedBy", @"", @"IsValidApprovedBy", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"ApprovedBy", @"", @"IsValidApprovedBy", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
         public String ApprovedBy
         {
             get
@@ -221,7 +221,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets Lang
         /// </summary>
-        [AttributeInfoPrimitive(@"Lang", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"Lang", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
         public String Lang
         {
             get
@@ -238,7 +238,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets the collection of EventCol elements
         /// </summary>
-        [ElementInfoSeqClsCol(@"Event", @"", XmlObjectBase.XmlElementType.DATA_STRUCTURE)]
+        [ElementInfoSeqClsCol(@"Event", @"", XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<EventAliasType> EventCol
         {
             // There is no setter; callers change the events through this collection, which Clone

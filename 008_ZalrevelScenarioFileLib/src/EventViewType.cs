@@ -11,7 +11,7 @@ namespace Zalrevel.ScenarioFileLib
     // The view allows the instructor to control the "On The Fly" simulation engine
     // to control non-preset events
     //-----------------------------------------
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.Undefined, "EventViewType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.Undefined, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "EventViewType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     //-----------------------------------------
     // EventViewType Class
     //-----------------------------------------
@@ -100,7 +100,7 @@ namespace Zalrevel.ScenarioFileLib
         // DisplayName Property
         // The name of the view
         //-----------------------------------------
-        [ElementInfoSeqClsMnd("DisplayName", "", XmlObjectBase.XmlElementType.Undefined, typeof(TranslatableStringType), false)]
+        [ElementInfoSeqClsMnd("DisplayName", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType), false)]
         public TranslatableStringType DisplayName
         {
             get
@@ -124,7 +124,7 @@ namespace Zalrevel.ScenarioFileLib
         // Categories Property
         // List of categories that contain events to be processed at "on the fly" simulations
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("Categories", "", XmlObjectBase.XmlElementType.Undefined, typeof(CategoriesType))]
+        [ElementInfoSeqClsOpt("Categories", "", XmlObjectBase.XmlElementType.Element, typeof(CategoriesType))]
         public CategoriesType Categories
         {
             get
@@ -150,7 +150,7 @@ namespace Zalrevel.ScenarioFileLib
         // A group of scenario elements that define a question set or response to be
         // processed and executed by an "on the fly" simulation
         //-----------------------------------------
-        [ElementInfoSeqAbsClsOpt("Frames", "", XmlObjectBase.XmlElementType.Undefined, typeof(ClassFactory), "IExecutionElementsTypeCreateObject")]
+        [ElementInfoSeqAbsClsOpt("Frames", "", XmlObjectBase.XmlElementType.Element, typeof(ClassFactory), "IExecutionElementsTypeCreateObject")]
         public IExecutionElementsType Frames
         {
             get
@@ -176,7 +176,7 @@ namespace Zalrevel.ScenarioFileLib
         //-----------------------------------------
         // Handlers Property
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("Handlers", "", XmlObjectBase.XmlElementType.Undefined, typeof(HandlersType))]
+        [ElementInfoSeqClsOpt("Handlers", "", XmlObjectBase.XmlElementType.Element, typeof(HandlersType))]
         public HandlersType Handlers
         {
             get

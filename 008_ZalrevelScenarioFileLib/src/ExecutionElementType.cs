@@ -10,7 +10,7 @@ namespace Zalrevel.ScenarioFileLib
     // ExecutionElementType class
     // Definition for a generic execution element
     //-----------------------------------------
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.Undefined, "ExecutionElementType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.Undefined, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ExecutionElementType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     //-----------------------------------------
     // ExecutionElementType Class
     //-----------------------------------------
@@ -129,7 +129,7 @@ namespace Zalrevel.ScenarioFileLib
         // StorageId Property
         // Set aside memory storage space that can later be accessed through the API
         //-----------------------------------------
-        [AttributeInfoPrimitive("StorageId", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("StorageId", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public uint StorageId
         {
             get
@@ -146,7 +146,7 @@ namespace Zalrevel.ScenarioFileLib
         // VisibleInOnTheFly Property
         // If true, the element may be visible when the scenario is controlled "on the fly"
         //-----------------------------------------
-        [AttributeInfoPrimitive("VisibleInOnTheFly", "", "IsValidVisibleInOnTheFly", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("VisibleInOnTheFly", "", "IsValidVisibleInOnTheFly", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
         public bool VisibleInOnTheFly
         {
             get
@@ -190,7 +190,7 @@ namespace Zalrevel.ScenarioFileLib
         // RemovePendingDelays Property
         // Flag for any boolean type element that indicate if pending delays should be removed and ignored
         //-----------------------------------------
-        [AttributeInfoPrimitive("RemovePendingDelays", "", "IsValidRemovePendingDelays", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("RemovePendingDelays", "", "IsValidRemovePendingDelays", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
         public bool RemovePendingDelays
         {
             get
@@ -228,7 +228,7 @@ namespace Zalrevel.ScenarioFileLib
         // DisplayName Property
         // Name displayed to instructor for use in the "On the fly" view
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("DisplayName", "", XmlObjectBase.XmlElementType.Undefined, typeof(TranslatableStringType))]
+        [ElementInfoSeqClsOpt("DisplayName", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType DisplayName
         {
             get
@@ -258,7 +258,7 @@ namespace Zalrevel.ScenarioFileLib
         // Description Property
         // A short description
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Undefined, typeof(TranslatableStringType))]
+        [ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType Description
         {
             get
@@ -283,7 +283,7 @@ namespace Zalrevel.ScenarioFileLib
         // EntryResponse Property
         // A group of responses when the execution element is entered
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("EntryResponse", "", XmlObjectBase.XmlElementType.Undefined, typeof(ResponseGroupType))]
+        [ElementInfoSeqClsOpt("EntryResponse", "", XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
         public ResponseGroupType EntryResponse
         {
             get
@@ -310,7 +310,7 @@ namespace Zalrevel.ScenarioFileLib
         // ExitResponse Property
         // A group of responses when the execution element is left
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("ExitResponse", "", XmlObjectBase.XmlElementType.Undefined, typeof(ResponseGroupType))]
+        [ElementInfoSeqClsOpt("ExitResponse", "", XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
         public ResponseGroupType ExitResponse
         {
             get
@@ -336,7 +336,7 @@ namespace Zalrevel.ScenarioFileLib
         // The variable conditions that need to be met for the element
         // to participate in the simulation engine processing
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("Conditions", "", XmlObjectBase.XmlElementType.Undefined, typeof(ConditionsType))]
+        [ElementInfoSeqClsOpt("Conditions", "", XmlObjectBase.XmlElementType.Element, typeof(ConditionsType))]
         public ConditionsType Conditions
         {
             get

@@ -12,7 +12,7 @@ namespace Zalrevel.ScenarioFileLib
     /// Maps this class to the ExpressionConditionType element in the Scenario namespace so the
     /// runtime can read and write it as XML.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.ELEMENT_SIMPLE, XmlObjectBase.XmlElementType.DATA_STRUCTURE, @"ExpressionConditionType", @"http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, @"ExpressionConditionType", @"http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, false)]
     public class ExpressionConditionType : Zalrevel.ScenarioFile.XmlCommonBase, ISimpleConditionType, IConditionType, XmlObjectInterface, ICloneable
     {
         /// <summary>
@@ -191,7 +191,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets NextExecutionElementStorageId
         /// </summary>
-        [AttributeInfoPrimitive(@"NextExecutionElementStorageId", @"", @"IsValidNextExecutionElementStorageId", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"NextExecutionElementStorageId", @"", @"IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", @"", -1, -1, "", "", "", "", -1)]
         public uint NextExecutionElementStorageId
         {
             get
@@ -229,7 +229,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets Description
         /// </summary>
-        [ElementInfoSeqClsOpt(@"Description", @"", XmlObjectBase.XmlElementType.DATA_STRUCTURE, typeof(TranslatableStringType))]
+        [ElementInfoSeqClsOpt(@"Description", @"", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType Description
         {
             get
@@ -255,7 +255,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets Response
         /// </summary>
-        [ElementInfoSeqClsOpt(@"Response", @"", XmlObjectBase.XmlElementType.DATA_STRUCTURE, typeof(ResponseGroupType))]
+        [ElementInfoSeqClsOpt(@"Response", @"", XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
         public ResponseGroupType Response
         {
             get
@@ -281,7 +281,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets IdToTest
         /// </summary>
-        [AttributeInfoPrimitive(@"IdToTest", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"IdToTest", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
         public String IdToTest
         {
             get
@@ -316,7 +316,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets MustBeTrueFor_Seconds
         /// </summary>
-        [AttributeInfoPrimitive(@"MustBeTrueFor_Seconds", @"", @"IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"MustBeTrueFor_Seconds", @"", @"IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", @"", -1, -1, "", "", "", "", -1)]
         public uint MustBeTrueFor_Seconds
         {
             get
@@ -352,7 +352,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets Timeout_Seconds
         /// </summary>
-        [AttributeInfoPrimitive(@"Timeout_Seconds", @"", @"IsValidTimeout_Seconds", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"Timeout_Seconds", @"", @"IsValidTimeout_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", @"", -1, -1, "", "", "", "", -1)]
         public uint Timeout_Seconds
         {
             get
@@ -426,7 +426,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets TimerId
         /// </summary>
-        [AttributeInfoPrimitive(@"TimerId", @"", @"IsValidTimerId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"TimerId", @"", @"IsValidTimerId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
         public String TimerId
         {
             get
@@ -468,7 +468,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// Gets or sets Expression
         /// </summary>
-        [AttributeInfoPrimitive(@"Expression", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive(@"Expression", @"", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
         public String Expression
         {
             get

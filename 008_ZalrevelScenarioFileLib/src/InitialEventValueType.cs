@@ -11,7 +11,7 @@ using Zalrevel.ScenarioFile;
 	///<para> &lt;xs:complexType name="InitialEventValueType"&gt; </para>
 	///</para>
 	///</summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.NO_GROUP, XmlObjectBase.XmlElementType.NONE, "InitialEventValueType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "InitialEventValueType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class InitialEventValueType : XmlCommonBase
 	{
 		/// <summary>
@@ -44,7 +44,7 @@ using Zalrevel.ScenarioFile;
 			m_Id = "";
 			// The collection is created empty, so a new instance holds no InitialValue items until
 			// some are added. Items are kept as plain strings under the PRESERVE rule.
-			m_InitialValueCol = new XmlSimpleTypeCollection<string>("InitialValue", "", Conversions.ConversionType.String, 1, -1, null, WhitespaceUtils.WhitespaceRule.PRESERVE, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
+			m_InitialValueCol = new XmlSimpleTypeCollection<string>("InitialValue", "", Conversions.ConversionType.type_string, 1, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
 		}
 
 		 /// <summary>
@@ -79,7 +79,7 @@ using Zalrevel.ScenarioFile;
 		/// <summary>
 		/// Gets/Sets the value of Id<para/>
 		/// </summary>
-		[AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Id
 		{
 			[System.Diagnostics.DebuggerStepThrough]

@@ -71,8 +71,8 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Duration_Seconds", "", Conversions.ConversionType.U4,
-        null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Duration_Seconds", "", Conversions.ConversionType.type_ui4,
+        null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public UInt32 Duration_Seconds
         {
             get { return this.m_Duration_Seconds; }

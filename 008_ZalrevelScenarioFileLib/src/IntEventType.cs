@@ -80,7 +80,7 @@ namespace Zalrevel.ScenarioFileLib
             m_IsValidFilterTag = false;
             // The default is parsed from the schema text "false" rather than assigned directly, so
             // it matches what the attribute metadata declares as its default.
-            m_AllowReportWithoutValue = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.CollapseAndTrim);
+            m_AllowReportWithoutValue = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
             // This attribute has a schema default, so it starts out valid and can never be marked
             // absent; see IsValidAllowReportWithoutValue.
             m_IsValidAllowReportWithoutValue = true;
@@ -97,7 +97,7 @@ namespace Zalrevel.ScenarioFileLib
             m_MinValue = 0;
             // The step size defaults to 1, parsed from the same "1" declared in the StepSize
             // attribute metadata, and like AllowReportWithoutValue it is always valid.
-            m_StepSize = Conversions.i4FromString("1", WhitespaceUtils.WhitespaceRule.CollapseAndTrim);
+            m_StepSize = Conversions.i4FromString("1", WhitespaceUtils.WhitespaceRule.Collapse);
             m_IsValidStepSize = true;
         }
         //----------------------------------//
@@ -155,7 +155,7 @@ namespace Zalrevel.ScenarioFileLib
         protected override String TargetNamespace { get { return "http://www.simvendor.example/Scenario"; } }
 
         //---------IntEventType property accessors-----------//
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Id", "http://www.simvendor.example/Scenario", Conversions.ConversionType.Str,
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Id", "http://www.simvendor.example/Scenario", Conversions.ConversionType.type_string,
         null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public String Id
         {
@@ -170,7 +170,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.Str,
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.type_string,
         null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public String Alias
         {
@@ -213,7 +213,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.Str,
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.type_string,
         null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public String Lang
         {
@@ -250,7 +250,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.Str,
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.type_string,
         null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public String Description
         {
@@ -285,8 +285,8 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.U4,
-        null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.type_ui4,
+        null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public UInt32 Key
         {
             get
@@ -395,7 +395,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.Str,
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.type_string,
         null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public String FilterTag
         {
@@ -430,8 +430,8 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.Boolean,
-        null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "false", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.type_boolean,
+        null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
         public Boolean AllowReportWithoutValue
         {
             get
@@ -461,7 +461,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Unit", "", "IsValidUnit", Conversions.ConversionType.Str,
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("Unit", "", "IsValidUnit", Conversions.ConversionType.type_string,
         null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public String Unit
         {
@@ -513,8 +513,8 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("PreselectedValue", "", "IsValidPreselectedValue", Conversions.ConversionType.I4,
-        null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("PreselectedValue", "", "IsValidPreselectedValue", Conversions.ConversionType.type_i4,
+        null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public Int32 PreselectedValue
         {
             get
@@ -551,8 +551,8 @@ namespace Zalrevel.ScenarioFileLib
         /// This is a required attribute with no validity flag, so its value, including 0, is always
         /// serialized. No ordering against MinValue is enforced.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MaxValue", "", Conversions.ConversionType.I4,
-        null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MaxValue", "", Conversions.ConversionType.type_i4,
+        null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public Int32 MaxValue
         {
             get { return this.m_MaxValue; }
@@ -567,8 +567,8 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// This is a required attribute with no validity flag and is always serialized.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MinValue", "", Conversions.ConversionType.I4,
-        null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("MinValue", "", Conversions.ConversionType.type_i4,
+        null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public Int32 MinValue
         {
             get { return this.m_MinValue; }
@@ -579,8 +579,8 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("StepSize", "", "IsValidStepSize", Conversions.ConversionType.I4,
-        null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "1", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitive("StepSize", "", "IsValidStepSize", Conversions.ConversionType.type_i4,
+        null, WhitespaceUtils.WhitespaceRule.Collapse, "1", "", -1, -1, "", "", "", "", -1)]
         public Int32 StepSize
         {
             get

@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib
     /// Maps this class to the MediaResponseType complex type in the scenario namespace; the
     /// attribute arguments drive how the runtime reads and writes it.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Standard, XmlObjectBase.XmlElementType.Standard, "MediaResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.String, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "MediaResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_string, null, false)]
     public class MediaResponseType : Zalrevel.ScenarioFile.XmlCommonBase, IResponseType, XmlObjectInterface, System.ICloneable
     {
         #region Members
@@ -91,7 +91,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitive("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions.ConversionType.Int, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint Delay_Seconds
         {
             get {
@@ -124,7 +124,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitiveAttribute("FileName", "", Conversions.ConversionType.UntrimmedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("FileName", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string FileName
         {
             get {
@@ -153,7 +153,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [AttributeInfoPrimitiveAttribute("ForceDisplay", "", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("ForceDisplay", "", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool ForceDisplay
         {
             get {
@@ -166,7 +166,7 @@ namespace Zalrevel.ScenarioFileLib
         }
 
 
-        [ElementInfoSeqClsMnd("DisplayName", "", XmlElementType.Standard, typeof(TranslatableStringType), false)]
+        [ElementInfoSeqClsMnd("DisplayName", "", XmlElementType.Element, typeof(TranslatableStringType), false)]
         public TranslatableStringType DisplayName
         {
             get {

@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib
   /// <summary>
   /// Holds a plain list of strings, each written as a Name element.
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.XmlElement, "NameListType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.Object, null, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "NameListType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
   public class NameListType : XmlCommonBase
   {
     protected XmlSimpleTypeCollection<string> m_NameCol;
@@ -29,7 +29,7 @@ namespace Zalrevel.ScenarioFileLib
       Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
       // Zero or more Name items with no upper limit (-1). Whitespace is preserved, and there is no
       // default or restriction apart from type string.
-      this.m_NameCol = new XmlSimpleTypeCollection<string>("Name", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.String, 0, -1, (string) null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
+      this.m_NameCol = new XmlSimpleTypeCollection<string>("Name", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.type_string, 0, -1, (string) null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ namespace Zalrevel.ScenarioFileLib {
 	/// <summary>
 	/// Represents the XML complexType OrConditionType
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.COMPLEX, "OrConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.UNDEFINED, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "OrConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class OrConditionType: global::Zalrevel.ScenarioFile.XmlCommonBase, IConditionType
 	{
 		// Member Declarations		
@@ -63,7 +63,7 @@ namespace Zalrevel.ScenarioFileLib {
 			// Parsing the schema default "0" through the runtime's conversion keeps the initial
 			// value identical to what a document omitting the attribute would read back as, which
 			// is 0.
-			this.m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			this.m_NextExecutionElementStorageId = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			this.m_IsValidNextExecutionElementStorageId = true; // Mandatory items are always valid
 
 
@@ -174,7 +174,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		/// <summary>Get/Set the attribute <NextExecutionElementStorageId> of type System.UInt32</summary>
-		[AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public System.UInt32 NextExecutionElementStorageId
 		{
 			get 
@@ -212,7 +212,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <Description> of type TranslatableStringType</summary>
-		[ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
+		[ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.TranslatableStringType))]
 		public global::Zalrevel.ScenarioFileLib.TranslatableStringType Description
 		{
 			get { return m_Description; }
@@ -234,7 +234,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <Response> of type ResponseGroupType</summary>
-		[ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.ResponseGroupType))]
+		[ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.ResponseGroupType))]
 		public global::Zalrevel.ScenarioFileLib.ResponseGroupType Response
 		{
 			get { return m_Response; }
@@ -254,7 +254,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the element <LeftTerm> of type AnyConditionType</summary>
-		[ElementInfoSeqClsMnd("LeftTerm", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.AnyConditionType), false)]
+		[ElementInfoSeqClsMnd("LeftTerm", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.AnyConditionType), false)]
 		public global::Zalrevel.ScenarioFileLib.AnyConditionType LeftTerm
 		{
 			get { return m_LeftTerm; }
@@ -273,7 +273,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 		
 		/// <summary>Get/Set the element <RightTerm> of type AnyConditionType</summary>
-		[ElementInfoSeqClsMnd("RightTerm", "", XmlObjectBase.XmlElementType.COMPLEX, typeof(global::Zalrevel.ScenarioFileLib.AnyConditionType), false)]
+		[ElementInfoSeqClsMnd("RightTerm", "", XmlObjectBase.XmlElementType.Element, typeof(global::Zalrevel.ScenarioFileLib.AnyConditionType), false)]
 		public global::Zalrevel.ScenarioFileLib.AnyConditionType RightTerm
 		{
 			get { return m_RightTerm; }

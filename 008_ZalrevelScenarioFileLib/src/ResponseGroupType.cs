@@ -16,7 +16,7 @@ using Zalrevel.ScenarioFile;
 	///<para> &lt;xs:complexType name="ResponseGroupType"&gt; </para>
 	///</para>
 	///</summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.NO_GROUP, XmlObjectBase.XmlElementType.NONE, "ResponseGroupType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ResponseGroupType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class ResponseGroupType : XmlCommonBase
 	{
 		/// <summary>
@@ -97,7 +97,7 @@ using Zalrevel.ScenarioFile;
 		///  If the trend is specified, its latest value is used for any and all of the triggers specified within this element
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqClsOpt("Trend", "", XmlObjectBase.XmlElementType.NONE, typeof(InstantTrendType))]
+		[ElementInfoSeqClsOpt("Trend", "", XmlObjectBase.XmlElementType.Element, typeof(InstantTrendType))]
 		public InstantTrendType Trend
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -129,7 +129,7 @@ using Zalrevel.ScenarioFile;
 		///  Each response is triggered according the specification, and when triggered, the System carries out the specified action
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqClsOpt("Responses", "", XmlObjectBase.XmlElementType.NONE, typeof(ResponsesType))]
+		[ElementInfoSeqClsOpt("Responses", "", XmlObjectBase.XmlElementType.Element, typeof(ResponsesType))]
 		public ResponsesType Responses
 		{
 			[System.Diagnostics.DebuggerStepThrough]

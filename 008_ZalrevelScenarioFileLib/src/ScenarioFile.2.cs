@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	/// Class representing the XML Schema Complex Type 'HandlerResponseType'.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "HandlerResponseType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "HandlerResponseType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class HandlerResponseType : XmlCommonBase
 	{
 		/// <summary>
@@ -83,7 +83,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'StopAllOther' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("StopAllOther", "", "IsValidStopAllOther", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("StopAllOther", "", "IsValidStopAllOther", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1) ]
 		public bool StopAllOther
 		{
 			get
@@ -132,7 +132,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets the 'HandlerCol' member.
 		/// </summary>
-		[ ElementInfoSeqClsCol("Handler", "", XmlObjectBase.XmlElementType.None) ]
+		[ ElementInfoSeqClsCol("Handler", "", XmlObjectBase.XmlElementType.Element) ]
 		public XmlObjectCollection<HandlerType> HandlerCol
 		{
 			get
@@ -166,7 +166,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	/// Class representing the XML Schema Complex Type 'DrugEventType'.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "DrugEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.None, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "DrugEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class DrugEventType : XmlCommonBase, IEventType, IViewItemType
 	{
 		/// <summary>
@@ -220,7 +220,7 @@ namespace Zalrevel.ScenarioFileLib
 			this.m_IsValidStopAdmin = true;
 			// The bounds are 0 to -1, so any number of AllowedRouteEnumId strings is allowed.
 			// Whitespace is kept as written.
-			this.m_AllowedRouteEnumIdCol = new XmlSimpleTypeCollection<string>("AllowedRouteEnumId", "", Conversions.ConversionType.String, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
+			this.m_AllowedRouteEnumIdCol = new XmlSimpleTypeCollection<string>("AllowedRouteEnumId", "", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
 		}
 		
 		/// <summary>
@@ -304,7 +304,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets the 'Id' attribute.
 		/// </summary>
-		[ AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
 		public string Id
 		{
 			get
@@ -327,7 +327,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'Alias' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
 		public string Alias
 		{
 			get
@@ -383,7 +383,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'Lang' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
 		public string Lang
 		{
 			get
@@ -434,7 +434,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'Description' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
 		public string Description
 		{
 			get
@@ -484,7 +484,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'Key' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1) ]
 		public uint Key
 		{
 			get
@@ -534,7 +534,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets and sets the 'Keywords' Member
 		/// </summary>
-		[ ElementInfoSeqClsOpt("Keywords", "", XmlObjectBase.XmlElementType.None, typeof(KeywordsType)) ]
+		[ ElementInfoSeqClsOpt("Keywords", "", XmlObjectBase.XmlElementType.Element, typeof(KeywordsType)) ]
 		public KeywordsType Keywords
 		{
 			get
@@ -566,7 +566,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets and sets the 'Roles' Member
 		/// </summary>
-		[ ElementInfoSeqClsOpt("Roles", "", XmlObjectBase.XmlElementType.None, typeof(RolesType)) ]
+		[ ElementInfoSeqClsOpt("Roles", "", XmlObjectBase.XmlElementType.Element, typeof(RolesType)) ]
 		public RolesType Roles
 		{
 			get
@@ -596,7 +596,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets and sets the 'InstructorProperties' Member
 		/// </summary>
-		[ ElementInfoSeqClsOpt("InstructorProperties", "", XmlObjectBase.XmlElementType.None, typeof(InstructorPropertiesType)) ]
+		[ ElementInfoSeqClsOpt("InstructorProperties", "", XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType)) ]
 		public InstructorPropertiesType InstructorProperties
 		{
 			get
@@ -627,7 +627,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets and sets the 'LogMessage' Member
 		/// </summary>
-		[ ElementInfoSeqClsOpt("LogMessage", "", XmlObjectBase.XmlElementType.None, typeof(TranslatableStringType)) ]
+		[ ElementInfoSeqClsOpt("LogMessage", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType)) ]
 		public TranslatableStringType LogMessage
 		{
 			get
@@ -658,7 +658,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'PreselectedRouteEnumId' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("PreselectedRouteEnumId", "", "IsValidPreselectedRouteEnumId", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("PreselectedRouteEnumId", "", "IsValidPreselectedRouteEnumId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
 		public string PreselectedRouteEnumId
 		{
 			get
@@ -707,7 +707,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'PreselectedDose' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("PreselectedDose", "", "IsValidPreselectedDose", Conversions.ConversionType.Double, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("PreselectedDose", "", "IsValidPreselectedDose", Conversions.ConversionType.type_r8, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1) ]
 		public double PreselectedDose
 		{
 			get
@@ -754,7 +754,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets whether the Attribute 'StopAdmin' is valid. A non-Valid attribute does not get serialised. Whether an Attribute is 'Valid' is automatically managed when an Attribute is read from, or assigned, an XML document.
 		/// </summary>
-		[ AttributeInfoPrimitive("StopAdmin", "", "IsValidStopAdmin", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("StopAdmin", "", "IsValidStopAdmin", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1) ]
 		public bool StopAdmin
 		{
 			get
@@ -835,7 +835,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	/// Class representing the XML Schema Complex Type 'TranslatableStringType'.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "TranslatableStringType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.String, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "TranslatableStringType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_string, null, false)]
 	public class TranslatableStringType : XmlCommonBase
 	{
 		/// <summary>
@@ -894,7 +894,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Gets or sets the 'Lang' attribute.
 		/// </summary>
-		[ AttributeInfoPrimitive("Lang", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
+		[ AttributeInfoPrimitive("Lang", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1) ]
 		public string Lang
 		{
 			get

@@ -8,7 +8,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	///  complexType KeywordsType
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "KeywordsType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "KeywordsType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class KeywordsType : Zalrevel.ScenarioFile.XmlCommonBase
 	{
 		protected  Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string> m_KeywordCol;
@@ -82,7 +82,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	///  complexType InstructorFeedbackResponsesType
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "InstructorFeedbackResponsesType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "InstructorFeedbackResponsesType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class InstructorFeedbackResponsesType : Zalrevel.ScenarioFile.XmlCommonBase
 	{
 		protected  Zalrevel.ScenarioFile.XmlObjectCollection<InstructorFeedbackResponseType> m_InstructorFeedbackResponseCol;
@@ -131,7 +131,7 @@ namespace Zalrevel.ScenarioFileLib
 		}
 
 
-		[ElementInfoSeqClsColAttribute("InstructorFeedbackResponse", "", XmlObjectBase.XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("InstructorFeedbackResponse", "", XmlObjectBase.XmlElementType.Element)]
 		public  Zalrevel.ScenarioFile.XmlObjectCollection<InstructorFeedbackResponseType> InstructorFeedbackResponseCol
 		{
 			get { return this.m_InstructorFeedbackResponseCol; }
@@ -154,7 +154,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	///  complexType ConditionsType
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "ConditionsType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ConditionsType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class ConditionsType : Zalrevel.ScenarioFile.XmlCommonBase
 	{
 		protected  Zalrevel.ScenarioFile.XmlObjectCollection<AnyConditionType> m_ConditionCol;
@@ -202,7 +202,7 @@ namespace Zalrevel.ScenarioFileLib
 		}
 
 
-		[ElementInfoSeqClsColAttribute("Condition", "", XmlObjectBase.XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("Condition", "", XmlObjectBase.XmlElementType.Element)]
 		public  Zalrevel.ScenarioFile.XmlObjectCollection<AnyConditionType> ConditionCol
 		{
 			get { return this.m_ConditionCol; }
@@ -225,7 +225,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	///  complexType InstructorFeedbackResponseType
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "InstructorFeedbackResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "InstructorFeedbackResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class InstructorFeedbackResponseType : Zalrevel.ScenarioFile.XmlCommonBase, IResponseType
 	{
 		protected bool m_IsValidDelay_Seconds;
@@ -373,7 +373,7 @@ namespace Zalrevel.ScenarioFileLib
 			}
 		}
 
-		[ElementInfoSeqClsMndAttribute("Feedback", "", XmlObjectBase.XmlElementType.None, typeof(TranslatableStringType) , false)]
+		[ElementInfoSeqClsMndAttribute("Feedback", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType) , false)]
 		public TranslatableStringType Feedback
 		{			
 			get
@@ -412,7 +412,7 @@ namespace Zalrevel.ScenarioFileLib
 	/// <summary>
 	///  complexType HandlerType
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "HandlerType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "HandlerType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class HandlerType : Zalrevel.ScenarioFile.XmlCommonBase, IResponseType
 	{
 		protected bool m_IsValidDelay_Seconds;

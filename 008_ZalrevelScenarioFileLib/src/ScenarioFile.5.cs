@@ -24,7 +24,7 @@ namespace Zalrevel.ScenarioFileLib
       XmlObjectBase.XmlElementType.Element,
       "SingleValueResponseType",
       "http://www.zalrevel.com/Scenario",
-      true, true, Conversions.ConversionType.CT_Unknown,
+      true, true, Conversions.ConversionType.type_none,
       (string)null, false)]
     public class SingleValueResponseType : XmlCommonBase, IResponseType
     {
@@ -120,7 +120,7 @@ namespace Zalrevel.ScenarioFileLib
             "Delay_Seconds",
             "",
             "IsValidDelay_Seconds",
-			      Conversions.ConversionType.CT_UInt32,
+			      Conversions.ConversionType.type_ui4,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Collapse,
             "0", "", -1, -1, "", "", "", "", -1)]
@@ -180,7 +180,7 @@ namespace Zalrevel.ScenarioFileLib
       [AttributeInfoPrimitiveAttribute(
             "Id",
             "http://www.zalrevel.com/Scenario",
-			      Conversions.ConversionType.CT_XmlString,
+			      Conversions.ConversionType.type_string,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Preserve,
             (string) null, 
@@ -217,7 +217,7 @@ namespace Zalrevel.ScenarioFileLib
       [AttributeInfoPrimitiveAttribute(
             "NewValue",
             "",
-			      Conversions.ConversionType.CT_XmlString,
+			      Conversions.ConversionType.type_string,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Preserve,
             (string) null, 
@@ -313,7 +313,7 @@ namespace Zalrevel.ScenarioFileLib
             "SetDuration_Seconds",
             "",
             "IsValidSetDuration_Seconds",
-			      Conversions.ConversionType.CT_UInt32,
+			      Conversions.ConversionType.type_ui4,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Collapse,
             "0", "", -1, -1, "", "", "", "", -1)]
@@ -420,7 +420,7 @@ namespace Zalrevel.ScenarioFileLib
             "SetBackAfter_Seconds",
             "",
             "IsValidSetBackAfter_Seconds",
-			      Conversions.ConversionType.CT_UInt32,
+			      Conversions.ConversionType.type_ui4,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Collapse,
             "0", "", -1, -1, "", "", "", "", -1)]
@@ -472,7 +472,7 @@ namespace Zalrevel.ScenarioFileLib
             "SetBackDuration_Seconds",
             "",
             "IsValidSetBackDuration_Seconds",
-			      Conversions.ConversionType.CT_UInt32,
+			      Conversions.ConversionType.type_ui4,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Collapse,
             "0", "", -1, -1, "", "", "", "", -1)]
@@ -598,7 +598,7 @@ namespace Zalrevel.ScenarioFileLib
       XmlObjectBase.XmlElementType.Element,
       "SingleValueResponsesType",
       "http://www.zalrevel.com/Scenario",
-      true, false, Conversions.ConversionType.CT_Unknown,
+      true, false, Conversions.ConversionType.type_none,
       (string)null, false)]
     public class SingleValueResponsesType : XmlCommonBase
     {
@@ -700,7 +700,7 @@ namespace Zalrevel.ScenarioFileLib
       XmlObjectBase.XmlElementType.Element,
       "EventType",
       "http://www.zalrevel.com/Scenario",
-      true, true, Conversions.ConversionType.CT_Unknown,
+      true, true, Conversions.ConversionType.type_none,
       (string)null, false)]
     public class EventType : XmlCommonBase, IEventType, IViewItemType
     {
@@ -800,7 +800,7 @@ namespace Zalrevel.ScenarioFileLib
       [AttributeInfoPrimitiveAttribute(
             "Id",
             "http://www.zalrevel.com/Scenario",
-			      Conversions.ConversionType.CT_XmlString,
+			      Conversions.ConversionType.type_string,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Preserve,
             (string) null, 
@@ -834,7 +834,7 @@ namespace Zalrevel.ScenarioFileLib
             "Alias",
             "",
             "IsValidAlias",
-			      Conversions.ConversionType.CT_XmlString,
+			      Conversions.ConversionType.type_string,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Preserve,
             (string) null, 
@@ -892,7 +892,7 @@ namespace Zalrevel.ScenarioFileLib
             "Lang",
             "",
             "IsValidLang",
-			      Conversions.ConversionType.CT_XmlString,
+			      Conversions.ConversionType.type_string,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Preserve,
             (string) null, 
@@ -949,7 +949,7 @@ namespace Zalrevel.ScenarioFileLib
             "Description",
             "",
             "IsValidDescription",
-			      Conversions.ConversionType.CT_XmlString,
+			      Conversions.ConversionType.type_string,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Preserve,
             (string) null, 
@@ -1010,7 +1010,7 @@ namespace Zalrevel.ScenarioFileLib
             "Key",
             "",
             "IsValidKey",
-			      Conversions.ConversionType.CT_UInt32,
+			      Conversions.ConversionType.type_ui4,
 			      (string) null,
             WhitespaceUtils.WhitespaceRule.Collapse,
             (string) null, 

@@ -1,5 +1,5 @@
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "EventViewsType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "EventViewsType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class EventViewsType : Zalrevel.ScenarioFile.XmlCommonBase {
         /// <summary>
         /// The default element name is the type name. The overload below lets a parent or Clone
@@ -51,7 +51,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("EventView", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("EventView", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element)]
         /// <summary>Sequence property for <c>EventView</c>.</summary>
         public Zalrevel.ScenarioFile.XmlObjectCollection<EventViewType> EventViewCol {
             get {
@@ -75,7 +75,7 @@ namespace Zalrevel.ScenarioFileLib {
 }
 
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "DrugInfusionConditionType", "http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "DrugInfusionConditionType", "http://www.zalrevel.com/Scenario", true, true, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class DrugInfusionConditionType : Zalrevel.ScenarioFile.XmlCommonBase, IDrugConditionType, ISimpleConditionType, LiquidTechnologies.Runtime.Net40.XmlObjectInterface {
         public DrugInfusionConditionType() {
             _elementName = "DrugInfusionConditionType";
@@ -114,7 +114,7 @@ namespace Zalrevel.ScenarioFileLib {
             // This is parsed from the same "0" that the attribute metadata declares as its
             // default, so a fresh object matches that default. Change both together. For example,
             // ui4FromString("0", ...) yields 0.
-            this.m_NextExecutionElementStorageId = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING));
+            this.m_NextExecutionElementStorageId = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse));
             this.m_IsValidNextExecutionElementStorageId = true;
             this.m_Description = null;
             this.m_Response = null;
@@ -122,9 +122,9 @@ namespace Zalrevel.ScenarioFileLib {
             // TrueWhen has no validity flag and its metadata passes null as default, so this
             // WHEN_TRUE is the only default it gets. The property is always readable.
             this.m_TrueWhen = Zalrevel.ScenarioFileLib.Enumerations.TrueWhenEnum.WHEN_TRUE;
-            this.m_MustBeTrueFor_Seconds = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING));
+            this.m_MustBeTrueFor_Seconds = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse));
             this.m_IsValidMustBeTrueFor_Seconds = true;
-            this.m_Timeout_Seconds = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING));
+            this.m_Timeout_Seconds = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse));
             this.m_IsValidTimeout_Seconds = true;
             this.m_TypeOfTimeout = Zalrevel.ScenarioFileLib.Enumerations.TimeoutEnum.NONE;
             this.m_IsValidTypeOfTimeout = true;
@@ -222,7 +222,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UI4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING, @"0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, @"0", "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>NextExecutionElementStorageId</c>.</summary>
         public uint NextExecutionElementStorageId {
             get {
@@ -256,7 +256,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Description", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(Zalrevel.ScenarioFileLib.TranslatableStringType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Description", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(Zalrevel.ScenarioFileLib.TranslatableStringType))]
         /// <summary>Sequence (optional) property for <c>Description</c>.</summary>
         public Zalrevel.ScenarioFileLib.TranslatableStringType Description {
             get {
@@ -278,7 +278,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Response", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(Zalrevel.ScenarioFileLib.ResponseGroupType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("Response", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(Zalrevel.ScenarioFileLib.ResponseGroupType))]
         /// <summary>Sequence (optional) property for <c>Response</c>.</summary>
         public Zalrevel.ScenarioFileLib.ResponseGroupType Response {
             get {
@@ -298,7 +298,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("IdToTest", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("IdToTest", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>IdToTest</c>.</summary>
         public string IdToTest {
             get {
@@ -325,7 +325,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UI4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING, @"0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, @"0", "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>MustBeTrueFor_Seconds</c>.</summary>
         public uint MustBeTrueFor_Seconds {
             get {
@@ -353,7 +353,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UI4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING, @"0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Timeout_Seconds", "", "IsValidTimeout_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, @"0", "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>Timeout_Seconds</c>.</summary>
         public uint Timeout_Seconds {
             get {
@@ -413,7 +413,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TimerId", "", "IsValidTimerId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>TimerId</c>.</summary>
         public string TimerId {
             get {
@@ -446,7 +446,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("RouteEnumId", "", "IsValidRouteEnumId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>RouteEnumId</c>.</summary>
         public string RouteEnumId {
             get {
@@ -479,7 +479,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("WhenStarted", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("WhenStarted", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>WhenStarted</c>.</summary>
         public bool WhenStarted {
             // WhenStarted has no validity flag. It starts false in Init and is always readable.
@@ -505,7 +505,7 @@ namespace Zalrevel.ScenarioFileLib {
 }
 
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "DrugAmountType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "DrugAmountType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class DrugAmountType : Zalrevel.ScenarioFile.XmlCommonBase {
         public DrugAmountType() {
             _elementName = "DrugAmountType";
@@ -529,7 +529,7 @@ namespace Zalrevel.ScenarioFileLib {
             // EqualTolerance starts at 0.0, parsed from the "0" declared as its default.
             // DoubleValue has no validity flag and no declared default, so the 0 above is its only
             // starting value.
-            this.m_EqualTolerance = (LiquidTechnologies.Runtime.Net40.Conversions.r8FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING));
+            this.m_EqualTolerance = (LiquidTechnologies.Runtime.Net40.Conversions.r8FromString(@"0", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse));
             this.m_IsValidEqualTolerance = true;
         }
 
@@ -560,7 +560,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("DoubleValue", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.R8, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("DoubleValue", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>DoubleValue</c>.</summary>
         public double DoubleValue {
             get {
@@ -572,7 +572,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("EqualTolerance", "", "IsValidEqualTolerance", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.R8, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING, @"0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("EqualTolerance", "", "IsValidEqualTolerance", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_r8, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, @"0", "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>EqualTolerance</c>.</summary>
         public double EqualTolerance {
             get {
@@ -613,7 +613,7 @@ namespace Zalrevel.ScenarioFileLib {
 }
 
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "VariableDefinitionsType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "VariableDefinitionsType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class VariableDefinitionsType : Zalrevel.ScenarioFile.XmlCommonBase {
         public VariableDefinitionsType() {
             _elementName = "VariableDefinitionsType";
@@ -649,7 +649,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("VariableDefinition", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsColAttribute("VariableDefinition", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element)]
         /// <summary>Sequence property for <c>VariableDefinition</c>.</summary>
         public Zalrevel.ScenarioFile.XmlObjectCollection<VariableDefinitionType> VariableDefinitionCol {
             get {
@@ -670,7 +670,7 @@ namespace Zalrevel.ScenarioFileLib {
 }
 
 namespace Zalrevel.ScenarioFileLib {
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.NONE, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, "MedicalEventLibrary", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.NONE, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "MedicalEventLibrary", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class MedicalEventLibrary : Zalrevel.ScenarioFile.XmlCommonBase {
         public MedicalEventLibrary() {
             _elementName = "MedicalEventLibrary";
@@ -689,7 +689,7 @@ namespace Zalrevel.ScenarioFileLib {
             Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
             // SchemaVersion starts at 1, parsed from the same "1" declared as its default in the
             // attribute metadata. The two must change together.
-            this.m_SchemaVersion = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"1", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING));
+            this.m_SchemaVersion = (LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString(@"1", LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse));
             this.m_IsValidSchemaVersion = true;
             this.m_LibraryVersion = @"";
             this.m_ViewItems = null;
@@ -717,7 +717,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("SchemaVersion", "", "IsValidSchemaVersion", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UI4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.REMOVE_LEADING_AND_TRAILING, @"1", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("SchemaVersion", "", "IsValidSchemaVersion", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, @"1", "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>SchemaVersion</c>.</summary>
         public uint SchemaVersion {
             get {
@@ -745,7 +745,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("LibraryVersion", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("LibraryVersion", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         /// <summary>Attribute property for <c>LibraryVersion</c>.</summary>
         public string LibraryVersion {
             get {
@@ -760,7 +760,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("ViewItems", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.ELEMENT, typeof(Zalrevel.ScenarioFileLib.ViewItemsType))]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqClsOptAttribute("ViewItems", "", LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, typeof(Zalrevel.ScenarioFileLib.ViewItemsType))]
         /// <summary>Sequence (optional) property for <c>ViewItems</c>.</summary>
         public Zalrevel.ScenarioFileLib.ViewItemsType ViewItems {
             get {

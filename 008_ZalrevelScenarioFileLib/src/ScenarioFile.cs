@@ -6,7 +6,7 @@ namespace Zalrevel.ScenarioFileLib {
 	using System;
 
 	#region CompositeEventConditionType
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.NAE, "CompositeEventConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.Custom, null, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "CompositeEventConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class CompositeEventConditionType : Zalrevel.ScenarioFile.XmlCommonBase, ISimpleConditionType {
 		protected Enumerations.TransitionEnum m_Transition;
 		protected bool m_IsValidTransition;
@@ -148,7 +148,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[AttributeInfoPrimitiveAttribute(@"NextExecutionElementStorageId", "", @"IsValidNextExecutionElementStorageId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UnsignedInt, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute(@"NextExecutionElementStorageId", "", @"IsValidNextExecutionElementStorageId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public uint NextExecutionElementStorageId {
 			get {
 				if (!m_IsValidNextExecutionElementStorageId) {
@@ -177,7 +177,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[ElementInfoSeqClsOptAttribute(@"Description", "", XmlElementType.NAE, typeof(TranslatableStringType))]
+		[ElementInfoSeqClsOptAttribute(@"Description", "", XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType Description {
 			get {
 				return m_Description;
@@ -195,7 +195,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[ElementInfoSeqClsOptAttribute(@"Response", "", XmlElementType.NAE, typeof(ResponseGroupType))]
+		[ElementInfoSeqClsOptAttribute(@"Response", "", XmlElementType.Element, typeof(ResponseGroupType))]
 		public ResponseGroupType Response {
 			get {
 				return m_Response;
@@ -212,7 +212,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[AttributeInfoPrimitiveAttribute(@"IdToTest", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute(@"IdToTest", "", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string IdToTest {
 			get {
 				return m_IdToTest;
@@ -240,7 +240,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[AttributeInfoPrimitiveAttribute(@"MustBeTrueFor_Seconds", "", @"IsValidMustBeTrueFor_Seconds", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UnsignedInt, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute(@"MustBeTrueFor_Seconds", "", @"IsValidMustBeTrueFor_Seconds", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public uint MustBeTrueFor_Seconds {
 			get {
 				if (!m_IsValidMustBeTrueFor_Seconds) {
@@ -268,7 +268,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[AttributeInfoPrimitiveAttribute(@"Timeout_Seconds", "", @"IsValidTimeout_Seconds", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UnsignedInt, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute(@"Timeout_Seconds", "", @"IsValidTimeout_Seconds", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public uint Timeout_Seconds {
 			get {
 				if (!m_IsValidTimeout_Seconds) {
@@ -325,7 +325,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[AttributeInfoPrimitiveAttribute(@"TimerId", "", @"IsValidTimerId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute(@"TimerId", "", @"IsValidTimerId", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string TimerId {
 			get {
 				if (!m_IsValidTimerId) {
@@ -358,7 +358,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[AttributeInfoPrimitiveAttribute(@"TrueWhenAll", "", @"IsValidTrueWhenAll", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute(@"TrueWhenAll", "", @"IsValidTrueWhenAll", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
 		public bool TrueWhenAll {
 			get {
 				if (!m_IsValidTrueWhenAll) {
@@ -402,7 +402,7 @@ namespace Zalrevel.ScenarioFileLib {
 
 
 	#region ViewItemsType
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.NAE, "ViewItemsType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.Custom, null, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ViewItemsType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class ViewItemsType : Zalrevel.ScenarioFile.XmlCommonBase {
 		protected bool m_IsValidKey;
 		protected uint m_Key;
@@ -458,7 +458,7 @@ namespace Zalrevel.ScenarioFileLib {
 			get { return @"http://www.zalrevel.com/Scenario"; }
 		}
 
-		[AttributeInfoPrimitiveAttribute(@"Key", "", @"IsValidKey", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.UnsignedInt, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute(@"Key", "", @"IsValidKey", global::LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public uint Key {
 			get {
 				if (!m_IsValidKey) {
@@ -487,7 +487,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 
-		[ElementInfoSeqClsOptAttribute(@"DisplayName", "", XmlElementType.NAE, typeof(TranslatableStringType))]
+		[ElementInfoSeqClsOptAttribute(@"DisplayName", "", XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType DisplayName {
 			get {
 				return m_DisplayName;
@@ -508,7 +508,7 @@ namespace Zalrevel.ScenarioFileLib {
 		/// The collection is read-only as a reference; items are added to or removed from it rather
 		/// than replacing it.
 		/// </summary>
-		[ElementInfoSeqClsColAttribute("ViewItem","", XmlElementType.NAE)]
+		[ElementInfoSeqClsColAttribute("ViewItem","", XmlElementType.Element)]
 		public Zalrevel.ScenarioFile.XmlObjectCollection<AnyViewItemType> ViewItemCol {
 			get {
 				return m_ViewItemCol;

@@ -3,7 +3,7 @@ namespace Zalrevel.ScenarioFileLib
     using LiquidTechnologies.Runtime.Net40;
     using System;
 
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "ScenarioInfo", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "ScenarioInfo", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class ScenarioInfo : Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected bool m_IsValidVersion;
@@ -83,7 +83,7 @@ namespace Zalrevel.ScenarioFileLib
             // The collection starts empty, and its lower bound of 0 lets a scenario list no
             // alternative languages. Entries keep their whitespace, matching the Preserve rule
             // used for DefaultLanguage.
-            this.m_AlternativeLanguageCol = new Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string>("AlternativeLanguage", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, 0, -1, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
+            this.m_AlternativeLanguageCol = new Zalrevel.ScenarioFile.XmlSimpleTypeCollection<string>("AlternativeLanguage", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, 0, -1, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, new LiquidTechnologies.Runtime.Net40.PrimitiveRestrictions("", -1, -1, "", "", "", "", -1));
             this.m_UsedRoles = null;
             this.m_TargetedManikin = "";
             this.m_AllowedManikins = null;
@@ -219,7 +219,7 @@ namespace Zalrevel.ScenarioFileLib
 
         #region Public Properties
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Version", "http://www.zalrevel.com/Scenario", "IsValidVersion", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "1", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Version", "http://www.zalrevel.com/Scenario", "IsValidVersion", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "1", "", -1, -1, "", "", "", "", -1)]
         public uint Version
         {
             get
@@ -261,7 +261,7 @@ namespace Zalrevel.ScenarioFileLib
         /// <summary>
         /// EditorVersion has no validity flag. It starts as an empty string and is always readable.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("EditorVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("EditorVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string EditorVersion
         {
             get
@@ -280,7 +280,7 @@ namespace Zalrevel.ScenarioFileLib
         /// MinimumExecuterVersion has no validity flag and no default in its metadata. It starts at
         /// 0 and is always readable.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MinimumExecuterVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("MinimumExecuterVersion", "http://www.zalrevel.com/Scenario", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public uint MinimumExecuterVersion
         {
             get
@@ -294,7 +294,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("HasPatientDescription", "http://www.zalrevel.com/Scenario", "IsValidHasPatientDescription", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("HasPatientDescription", "http://www.zalrevel.com/Scenario", "IsValidHasPatientDescription", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
         public bool HasPatientDescription
         {
             get
@@ -335,7 +335,7 @@ namespace Zalrevel.ScenarioFileLib
         /// ScenarioType is a mandatory element that defaults to an empty string, not null.
         /// Whitespace is preserved as given.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("ScenarioType", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("ScenarioType", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string ScenarioType
         {
             get
@@ -515,7 +515,7 @@ namespace Zalrevel.ScenarioFileLib
         /// DefaultLanguage is mandatory and starts as an empty string. Whitespace is not collapsed,
         /// so surrounding spaces are kept.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("DefaultLanguage", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("DefaultLanguage", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string DefaultLanguage
         {
             get
@@ -573,7 +573,7 @@ namespace Zalrevel.ScenarioFileLib
         /// TargetedManikin is mandatory and starts empty. AllowedManikins is the separate optional
         /// list.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("TargetedManikin", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimMndAttribute("TargetedManikin", "http://www.zalrevel.com/Scenario", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string TargetedManikin
         {
             get
@@ -644,7 +644,7 @@ namespace Zalrevel.ScenarioFileLib
         /// The value is read with whitespace collapsed, and it is held as a BigInteger, not an int,
         /// so values outside the int range are kept.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("EstimatedMinutesToRun", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToRun", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.integer, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("EstimatedMinutesToRun", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToRun", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_integer, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public LiquidTechnologies.Runtime.Net40.BigInteger EstimatedMinutesToRun
         {
             get
@@ -687,7 +687,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("EstimatedMinutesToDebrief", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToDebrief", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.integer, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("EstimatedMinutesToDebrief", "http://www.zalrevel.com/Scenario", "IsValidEstimatedMinutesToDebrief", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_integer, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public LiquidTechnologies.Runtime.Net40.BigInteger EstimatedMinutesToDebrief
         {
             get
@@ -727,7 +727,7 @@ namespace Zalrevel.ScenarioFileLib
             }
         }
 
-        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("Author", "http://www.zalrevel.com/Scenario", "IsValidAuthor", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.ElementInfoSeqPrimOptAttribute("Author", "http://www.zalrevel.com/Scenario", "IsValidAuthor", null, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Author
         {
             get
@@ -840,7 +840,7 @@ namespace Zalrevel.ScenarioFileLib
 
     }
 
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "RolesType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "RolesType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class RolesType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected Zalrevel.ScenarioFile.XmlObjectCollection<Zalrevel.ScenarioFileLib.TranslatableStringType> m_RoleCol;
@@ -928,7 +928,7 @@ namespace Zalrevel.ScenarioFileLib
 
     }
 
-    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "LearningObjectivesType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.None, null, false)]
+    [LiquidTechnologies.Runtime.Net40.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net40.XmlObjectBase.XmlElementType.Element, "LearningObjectivesType", "http://www.zalrevel.com/Scenario", true, false, LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_none, null, false)]
     public class LearningObjectivesType : Zalrevel.ScenarioFile.XmlCommonBase
     {
         protected Zalrevel.ScenarioFile.XmlObjectCollection<Zalrevel.ScenarioFileLib.TranslatableStringType> m_LearningObjectiveCol;

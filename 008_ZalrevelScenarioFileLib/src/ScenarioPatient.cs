@@ -11,7 +11,7 @@ using Zalrevel.ScenarioFile;
 	///<para> &lt;xs:element name="ScenarioPatient" type="tns:ScenarioPatient"&gt; </para>
 	///</para>
 	///</summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.NO_GROUP, XmlObjectBase.XmlElementType.NONE, "ScenarioPatient", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.None, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ScenarioPatient", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
 	public class ScenarioPatient : XmlCommonBase
 	{
 		/// <summary>
@@ -49,17 +49,17 @@ using Zalrevel.ScenarioFile;
 			// The six Show flags start as true and valid. That matches the "true" default in their
 			// AttributeInfoPrimitive declarations, and their IsValid setters reject false, so
 			// these flags stay valid for the life of the object.
-			m_ShowNameInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_ShowNameInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidShowNameInLearnerBrief = true;
-			m_ShowAgeInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_ShowAgeInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidShowAgeInLearnerBrief = true;
-			m_ShowWeightInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_ShowWeightInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidShowWeightInLearnerBrief = true;
-			m_ShowHeightInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_ShowHeightInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidShowHeightInLearnerBrief = true;
-			m_ShowSexInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_ShowSexInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidShowSexInLearnerBrief = true;
-			m_ShowPictureInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_ShowPictureInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidShowPictureInLearnerBrief = true;
 			// Name, Age, Weight, Height and their units are mandatory elements with no validity
 			// flag. A fresh object writes these placeholder values (empty name, zero numbers,
@@ -78,9 +78,9 @@ using Zalrevel.ScenarioFile;
 			m_IsValidPictureFile = false;
 			// Null means the optional LearnerBrief element is absent.
 			m_LearnerBrief = null; 
-			m_ShowAtStart = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_ShowAtStart = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidShowAtStart = false;
-			m_AvailableAtSimulation = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			m_AvailableAtSimulation = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidAvailableAtSimulation = false;
 		}
 
@@ -156,7 +156,7 @@ using Zalrevel.ScenarioFile;
 		///  the name of the patient is not to be presented as part of the pre-simulation patient brief
 		/// </para>
 		/// </summary>
-		[AttributeInfoPrimitive("ShowNameInLearnerBrief", "", "IsValidShowNameInLearnerBrief", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "true", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("ShowNameInLearnerBrief", "", "IsValidShowNameInLearnerBrief", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "true", "", -1, -1, "", "", "", "", -1)]
 		public bool ShowNameInLearnerBrief
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -205,7 +205,7 @@ using Zalrevel.ScenarioFile;
 		///  the age of the patient is not to be presented as part of the pre-simulation patient brief
 		/// </para>
 		/// </summary>
-		[AttributeInfoPrimitive("ShowAgeInLearnerBrief", "", "IsValidShowAgeInLearnerBrief", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "true", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("ShowAgeInLearnerBrief", "", "IsValidShowAgeInLearnerBrief", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "true", "", -1, -1, "", "", "", "", -1)]
 		public bool ShowAgeInLearnerBrief
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -248,7 +248,7 @@ using Zalrevel.ScenarioFile;
 		///  the weight of the patient is not to be presented as part of the pre-simulation patient brief
 		/// </para>
 		/// </summary>
-		[AttributeInfoPrimitive("ShowWeightInLearnerBrief", "", "IsValidShowWeightInLearnerBrief", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "true", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("ShowWeightInLearnerBrief", "", "IsValidShowWeightInLearnerBrief", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "true", "", -1, -1, "", "", "", "", -1)]
 		public bool ShowWeightInLearnerBrief
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -291,7 +291,7 @@ using Zalrevel.ScenarioFile;
 		///  the height of the patient is not to be presented as part of the pre-simulation patient brief
 		/// </para>
 		/// </summary>
-		[AttributeInfoPrimitive("ShowHeightInLearnerBrief", "", "IsValidShowHeightInLearnerBrief", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "true", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("ShowHeightInLearnerBrief", "", "IsValidShowHeightInLearnerBrief", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "true", "", -1, -1, "", "", "", "", -1)]
 		public bool ShowHeightInLearnerBrief
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -334,7 +334,7 @@ using Zalrevel.ScenarioFile;
 		///  the sex of the patient is not to be presented as part of the pre-simulation patient brief
 		/// </para>
 		/// </summary>
-		[AttributeInfoPrimitive("ShowSexInLearnerBrief", "", "IsValidShowSexInLearnerBrief", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "true", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("ShowSexInLearnerBrief", "", "IsValidShowSexInLearnerBrief", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "true", "", -1, -1, "", "", "", "", -1)]
 		public bool ShowSexInLearnerBrief
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -377,7 +377,7 @@ using Zalrevel.ScenarioFile;
 		///  the picture of the patient is not to be presented as part of the pre-simulation patient brief
 		/// </para>
 		/// </summary>
-		[AttributeInfoPrimitive("ShowPictureInLearnerBrief", "", "IsValidShowPictureInLearnerBrief", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "true", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("ShowPictureInLearnerBrief", "", "IsValidShowPictureInLearnerBrief", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "true", "", -1, -1, "", "", "", "", -1)]
 		public bool ShowPictureInLearnerBrief
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -419,7 +419,7 @@ using Zalrevel.ScenarioFile;
 		///  The name of the patient
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqPrimMnd("Name", "", null, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("Name", "", null, Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Name
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -444,7 +444,7 @@ using Zalrevel.ScenarioFile;
 		///  The current age of the patient
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqPrimMnd("Age", "", null, Conversions.ConversionType.Integer, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("Age", "", null, Conversions.ConversionType.type_integer, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public int Age
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -488,7 +488,7 @@ using Zalrevel.ScenarioFile;
 		///  The current weight of the patient
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqPrimMnd("Weight", "", null, Conversions.ConversionType.Double, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("Weight", "", null, Conversions.ConversionType.type_r8, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public double Weight
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -532,7 +532,7 @@ using Zalrevel.ScenarioFile;
 		///  The current height of the patient
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqPrimMnd("Height", "", null, Conversions.ConversionType.Double, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("Height", "", null, Conversions.ConversionType.type_r8, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public double Height
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -599,7 +599,7 @@ using Zalrevel.ScenarioFile;
 		///  The file name with extension of the picture to show for the patient
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqPrimOpt("PictureFile", "", "IsValidPictureFile", null, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("PictureFile", "", "IsValidPictureFile", null, Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string PictureFile
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -660,7 +660,7 @@ using Zalrevel.ScenarioFile;
 		///  A sanitized and sanctioned (human-written) representation of this ‘brief’, e.g., as presented to the learners in context of the scenario
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqClsOpt("LearnerBrief", "", XmlObjectBase.XmlElementType.NONE, typeof(TranslatableStringType))]
+		[ElementInfoSeqClsOpt("LearnerBrief", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType LearnerBrief
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -693,7 +693,7 @@ using Zalrevel.ScenarioFile;
 		///  If true, then the patient brief should be shown to the learner already at start of the simulation
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqPrimOpt("ShowAtStart", "", "IsValidShowAtStart", null, Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("ShowAtStart", "", "IsValidShowAtStart", null, Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public bool ShowAtStart
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -732,7 +732,7 @@ using Zalrevel.ScenarioFile;
 					// The value is reset to false through the setter, which also forces the flag
 					// to true. The next line then applies the requested flag, so it must come
 					// after.
-					this.ShowAtStart = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+					this.ShowAtStart = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
 					m_IsValidShowAtStart = value;
 				}
 			}
@@ -749,7 +749,7 @@ using Zalrevel.ScenarioFile;
 		///  If true, then the patient brief will be available for viewing by the learners during the simulation, typically via a button in the learner client that will show the patient brief
 		/// </para>
 		/// </summary>
-		[ElementInfoSeqPrimOpt("AvailableAtSimulation", "", "IsValidAvailableAtSimulation", null, Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("AvailableAtSimulation", "", "IsValidAvailableAtSimulation", null, Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public bool AvailableAtSimulation
 		{
 			[System.Diagnostics.DebuggerStepThrough]
@@ -787,7 +787,7 @@ using Zalrevel.ScenarioFile;
 					// The value is reset to false through the setter before the requested flag is
 					// stored. The order matters, because the setter itself marks the element
 					// valid.
-					this.AvailableAtSimulation = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+					this.AvailableAtSimulation = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
 					m_IsValidAvailableAtSimulation = value;
 				}
 			}

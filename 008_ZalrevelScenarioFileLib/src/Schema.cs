@@ -9,7 +9,7 @@ namespace Zalrevel.ScenarioFileLib
     /// A group of execution elements that can be switched on or off through Active and carries a
     /// translatable Name.
     /// </summary>
-    [XmlObjectInfo((XmlObjectBase.XmlElementGroupType)0, (XmlObjectBase.XmlElementType)0, "HandlerExecutionElementsType", "http://www.zalrevel.com/Scenario", true, true, (Conversions.ConversionType)0, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "HandlerExecutionElementsType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
     public class HandlerExecutionElementsType : global::Zalrevel.ScenarioFile.XmlCommonBase, IExecutionElementsType
     {
         protected global::Zalrevel.ScenarioFile.XmlObjectCollection<ExecutionElementType> m_ExecutionElementCol;
@@ -32,7 +32,7 @@ namespace Zalrevel.ScenarioFileLib
             // 1 and -1 bounds.
             m_ExecutionElementCol = new global::Zalrevel.ScenarioFile.XmlObjectCollection<ExecutionElementType>("ExecutionElement", "", 1, -1, false);
             // Parsed from the schema default text so a newly built group starts active.
-            m_Active = Conversions.booleanFromString("true", (WhitespaceUtils.WhitespaceRule)3);
+            m_Active = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.Collapse);
             m_IsValidActive = true;
             m_Name = new TranslatableStringType("Name");
         }
@@ -66,11 +66,11 @@ namespace Zalrevel.ScenarioFileLib
 
 
 
-        [ElementInfoSeqClsCol("ExecutionElement", "", (XmlObjectBase.XmlElementType)0)]
+        [ElementInfoSeqClsCol("ExecutionElement", "", XmlObjectBase.XmlElementType.Element)]
         public global::Zalrevel.ScenarioFile.XmlObjectCollection<ExecutionElementType> ExecutionElementCol { get { return m_ExecutionElementCol; } }
 
 
-        [AttributeInfoPrimitive("Active", "", "IsValidActive", (Conversions.ConversionType)24, null, (WhitespaceUtils.WhitespaceRule)3, "true", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Active", "", "IsValidActive", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "true", "", -1, -1, "", "", "", "", -1)]
         public bool Active
         {
             // Only reachable if the flag was cleared by other code, since Init, Clone and the
@@ -94,7 +94,7 @@ namespace Zalrevel.ScenarioFileLib
 
 
 
-        [ElementInfoSeqClsMnd("Name", "", (XmlObjectBase.XmlElementType)0, typeof(TranslatableStringType), false)]
+        [ElementInfoSeqClsMnd("Name", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType), false)]
         public TranslatableStringType Name { get { return m_Name; } set { Throw_IfPropertyIsNull(value, "Name"); if (value != null) { SetElementName(value, "Name"); } m_Name = value; NotifyPropertyChanged("Name"); } }
 
 
@@ -111,7 +111,7 @@ namespace Zalrevel.ScenarioFileLib
     /// Joins two sub-conditions, LeftTerm and RightTerm, with a logical AND and carries the
     /// transition and next step taken when the condition is evaluated.
     /// </summary>
-    [XmlObjectInfo((XmlObjectBase.XmlElementGroupType)0, (XmlObjectBase.XmlElementType)0, "AndConditionType", "http://www.zalrevel.com/Scenario", true, true, (Conversions.ConversionType)0, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "AndConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
     public class AndConditionType : global::Zalrevel.ScenarioFile.XmlCommonBase, IConditionType
     {
         protected Zalrevel.ScenarioFileLib.Enumerations.TransitionEnum m_Transition;
@@ -141,7 +141,7 @@ namespace Zalrevel.ScenarioFileLib
             m_IsValidTransition = true;
             // Starts at the schema default of 0 and counts as defined, so reading it before any
             // XML is loaded does not throw.
-            m_NextExecutionElementStorageId = Conversions.ui4FromString("0", (WhitespaceUtils.WhitespaceRule)3);
+            m_NextExecutionElementStorageId = Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
             m_IsValidNextExecutionElementStorageId = true;
             // Description and Response are optional and start absent.
             m_Description = null;
@@ -214,7 +214,7 @@ namespace Zalrevel.ScenarioFileLib
 
 
 
-        [AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", (Conversions.ConversionType)9, null, (WhitespaceUtils.WhitespaceRule)3, "0", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public UInt32 NextExecutionElementStorageId { get { if (!m_IsValidNextExecutionElementStorageId) { throw new LtInvalidStateException("The Property NextExecutionElementStorageId is not valid. Set NextExecutionElementStorageIdValid = true"); } return m_NextExecutionElementStorageId; } set { m_IsValidNextExecutionElementStorageId = true; m_NextExecutionElementStorageId = value; NotifyPropertyChanged("NextExecutionElementStorageId"); } }
 
         /// <summary>
@@ -227,14 +227,14 @@ namespace Zalrevel.ScenarioFileLib
 
 
 
-        [ElementInfoSeqClsOpt("Description", "", (XmlObjectBase.XmlElementType)0, typeof(TranslatableStringType))]
+        [ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType Description { get { return m_Description; } set { if (value == null) { m_Description = null; } else { SetElementName(value, "Description"); m_Description = value; } NotifyPropertyChanged("Description"); } }
 
 
 
 
 
-        [ElementInfoSeqClsOpt("Response", "", (XmlObjectBase.XmlElementType)0, typeof(ResponseGroupType))]
+        [ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.Element, typeof(ResponseGroupType))]
         public ResponseGroupType Response { get { return m_Response; } set { if (value == null) { m_Response = null; } else { SetElementName(value, "Response"); m_Response = value; } NotifyPropertyChanged("Response"); } }
 
 
@@ -245,14 +245,14 @@ namespace Zalrevel.ScenarioFileLib
         /// Both terms must be present for the AND to be written, so null is rejected and the value
         /// is renamed to its element.
         /// </summary>
-        [ElementInfoSeqClsMnd("LeftTerm", "", (XmlObjectBase.XmlElementType)0, typeof(AnyConditionType), false)]
+        [ElementInfoSeqClsMnd("LeftTerm", "", XmlObjectBase.XmlElementType.Element, typeof(AnyConditionType), false)]
         public AnyConditionType LeftTerm { get { return m_LeftTerm; } set { Throw_IfPropertyIsNull(value, "LeftTerm"); if (value != null) { SetElementName(value, "LeftTerm"); } m_LeftTerm = value; NotifyPropertyChanged("LeftTerm"); } }
 
 
 
 
 
-        [ElementInfoSeqClsMnd("RightTerm", "", (XmlObjectBase.XmlElementType)0, typeof(AnyConditionType), false)]
+        [ElementInfoSeqClsMnd("RightTerm", "", XmlObjectBase.XmlElementType.Element, typeof(AnyConditionType), false)]
         public AnyConditionType RightTerm { get { return m_RightTerm; } set { Throw_IfPropertyIsNull(value, "RightTerm"); if (value != null) { SetElementName(value, "RightTerm"); } m_RightTerm = value; NotifyPropertyChanged("RightTerm"); } }
 
 

@@ -8,7 +8,7 @@ namespace Zalrevel.ScenarioFileLib
   /// Data class for one scenario condition; attribute values carry an IsValid flag, and a getter
   /// throws LtInvalidStateException while its flag is false rather than return a stale value.
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.XmlElement, "SimpleConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.Object, null, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "SimpleConditionType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
   public class SimpleConditionType : XmlCommonBase, ISimpleConditionType, IConditionType, XmlObjectInterface, ICloneable
   {
     protected Enumerations.TransitionEnum m_Transition;
@@ -146,7 +146,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
 
-    [AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
     public uint NextExecutionElementStorageId
     {
       get
@@ -179,7 +179,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
 
-    [ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.XmlElement, typeof (TranslatableStringType))]
+    [ElementInfoSeqClsOpt("Description", "", XmlObjectBase.XmlElementType.Element, typeof (TranslatableStringType))]
     public TranslatableStringType Description
     {
       get
@@ -203,7 +203,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
 
-    [ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.XmlElement, typeof (ResponseGroupType))]
+    [ElementInfoSeqClsOpt("Response", "", XmlObjectBase.XmlElementType.Element, typeof (ResponseGroupType))]
     public ResponseGroupType Response
     {
       get
@@ -227,7 +227,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
 
-    [AttributeInfoPrimitive("IdToTest", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("IdToTest", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
     public string IdToTest
     {
       get
@@ -257,7 +257,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
 
-    [AttributeInfoPrimitive("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
     public uint MustBeTrueFor_Seconds
     {
       get
@@ -291,7 +291,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
 
-    [AttributeInfoPrimitive("Timeout_Seconds", "", "IsValidTimeout_Seconds", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("Timeout_Seconds", "", "IsValidTimeout_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
     public uint Timeout_Seconds
     {
       get
@@ -358,7 +358,7 @@ namespace Zalrevel.ScenarioFileLib
       }
     }
 
-    [AttributeInfoPrimitive("TimerId", "", "IsValidTimerId", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("TimerId", "", "IsValidTimerId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
     public string TimerId
     {
       get

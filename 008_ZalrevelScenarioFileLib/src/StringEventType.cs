@@ -7,7 +7,7 @@ namespace Zalrevel.ScenarioFileLib {
     /// <summary>
     /// This class has been created by Liquid XML Data Binding.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.ElementDeclaration, "StringEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.Default, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "StringEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
     public class StringEventType : XmlCommonBase, IValueEventType, IEventType, IViewItemType, XmlObjectInterface, System.ICloneable {
         
         /// <summary>
@@ -140,7 +140,7 @@ namespace Zalrevel.ScenarioFileLib {
             // The start value is parsed from "false", the same text as the default declared in the
             // AllowReportWithoutValue attribute info. If one of them changes, the other should
             // match, or a new object will disagree with the schema default.
-            this.m_AllowReportWithoutValue = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.CollapseAll);
+            this.m_AllowReportWithoutValue = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
             // This is the one optional field that starts out valid. It is needed because
             // IsValidAllowReportWithoutValue rejects false.
             this.m_IsValidAllowReportWithoutValue = true;
@@ -219,7 +219,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// Unlike the other attributes, which give an empty namespace, Id is declared with the
         /// scenario namespace.
         /// </summary>
-        [AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Id {
             get {
                 return this.m_Id;
@@ -233,7 +233,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("Alias", "", "IsValidAlias", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("Alias", "", "IsValidAlias", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Alias {
             get {
                 // Reading Alias while its flag is false always throws and never returns "". Check
@@ -272,7 +272,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("Lang", "", "IsValidLang", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("Lang", "", "IsValidLang", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Lang {
             get {
                 if ((this.m_IsValidLang == false)) {
@@ -301,7 +301,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("Description", "", "IsValidDescription", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Description {
             get {
                 if ((this.m_IsValidDescription == false)) {
@@ -330,7 +330,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", Conversions.ConversionType.UInteger, null, WhitespaceUtils.WhitespaceRule.CollapseAll, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public uint Key {
             get {
                 if ((this.m_IsValidKey == false)) {
@@ -362,7 +362,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [ElementInfoSeqClsOptAttribute("Keywords", "", XmlObjectBase.XmlElementType.ElementDeclaration, typeof(KeywordsType))]
+        [ElementInfoSeqClsOptAttribute("Keywords", "", XmlObjectBase.XmlElementType.Element, typeof(KeywordsType))]
         public KeywordsType Keywords {
             get {
                 return this.m_Keywords;
@@ -384,7 +384,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [ElementInfoSeqClsOptAttribute("Roles", "", XmlObjectBase.XmlElementType.ElementDeclaration, typeof(RolesType))]
+        [ElementInfoSeqClsOptAttribute("Roles", "", XmlObjectBase.XmlElementType.Element, typeof(RolesType))]
         public RolesType Roles {
             get {
                 return this.m_Roles;
@@ -402,7 +402,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [ElementInfoSeqClsOptAttribute("InstructorProperties", "", XmlObjectBase.XmlElementType.ElementDeclaration, typeof(InstructorPropertiesType))]
+        [ElementInfoSeqClsOptAttribute("InstructorProperties", "", XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType))]
         public InstructorPropertiesType InstructorProperties {
             get {
                 return this.m_InstructorProperties;
@@ -421,7 +421,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [ElementInfoSeqClsOptAttribute("LogMessage", "", XmlObjectBase.XmlElementType.ElementDeclaration, typeof(TranslatableStringType))]
+        [ElementInfoSeqClsOptAttribute("LogMessage", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType LogMessage {
             get {
                 return this.m_LogMessage;
@@ -440,7 +440,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("FilterTag", "", "IsValidFilterTag", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string FilterTag {
             get {
                 if ((this.m_IsValidFilterTag == false)) {
@@ -470,7 +470,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.CollapseAll, "false", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("AllowReportWithoutValue", "", "IsValidAllowReportWithoutValue", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
         public bool AllowReportWithoutValue {
             get {
                 if ((this.m_IsValidAllowReportWithoutValue == false)) {
@@ -501,7 +501,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("Unit", "", "IsValidUnit", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("Unit", "", "IsValidUnit", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Unit {
             get {
                 if ((this.m_IsValidUnit == false)) {
@@ -530,7 +530,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [ElementInfoSeqClsOptAttribute("UnsetEvent", "", XmlObjectBase.XmlElementType.ElementDeclaration, typeof(UnsetEventType))]
+        [ElementInfoSeqClsOptAttribute("UnsetEvent", "", XmlObjectBase.XmlElementType.Element, typeof(UnsetEventType))]
         public UnsetEventType UnsetEvent {
             get {
                 return this.m_UnsetEvent;
@@ -548,7 +548,7 @@ namespace Zalrevel.ScenarioFileLib {
             }
         }
         
-        [AttributeInfoPrimitiveAttribute("PreselectedValue", "", "IsValidPreselectedValue", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("PreselectedValue", "", "IsValidPreselectedValue", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string PreselectedValue {
             get {
                 if ((this.m_IsValidPreselectedValue == false)) {

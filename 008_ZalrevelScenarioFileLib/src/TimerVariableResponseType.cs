@@ -9,7 +9,7 @@ namespace Zalrevel.ScenarioFileLib
 /// <summary>
 /// Class to manipulate: &lt;TimerVariableResponseType&gt;
 /// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "TimerVariableResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "TimerVariableResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class TimerVariableResponseType : XmlCommonBase, IResponseType
 	{
 		protected bool m_IsValidDelay_Seconds;

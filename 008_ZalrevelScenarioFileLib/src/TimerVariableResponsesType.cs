@@ -8,7 +8,7 @@ namespace Zalrevel.ScenarioFileLib
     // TimerVariableResponsesType class
     // It defines what responses group that should trigger depending on the value of the variable at tick rate
     //-----------------------------------------
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.Undefined, "TimerVariableResponsesType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.Undefined, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "TimerVariableResponsesType", "http://www.zalrevel.com/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     //-----------------------------------------
     // TimerVariableResponsesType Class
     //-----------------------------------------
@@ -72,7 +72,7 @@ namespace Zalrevel.ScenarioFileLib
         //-----------------------------------------
         // TimerVariableResponse Property
         //-----------------------------------------
-        [ElementInfoSeqClsCol("TimerVariableResponse", "", XmlObjectBase.XmlElementType.Undefined)]
+        [ElementInfoSeqClsCol("TimerVariableResponse", "", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<TimerVariableResponseType> TimerVariableResponseCol
         {
             // Only a getter is offered. Callers change the contents of the existing collection and

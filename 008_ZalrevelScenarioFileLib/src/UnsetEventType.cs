@@ -11,7 +11,7 @@ namespace Zalrevel.ScenarioFileLib
     // An event that uses a variable reference in place of a defined statement
     // or response. The variable holds the value of the event processing
     //-----------------------------------------
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.Undefined, "UnsetEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.Undefined, null, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "UnsetEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
     //-----------------------------------------
     // UnsetEventType Class
     //-----------------------------------------
@@ -136,7 +136,7 @@ namespace Zalrevel.ScenarioFileLib
         // The unique id to identify the event element in the namespace of the scenario.
         // The ID can be a slot (i.e. '.1') or an extended slot (i.e. '30%.1')
         //-----------------------------------------
-        [AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.xml_ID, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Id", "http://www.zalrevel.com/Scenario", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Id
         {
             get
@@ -160,7 +160,7 @@ namespace Zalrevel.ScenarioFileLib
         // string instead of the cryptic Id assigned to a scenario element ad hoc.
         // Is an alias for the Id attribute in case it is a guid reference.
         //-----------------------------------------
-        [AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.xml_ID, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Alias", "", "IsValidAlias", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Alias
         {
             get
@@ -213,7 +213,7 @@ namespace Zalrevel.ScenarioFileLib
         // If Lang is not specified here the scenario element language default to the scenario language
         // Default setting is locale from the computer OS (i.e. "en-us", "sv-se" etc).
         //-----------------------------------------
-        [AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.xml_ID, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Lang", "", "IsValidLang", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Lang
         {
             get
@@ -256,7 +256,7 @@ namespace Zalrevel.ScenarioFileLib
         // Description Property
         // Description of the event
         //-----------------------------------------
-        [AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.xml_ID, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Description", "", "IsValidDescription", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Description
         {
             get
@@ -305,7 +305,7 @@ namespace Zalrevel.ScenarioFileLib
         // Event number key is 0 - 99, Actions are 100 - 199, Medications is 200 - 299 etc.
         // Creates latent events, Events that can be processed out-of-sequence by the simulation engine.
         //-----------------------------------------
-        [AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.UInt32, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Key", "", "IsValidKey", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public uint Key
         {
             get
@@ -353,7 +353,7 @@ namespace Zalrevel.ScenarioFileLib
         // Keywords Property
         // List of wild-carded keywords used for categorization and search
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("Keywords", "", XmlObjectBase.XmlElementType.Undefined, typeof(KeywordsType))]
+        [ElementInfoSeqClsOpt("Keywords", "", XmlObjectBase.XmlElementType.Element, typeof(KeywordsType))]
         public KeywordsType Keywords
         {
             get
@@ -378,7 +378,7 @@ namespace Zalrevel.ScenarioFileLib
         // Roles Property
         // Optional role filter that can be used to restrict ownership of this scenario element
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("Roles", "", XmlObjectBase.XmlElementType.Undefined, typeof(RolesType))]
+        [ElementInfoSeqClsOpt("Roles", "", XmlObjectBase.XmlElementType.Element, typeof(RolesType))]
         public RolesType Roles
         {
             get
@@ -403,7 +403,7 @@ namespace Zalrevel.ScenarioFileLib
         // InstructorProperties Property
         // Instructor properties for displaying a list of the scenario elements the Instructor has access to
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("InstructorProperties", "", XmlObjectBase.XmlElementType.Undefined, typeof(InstructorPropertiesType))]
+        [ElementInfoSeqClsOpt("InstructorProperties", "", XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType))]
         public InstructorPropertiesType InstructorProperties
         {
             get
@@ -428,7 +428,7 @@ namespace Zalrevel.ScenarioFileLib
         // LogMessage Property
         // Custom log message for event output setting and run-time log output
         //-----------------------------------------
-        [ElementInfoSeqClsOpt("LogMessage", "", XmlObjectBase.XmlElementType.Undefined, typeof(TranslatableStringType))]
+        [ElementInfoSeqClsOpt("LogMessage", "", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
         public TranslatableStringType LogMessage
         {
             get
@@ -453,7 +453,7 @@ namespace Zalrevel.ScenarioFileLib
         // ShowMainEvent Property
         // If true, the state of the main event will be shown in debug
         //-----------------------------------------
-        [AttributeInfoPrimitive("ShowMainEvent", "", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("ShowMainEvent", "", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool ShowMainEvent
         {
             get
@@ -473,7 +473,7 @@ namespace Zalrevel.ScenarioFileLib
         // If false, the non-synchronous events of the event group can only toggle between
         // the events states
         //-----------------------------------------
-        [AttributeInfoPrimitive("Toggle", "", "IsValidToggle", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Toggle", "", "IsValidToggle", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
         public bool Toggle
         {
             get

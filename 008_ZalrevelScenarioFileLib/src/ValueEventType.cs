@@ -10,7 +10,7 @@ namespace Zalrevel.ScenarioFileLib
 /// <summary>
 /// Class to manipulate: &lt;ValueEventType&gt;
 /// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "ValueEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ValueEventType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class ValueEventType : XmlCommonBase, IValueEventType
 	{
 		protected string m_Id;
@@ -313,7 +313,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Sets/Gets the value of Keywords
 		/// </summary>
-		[ElementInfoSeqClsOpt("Keywords", @"", XmlObjectBase.XmlElementType.None, typeof(KeywordsType))]
+		[ElementInfoSeqClsOpt("Keywords", @"", XmlObjectBase.XmlElementType.Element, typeof(KeywordsType))]
 		public KeywordsType Keywords
 		{
 			// Assigning a non-null child renames its XML element to "Keywords", whatever name it
@@ -336,7 +336,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Sets/Gets the value of Roles
 		/// </summary>
-		[ElementInfoSeqClsOpt("Roles", @"", XmlObjectBase.XmlElementType.None, typeof(RolesType))]
+		[ElementInfoSeqClsOpt("Roles", @"", XmlObjectBase.XmlElementType.Element, typeof(RolesType))]
 		public RolesType Roles
 		{
 			set {
@@ -356,7 +356,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Sets/Gets the value of InstructorProperties
 		/// </summary>
-		[ElementInfoSeqClsOpt("InstructorProperties", @"", XmlObjectBase.XmlElementType.None, typeof(InstructorPropertiesType))]
+		[ElementInfoSeqClsOpt("InstructorProperties", @"", XmlObjectBase.XmlElementType.Element, typeof(InstructorPropertiesType))]
 		public InstructorPropertiesType InstructorProperties
 		{
 			set {
@@ -376,7 +376,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Sets/Gets the value of LogMessage
 		/// </summary>
-		[ElementInfoSeqClsOpt("LogMessage", @"", XmlObjectBase.XmlElementType.None, typeof(TranslatableStringType))]
+		[ElementInfoSeqClsOpt("LogMessage", @"", XmlObjectBase.XmlElementType.Element, typeof(TranslatableStringType))]
 		public TranslatableStringType LogMessage
 		{
 			set {
@@ -514,7 +514,7 @@ namespace Zalrevel.ScenarioFileLib
 		/// <summary>
 		/// Sets/Gets the value of UnsetEvent
 		/// </summary>
-		[ElementInfoSeqClsOpt("UnsetEvent", @"", XmlObjectBase.XmlElementType.None, typeof(UnsetEventType))]
+		[ElementInfoSeqClsOpt("UnsetEvent", @"", XmlObjectBase.XmlElementType.Element, typeof(UnsetEventType))]
 		public  UnsetEventType UnsetEvent
 		{
 			// Assigning null removes the UnsetEvent element. A non-null value is renamed to

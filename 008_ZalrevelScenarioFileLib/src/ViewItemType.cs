@@ -296,7 +296,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute Key, XML type xs:unsignedInt
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_unsignedInt, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Key", "", "IsValidKey", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public uint Key {
             get {
                 // Key is an optional attribute with no default, so it reads as invalid until it is
@@ -530,7 +530,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute Delay_Seconds, XML type xs:unsignedInt
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Delay_Seconds", "", "IsValidDelay_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_unsignedInt, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Delay_Seconds", "", "IsValidDelay_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint Delay_Seconds {
             get {
                 if ((this.m_IsValidDelay_Seconds == false)) {
@@ -595,7 +595,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute Offset_Seconds
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Offset_Seconds", "", "IsValidOffset_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_unsignedInt, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Offset_Seconds", "", "IsValidOffset_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint Offset_Seconds {
             get {
                 if ((this.m_IsValidOffset_Seconds == false)) {
@@ -629,7 +629,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute Duration_Seconds
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Duration_Seconds", "", "IsValidDuration_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_unsignedInt, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Duration_Seconds", "", "IsValidDuration_Seconds", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint Duration_Seconds {
             get {
                 if ((this.m_IsValidDuration_Seconds == false)) {
@@ -863,7 +863,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute NextExecutionElementStorageId, XML type xs:unsignedInt
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_unsignedInt, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint NextExecutionElementStorageId {
             get {
                 if ((this.m_IsValidNextExecutionElementStorageId == false)) {
@@ -991,7 +991,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute Seconds
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Seconds", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_unsignedInt, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("Seconds", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_ui4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public uint Seconds {
             get {
                 return this.m_Seconds;
@@ -1104,7 +1104,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute SizeX
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("SizeX", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_int, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("SizeX", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_i4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public int SizeX {
             get {
                 return this.m_SizeX;
@@ -1120,7 +1120,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute SizeY
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("SizeY", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_int, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("SizeY", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_i4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public int SizeY {
             get {
                 return this.m_SizeY;
@@ -1134,7 +1134,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute TopLeftX
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TopLeftX", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_int, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TopLeftX", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_i4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public int TopLeftX {
             get {
                 return this.m_TopLeftX;
@@ -1148,7 +1148,7 @@ namespace Zalrevel.ScenarioFileLib {
         /// <summary>
         /// Value of XML Attribute TopLeftY
         /// </summary>
-        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TopLeftY", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_int, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net40.AttributeInfoPrimitiveAttribute("TopLeftY", "", LiquidTechnologies.Runtime.Net40.Conversions.ConversionType.type_i4, null, LiquidTechnologies.Runtime.Net40.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public int TopLeftY {
             get {
                 return this.m_TopLeftY;

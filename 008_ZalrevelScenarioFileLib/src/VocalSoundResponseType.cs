@@ -5,7 +5,7 @@ namespace Zalrevel.ScenarioFileLib {
 	/// <summary>
 	/// Represents the XML complexType VocalSoundResponseType
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Undefined, XmlObjectBase.XmlElementType.COMPLEX, "VocalSoundResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.UNDEFINED, null, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "VocalSoundResponseType", "http://www.zalrevel.com/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
 	public class VocalSoundResponseType: global::Zalrevel.ScenarioFile.XmlCommonBase, IResponseType
 	{
 		// Member Declarations		
@@ -50,7 +50,7 @@ namespace Zalrevel.ScenarioFileLib {
 			// Touching this static field ensures the Registration static constructor runs before
 			// the type is used for XML.
 			global::Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0; // This variable is needed to make sure the static constructor on the Regsitration class is run
-			this.m_Delay_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			this.m_Delay_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			this.m_IsValidDelay_Seconds = true; // Mandatory items are always valid
 
 			// FileName is optional, so it starts invalid and is left out of the output until a
@@ -63,7 +63,7 @@ namespace Zalrevel.ScenarioFileLib {
 
 			// Initializing from the schema default "0" gives a new object the same value as a
 			// document without Interval_Seconds.
-			this.m_Interval_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.COLLAPSE);
+			this.m_Interval_Seconds = LiquidTechnologies.Runtime.Net40.Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
 			this.m_IsValidInterval_Seconds = true; // Mandatory items are always valid
 
 			
@@ -97,7 +97,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the attribute <Delay_Seconds> of type System.UInt32</summary>
-		[AttributeInfoPrimitive("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Delay_Seconds", "", "IsValidDelay_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public System.UInt32 Delay_Seconds
 		{
 			get 
@@ -132,7 +132,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		/// <summary>Get/Set the attribute <FileName> of type System.String</summary>
-		[AttributeInfoPrimitive("FileName", "", "IsValidFileName", Conversions.ConversionType.STRING_REF, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("FileName", "", "IsValidFileName", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public System.String FileName
 		{
 			get 
@@ -175,7 +175,7 @@ namespace Zalrevel.ScenarioFileLib {
 			}
 		}
 		/// <summary>Get/Set the attribute <Repeat> of type System.Int32</summary>
-		[AttributeInfoPrimitive("Repeat", "", Conversions.ConversionType.I4, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Repeat", "", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public System.Int32 Repeat
 		{ 
 			get { return m_Repeat; }
@@ -187,7 +187,7 @@ namespace Zalrevel.ScenarioFileLib {
 		}
 
 		/// <summary>Get/Set the attribute <Interval_Seconds> of type System.UInt32</summary>
-		[AttributeInfoPrimitive("Interval_Seconds", "", "IsValidInterval_Seconds", Conversions.ConversionType.UI4, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Interval_Seconds", "", "IsValidInterval_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public System.UInt32 Interval_Seconds
 		{
 			get 

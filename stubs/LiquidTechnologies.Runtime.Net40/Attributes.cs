@@ -107,7 +107,7 @@ namespace LiquidTechnologies.Runtime.Net40
 		// Reads the member from children[pos] on and returns the position after what it took.
 		internal int Read(XmlObjectBase owner, PropertyInfo property, List<XmlElement> children, int pos, XmlSerializationContext context)
 		{
-			if (_kind == Kind.Object && (Equals(Args[2], XmlObjectBase.XmlElementType.Pseudo) || XmlObjectBase.IsPseudo((Type)Args[3])))
+			if (_kind == Kind.Object && (Equals(Args[2], XmlObjectBase.XmlElementType.PseudoElement) || XmlObjectBase.IsPseudo((Type)Args[3])))
 			{
 				// A pseudo element owns no element: its members take their elements from the parent's.
 				var group = (XmlObjectBase)Activator.CreateInstance((Type)Args[3]);

@@ -14,21 +14,11 @@ namespace LiquidTechnologies.Runtime.Net40
 
 	public static class WhitespaceUtils
 	{
-		// The generated files spell the XML Schema whitespace facet in many ways; each spelling has the
-		// value of its meaning. (WhitespaceRule)3 in the generated files is collapse.
+		// The XML Schema whitespace facet.
 		public enum WhitespaceRule
 		{
 			Preserve = 1,
-			PRESERVE = Preserve,
-			WS_PRESERVE = Preserve,
-			PreserveWhitespace = Preserve,
-			Collapse = 3,
-			COLLAPSE = Collapse,
-			WS_COLLAPSE = Collapse,
-			CollapseAndTrim = Collapse,
-			CollapseAll = Collapse,
-			REMOVE_LEADING_AND_TRAILING = Collapse,
-			Ignore = Collapse
+			Collapse = 3
 		}
 
 		public static string Preserve(string value)
@@ -47,28 +37,16 @@ namespace LiquidTechnologies.Runtime.Net40
 
 	public static class Conversions
 	{
-		// The XML Schema type of a value. The generated files spell it in many ways; each spelling has
-		// the value of its meaning ((ConversionType)9 is unsignedInt, (ConversionType)24 boolean).
+		// The XML Schema type of a value.
 		public enum ConversionType
 		{
-			None = 0,
-			type_none = None, NONE = None, Default = None, Undefined = None, UNDEFINED = None, NotApplicable = None,
-			CT_Unknown = None, Object = None, Custom = None, XmlConverter = None,
-			String = 1,
-			type_string = String, StringType = String, DotNetString = String, UntrimmedString = String, Str = String,
-			CT_XmlString = String, XS_STRING = String, UnboundedString = String, STRING_REF = String, xml_ID = String,
-			HashedString = String,
-			Integer32 = 5,
-			type_int = Integer32, Int = Integer32, I4 = Integer32, XInt = Integer32,
-			integer = 6,
-			Integer = integer,
-			UI4 = 9,
-			type_ui4 = UI4, ui4 = UI4, U4 = UI4, UInt32 = UI4, CT_UInt32 = UI4, type_unsignedInt = UI4, UnsignedInt = UI4,
-			UIntType = UI4, UInteger = UI4, XUInt = UI4,
-			Double = 13,
-			R8 = Double, type_r8 = Double, Real8Type = Double,
-			Boolean = 24,
-			type_boolean = Boolean, boolean = Boolean, BooleanType = Boolean, XBoolean = Boolean, XmlBoolean = Boolean
+			type_none = 0,
+			type_string = 1,
+			type_i4 = 5,
+			type_integer = 6,
+			type_ui4 = 9,
+			type_r8 = 13,
+			type_boolean = 24
 		}
 
 		public static uint ui4FromString(string value, WhitespaceUtils.WhitespaceRule rule)

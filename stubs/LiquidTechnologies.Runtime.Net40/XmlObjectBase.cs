@@ -22,30 +22,19 @@ namespace LiquidTechnologies.Runtime.Net40
 
 	public abstract class XmlObjectBase : XmlObjectInterface, ICloneable, INotifyPropertyChanged
 	{
-		// The content model of a class. The generated files spell it in many ways; each spelling has
-		// the value of its meaning: a sequence, a choice, or no group (read as a sequence).
+		// The content model of a class: a sequence or a choice.
 		public enum XmlElementGroupType
 		{
 			Sequence = 0,
-			sequence = Sequence, SEQUENCE = Sequence, SeqCls = Sequence,
-			Choice = 1,
-			choice = Choice,
-			None = 2,
-			NONE = None, Undefined = None, NO_GROUP = None, NotAGroup = None, Standard = None, ELEMENT_SIMPLE = None
+			Choice = 1
 		}
 
 		// Whether a class or member owns an element of its own, or is a pseudo element whose content
-		// sits inline in its parent's element. Each spelling has the value of its meaning.
+		// sits inline in its parent's element.
 		public enum XmlElementType
 		{
 			Element = 0,
-			ELEMENT = Element, XmlElement = Element, ElementDeclaration = Element, Normal = Element, Standard = Element,
-			Class = Element, complex = Element, COMPLEX = Element, NamedComplexContent = Element, DATA_STRUCTURE = Element,
-			Optional = Element,
-			Pseudo = 1,
-			COLLECTION = Pseudo,
-			None = 2,
-			none = None, NONE = None, Undefined = None, NAE = None
+			PseudoElement = 1
 		}
 
 		protected string _elementName;
@@ -167,7 +156,7 @@ namespace LiquidTechnologies.Runtime.Net40
 		internal static bool IsPseudo(Type type)
 		{
 			var info = (XmlObjectInfoAttribute)Attribute.GetCustomAttribute(type, typeof(XmlObjectInfoAttribute));
-			return info != null && info.ElementType == XmlElementType.Pseudo;
+			return info != null && info.ElementType == XmlElementType.PseudoElement;
 		}
 	}
 

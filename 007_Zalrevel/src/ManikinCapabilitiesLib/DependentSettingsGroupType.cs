@@ -58,7 +58,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("DependsOn", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("DependsOn", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String DependsOn
         {
             get 
@@ -75,7 +75,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [ElementInfoSeqClsColAttribute("DependentSettings","",XmlObjectBase.XmlElementType.COMPLEX)]
+        [ElementInfoSeqClsColAttribute("DependentSettings","",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<DependentSettingsType> DependentSettingsCol
         {
             get

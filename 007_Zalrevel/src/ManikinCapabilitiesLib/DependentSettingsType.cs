@@ -7,7 +7,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// The settings that apply when the setting named by the group's DependsOn has the
     /// value DependentValue, with their manikin-specific overrides.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"DependentSettingsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"DependentSettingsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class DependentSettingsType : XmlCommonBase
     {
         protected String m_DependentValue;
@@ -61,7 +61,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("DependentValue", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("DependentValue", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String DependentValue
         {
             get 
@@ -76,7 +76,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [ElementInfoSeqClsMndAttribute("Settings","",XmlObjectBase.XmlElementType.COMPLEX, typeof(SettingsType), false)]
+        [ElementInfoSeqClsMndAttribute("Settings","",XmlObjectBase.XmlElementType.Element, typeof(SettingsType), false)]
         public SettingsType Settings
         {
             get
@@ -95,7 +95,7 @@ using LiquidTechnologies.Runtime.Net40;
 
         }
 
-        [ElementInfoSeqClsColAttribute("ManikinSpecificSettings","",XmlObjectBase.XmlElementType.COMPLEX)]
+        [ElementInfoSeqClsColAttribute("ManikinSpecificSettings","",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<ManikinSpecificSettingsType> ManikinSpecificSettingsCol
         {
             get

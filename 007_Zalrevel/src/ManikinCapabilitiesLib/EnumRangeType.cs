@@ -6,7 +6,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// The enumeration values a setting may take, each a ValidEnumValue child element.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"EnumRangeType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"EnumRangeType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class EnumRangeType : XmlCommonBase
     {
         protected XmlTypeCollection<String> m_ValidEnumValueCol;
@@ -29,7 +29,7 @@ using LiquidTechnologies.Runtime.Net40;
         {
 
             Registration.iRegistrationIndicator = 0;
-            m_ValidEnumValueCol = new XmlTypeCollection<String>("ValidEnumValue","",Conversions.ConversionType.HashedString,0,-1,null,WhitespaceUtils.WhitespaceRule.PRESERVE,new PrimitiveRestrictions("",-1,-1,"","","","",-1));
+            m_ValidEnumValueCol = new XmlTypeCollection<String>("ValidEnumValue","",Conversions.ConversionType.type_string,0,-1,null,WhitespaceUtils.WhitespaceRule.Preserve,new PrimitiveRestrictions("",-1,-1,"","","","",-1));
 
         }
 

@@ -6,7 +6,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// A list of events, each an Event child element.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"EventsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"EventsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class EventsType : XmlCommonBase
     {
         protected XmlObjectCollection<EventType> m_EventCol;
@@ -49,7 +49,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [ElementInfoSeqClsColAttribute("Event","",XmlObjectBase.XmlElementType.COMPLEX)]
+        [ElementInfoSeqClsColAttribute("Event","",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<EventType> EventCol
         {
             get

@@ -4,7 +4,7 @@ using LiquidTechnologies.Runtime.Net40;
 namespace Zalrevel.ManikinCapabilitiesLib
 {
   // Type: ManikinCapabilities
-  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ManikinCapabilities", "http://www.zalrevel.com/ManikinCapabilities", true, false, Conversions.ConversionType.None, null, false)]
+  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ManikinCapabilities", "http://www.zalrevel.com/ManikinCapabilities", true, false, Conversions.ConversionType.type_none, null, false)]
   public class ManikinCapabilities : Zalrevel.ManikinCapabilities.XmlCommonBase
   {
     /// <summary>
@@ -159,7 +159,7 @@ namespace Zalrevel.ManikinCapabilitiesLib
   }
 
   // Type: ResponseType_Choice_Seq
-  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Pseudo, "ResponseType_Choice_Seq", "http://www.zalrevel.com/ManikinCapabilities", false, false, Conversions.ConversionType.None, null, false)]
+  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.PseudoElement, "ResponseType_Choice_Seq", "http://www.zalrevel.com/ManikinCapabilities", false, false, Conversions.ConversionType.type_none, null, false)]
   public class ResponseType_Choice_Seq : Zalrevel.ManikinCapabilities.XmlCommonBase
   {
     /// <summary>
@@ -253,7 +253,7 @@ namespace Zalrevel.ManikinCapabilitiesLib
   }
 
   // Type: ResponsesType
-  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ResponsesType", "http://www.zalrevel.com/ManikinCapabilities", true, false, Conversions.ConversionType.None, null, false)]
+  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ResponsesType", "http://www.zalrevel.com/ManikinCapabilities", true, false, Conversions.ConversionType.type_none, null, false)]
   public class ResponsesType : Zalrevel.ManikinCapabilities.XmlCommonBase
   {
     public ResponsesType()
@@ -320,7 +320,7 @@ namespace Zalrevel.ManikinCapabilitiesLib
   }
 
   // Type: EventType
-  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "EventType", "http://www.zalrevel.com/ManikinCapabilities", true, false, Conversions.ConversionType.None, null, false)]
+  [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "EventType", "http://www.zalrevel.com/ManikinCapabilities", true, false, Conversions.ConversionType.type_none, null, false)]
   public class EventType : Zalrevel.ManikinCapabilities.XmlCommonBase
   {
     /// <summary>
@@ -377,7 +377,7 @@ namespace Zalrevel.ManikinCapabilitiesLib
     }
 
     // Attribute:Id of type :string [1]
-    [AttributeInfoPrimitive("Id", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("Id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
     public string Id
     {
       get { return m_Id; }
@@ -389,7 +389,7 @@ namespace Zalrevel.ManikinCapabilitiesLib
     }
 
     // Attribute:Type of type :string [1]
-    [AttributeInfoPrimitive("Type", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("Type", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
     public string Type
     {
       get { return m_Type; }
@@ -401,7 +401,7 @@ namespace Zalrevel.ManikinCapabilitiesLib
     }
 
     // Attribute:IsNegatedEvent of type :bool [0..1]
-    [AttributeInfoPrimitive("IsNegatedEvent", "", "IsValidIsNegatedEvent", Conversions.ConversionType.XmlBoolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("IsNegatedEvent", "", "IsValidIsNegatedEvent", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public bool IsNegatedEvent
     {
       // Reading an optional value that is not present throws instead of returning the default.
@@ -458,7 +458,7 @@ namespace Zalrevel.ManikinCapabilitiesLib
     }
 
     // Element:TriggeredAlsoBySensorId of type :string [0..1]
-    [ElementInfoSeqPrimOpt("TriggeredAlsoBySensorId", "", "IsValidTriggeredAlsoBySensorId", null, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt("TriggeredAlsoBySensorId", "", "IsValidTriggeredAlsoBySensorId", null, Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
     public string TriggeredAlsoBySensorId
     {
       get

@@ -6,7 +6,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// A named group of manikins, listed as Manikin child elements.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"ManikinGroupType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"ManikinGroupType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class ManikinGroupType : XmlCommonBase
     {
         protected String m_Name;
@@ -31,7 +31,7 @@ using LiquidTechnologies.Runtime.Net40;
 
             Registration.iRegistrationIndicator = 0;
             m_Name = "";
-            m_ManikinCol = new XmlTypeCollection<Enumerations.ManikinNameEnum>("Manikin","",Conversions.ConversionType.Custom,0,-1,null,WhitespaceUtils.WhitespaceRule.COLLAPSE,new PrimitiveRestrictions("",-1,-1,"","","","",-1));
+            m_ManikinCol = new XmlTypeCollection<Enumerations.ManikinNameEnum>("Manikin","",Conversions.ConversionType.type_none,0,-1,null,WhitespaceUtils.WhitespaceRule.Collapse,new PrimitiveRestrictions("",-1,-1,"","","","",-1));
 
         }
 
@@ -52,7 +52,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("Name", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("Name", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String Name
         {
             get 

@@ -8,7 +8,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// Pairs a manikin name with that manikin's own Settings element.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"ManikinSpecificSettingsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"ManikinSpecificSettingsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class ManikinSpecificSettingsType : XmlCommonBase
     {
         protected String m_Manikin;
@@ -59,7 +59,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("Manikin", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("Manikin", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String Manikin
         {
             get 
@@ -77,7 +77,7 @@ using LiquidTechnologies.Runtime.Net40;
         /// <summary>
         /// Mandatory child: assigning null throws before anything is stored.
         /// </summary>
-        [ElementInfoSeqClsMndAttribute("Settings","",XmlObjectBase.XmlElementType.COMPLEX, typeof(SettingsType), false)]
+        [ElementInfoSeqClsMndAttribute("Settings","",XmlObjectBase.XmlElementType.Element, typeof(SettingsType), false)]
         public SettingsType Settings
         {
             get

@@ -6,7 +6,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// A list of manikins, each a Manikin child element.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"ManikinsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"ManikinsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class ManikinsType : XmlCommonBase
     {
         protected XmlObjectCollection<ManikinType> m_ManikinCol;
@@ -49,7 +49,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [ElementInfoSeqClsColAttribute("Manikin","",XmlObjectBase.XmlElementType.COMPLEX)]
+        [ElementInfoSeqClsColAttribute("Manikin","",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<ManikinType> ManikinCol
         {
             get

@@ -6,7 +6,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// Maps the enumeration value Name to the number MapsTo.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"MapEnumToNumericType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"MapEnumToNumericType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class MapEnumToNumericType : XmlCommonBase
     {
         protected String m_Name;
@@ -48,7 +48,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("Name", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("Name", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String Name
         {
             get 
@@ -63,7 +63,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [AttributeInfoPrimitive("MapsTo", "", Conversions.ConversionType.Double, null, WhitespaceUtils.WhitespaceRule.COLLAPSE)]
+        [AttributeInfoPrimitive("MapsTo", "", Conversions.ConversionType.type_r8, null, WhitespaceUtils.WhitespaceRule.Collapse)]
         public Double MapsTo
         {
             get 

@@ -6,7 +6,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// The mappings from enumeration values to numbers, each a Mapping child element.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"MapEnumToNumericsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"MapEnumToNumericsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class MapEnumToNumericsType : XmlCommonBase
     {
         protected XmlObjectCollection<MapEnumToNumericType> m_MappingCol;
@@ -49,7 +49,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [ElementInfoSeqClsColAttribute("Mapping","",XmlObjectBase.XmlElementType.COMPLEX)]
+        [ElementInfoSeqClsColAttribute("Mapping","",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<MapEnumToNumericType> MappingCol
         {
             get

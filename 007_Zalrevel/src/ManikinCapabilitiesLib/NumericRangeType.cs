@@ -6,7 +6,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// The smallest and largest value a setting may take.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"NumericRangeType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"NumericRangeType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class NumericRangeType : XmlCommonBase
     {
         protected Double m_Min;
@@ -48,7 +48,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("Min", "", Conversions.ConversionType.Double, null, WhitespaceUtils.WhitespaceRule.COLLAPSE)]
+        [AttributeInfoPrimitive("Min", "", Conversions.ConversionType.type_r8, null, WhitespaceUtils.WhitespaceRule.Collapse)]
         public Double Min
         {
             get 
@@ -62,7 +62,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [AttributeInfoPrimitive("Max", "", Conversions.ConversionType.Double, null, WhitespaceUtils.WhitespaceRule.COLLAPSE)]
+        [AttributeInfoPrimitive("Max", "", Conversions.ConversionType.type_r8, null, WhitespaceUtils.WhitespaceRule.Collapse)]
         public Double Max
         {
             get 

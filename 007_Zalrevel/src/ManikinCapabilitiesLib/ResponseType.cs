@@ -10,7 +10,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// Optional attributes each have a matching IsValid flag. Reading an attribute whose flag is
     /// false throws, and setting it turns the flag on.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"ResponseType", "http://www.zalrevel.com/ManikinCapabilities",false,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"ResponseType", "http://www.zalrevel.com/ManikinCapabilities",false,false,Conversions.ConversionType.type_none)]
     public class ResponseType : XmlCommonBase
     {
         protected String m_Id;
@@ -118,7 +118,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("Id", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("Id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String Id
         {
             get 
@@ -133,7 +133,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [AttributeInfoPrimitive("DataType", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("DataType", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String DataType
         {
             get 
@@ -151,7 +151,7 @@ using LiquidTechnologies.Runtime.Net40;
         /// <summary>
         /// Serialization reads IsValidDecimals to decide whether to write the attribute.
         /// </summary>
-        [AttributeInfoPrimitive("Decimals", "", "IsValidDecimals", Conversions.ConversionType.Integer32, null, WhitespaceUtils.WhitespaceRule.COLLAPSE)]
+        [AttributeInfoPrimitive("Decimals", "", "IsValidDecimals", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse)]
         public Int32 Decimals
         {
             get 
@@ -194,7 +194,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [AttributeInfoPrimitive("CanBeSetRelative", "", "IsValidCanBeSetRelative", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE)]
+        [AttributeInfoPrimitive("CanBeSetRelative", "", "IsValidCanBeSetRelative", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse)]
         public bool CanBeSetRelative
         {
             get 
@@ -236,7 +236,7 @@ using LiquidTechnologies.Runtime.Net40;
         /// The XML attribute is "ReadOnly". The property is named readonly_ because readonly is a
         /// C# keyword.
         /// </summary>
-        [AttributeInfoPrimitive("ReadOnly", "", "IsValidReadOnly", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE)]
+        [AttributeInfoPrimitive("ReadOnly", "", "IsValidReadOnly", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse)]
         public bool readonly_
         {
             get 
@@ -274,7 +274,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [AttributeInfoPrimitive("SignificantChange", "", "IsValidSignificantChange", Conversions.ConversionType.Double, null, WhitespaceUtils.WhitespaceRule.COLLAPSE)]
+        [AttributeInfoPrimitive("SignificantChange", "", "IsValidSignificantChange", Conversions.ConversionType.type_r8, null, WhitespaceUtils.WhitespaceRule.Collapse)]
         public Double SignificantChange
         {
             get 
@@ -312,7 +312,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [AttributeInfoPrimitive("IsTrendMinFor", "", "IsValidIsTrendMinFor", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("IsTrendMinFor", "", "IsValidIsTrendMinFor", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String IsTrendMinFor
         {
             get 
@@ -352,7 +352,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [AttributeInfoPrimitive("IsTrendMaxFor", "", "IsValidIsTrendMaxFor", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("IsTrendMaxFor", "", "IsValidIsTrendMaxFor", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String IsTrendMaxFor
         {
             get 
@@ -391,7 +391,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [ElementInfoSeqClsOptAttribute("EnumToNumericMap","",XmlObjectBase.XmlElementType.COMPLEX, typeof(MapEnumToNumericsType))]
+        [ElementInfoSeqClsOptAttribute("EnumToNumericMap","",XmlObjectBase.XmlElementType.Element, typeof(MapEnumToNumericsType))]
         public MapEnumToNumericsType EnumToNumericMap
         {
             get
@@ -419,7 +419,7 @@ using LiquidTechnologies.Runtime.Net40;
         /// The choice is a collection of content rather than a named element, so no element name is
         /// set for it.
         /// </summary>
-        [ElementInfoSeqClsOptAttribute("ResponseType_Choice","",XmlObjectBase.XmlElementType.COLLECTION, typeof(ResponseType_Choice))]
+        [ElementInfoSeqClsOptAttribute("ResponseType_Choice","",XmlObjectBase.XmlElementType.PseudoElement, typeof(ResponseType_Choice))]
         public ResponseType_Choice ResponseType_Choice
         {
             get
@@ -440,7 +440,7 @@ using LiquidTechnologies.Runtime.Net40;
 
         }
 
-        [ElementInfoSeqClsOptAttribute("NotSupportedOn","",XmlObjectBase.XmlElementType.COMPLEX, typeof(ManikinsType))]
+        [ElementInfoSeqClsOptAttribute("NotSupportedOn","",XmlObjectBase.XmlElementType.Element, typeof(ManikinsType))]
         public ManikinsType NotSupportedOn
         {
             get

@@ -7,7 +7,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// Pseudo element: either a DependentSettingsGroup element, or the Settings and
     /// ManikinSpecificSettings elements of ResponseType_Choice_Seq, inline in the enclosing element.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice,XmlObjectBase.XmlElementType.Pseudo,"ResponseType_Choice", "http://www.zalrevel.com/ManikinCapabilities",false,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice,XmlObjectBase.XmlElementType.PseudoElement,"ResponseType_Choice", "http://www.zalrevel.com/ManikinCapabilities",false,false,Conversions.ConversionType.type_none)]
     public class ResponseType_Choice : XmlCommonBase
     {
         protected DependentSettingsGroupType m_DependentSettingsGroup;
@@ -59,7 +59,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [ElementInfoChoiceClsOptAttribute("DependentSettingsGroup","",XmlObjectBase.XmlElementType.COMPLEX, typeof(DependentSettingsGroupType))]
+        [ElementInfoChoiceClsOptAttribute("DependentSettingsGroup","",XmlObjectBase.XmlElementType.Element, typeof(DependentSettingsGroupType))]
         public DependentSettingsGroupType DependentSettingsGroup
         {
             get
@@ -81,7 +81,7 @@ using LiquidTechnologies.Runtime.Net40;
 
         }
 
-        [ElementInfoChoiceClsOptAttribute("ResponseType_Choice_Seq","",XmlObjectBase.XmlElementType.COLLECTION, typeof(ResponseType_Choice_Seq))]
+        [ElementInfoChoiceClsOptAttribute("ResponseType_Choice_Seq","",XmlObjectBase.XmlElementType.PseudoElement, typeof(ResponseType_Choice_Seq))]
         public ResponseType_Choice_Seq ResponseType_Choice_Seq
         {
             get

@@ -8,7 +8,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// <summary>
     /// A sequence of one or more Sensor child elements.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"SensorsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"SensorsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class SensorsType : XmlCommonBase
     {
         protected XmlObjectCollection<SensorType> m_SensorCol;
@@ -58,7 +58,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [ElementInfoSeqClsColAttribute("Sensor","",XmlObjectBase.XmlElementType.COMPLEX)]
+        [ElementInfoSeqClsColAttribute("Sensor","",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SensorType> SensorCol
         {
             get

@@ -7,7 +7,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// A default value (the XML attribute "Default"; the property is named default_ because
     /// default is a C# keyword) and a numeric or enumerated range.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.SEQUENCE,XmlObjectBase.XmlElementType.COMPLEX,"SettingsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence,XmlObjectBase.XmlElementType.Element,"SettingsType", "http://www.zalrevel.com/ManikinCapabilities",true,false,Conversions.ConversionType.type_none)]
     public class SettingsType : XmlCommonBase
     {
         protected String m_default_;
@@ -54,7 +54,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [AttributeInfoPrimitive("Default", "", Conversions.ConversionType.HashedString, null, WhitespaceUtils.WhitespaceRule.PRESERVE)]
+        [AttributeInfoPrimitive("Default", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve)]
         public String default_
         {
             get 
@@ -69,7 +69,7 @@ using LiquidTechnologies.Runtime.Net40;
             }
         }
 
-        [ElementInfoSeqClsOptAttribute("SettingsType_Choice","",XmlObjectBase.XmlElementType.COLLECTION, typeof(SettingsType_Choice))]
+        [ElementInfoSeqClsOptAttribute("SettingsType_Choice","",XmlObjectBase.XmlElementType.PseudoElement, typeof(SettingsType_Choice))]
         public SettingsType_Choice SettingsType_Choice
         {
             get

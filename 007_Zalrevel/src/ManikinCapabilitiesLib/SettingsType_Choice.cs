@@ -7,7 +7,7 @@ using LiquidTechnologies.Runtime.Net40;
     /// Pseudo element: either a NumericRange or an EnumRange element, inline in the
     /// enclosing Settings element.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice,XmlObjectBase.XmlElementType.Pseudo,"SettingsType_Choice", "http://www.zalrevel.com/ManikinCapabilities",false,false,Conversions.ConversionType.Custom)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice,XmlObjectBase.XmlElementType.PseudoElement,"SettingsType_Choice", "http://www.zalrevel.com/ManikinCapabilities",false,false,Conversions.ConversionType.type_none)]
     public class SettingsType_Choice : XmlCommonBase
     {
         protected NumericRangeType m_NumericRange;
@@ -59,7 +59,7 @@ using LiquidTechnologies.Runtime.Net40;
             get { return "http://www.zalrevel.com/ManikinCapabilities"; }
         }
 
-        [ElementInfoChoiceClsOptAttribute("NumericRange","",XmlObjectBase.XmlElementType.COMPLEX, typeof(NumericRangeType))]
+        [ElementInfoChoiceClsOptAttribute("NumericRange","",XmlObjectBase.XmlElementType.Element, typeof(NumericRangeType))]
         public NumericRangeType NumericRange
         {
             get
@@ -81,7 +81,7 @@ using LiquidTechnologies.Runtime.Net40;
 
         }
 
-        [ElementInfoChoiceClsOptAttribute("EnumRange","",XmlObjectBase.XmlElementType.COMPLEX, typeof(EnumRangeType))]
+        [ElementInfoChoiceClsOptAttribute("EnumRange","",XmlObjectBase.XmlElementType.Element, typeof(EnumRangeType))]
         public EnumRangeType EnumRange
         {
             get

@@ -35,7 +35,7 @@ namespace Zalrevel.ScenarioFileLib
     /// A sequence of an optional StopAllOther attribute (default false) and any number of Trend
     /// children.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.sequence, XmlObjectBase.XmlElementType.complex, "TrendResponseType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.Default, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "TrendResponseType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class TrendResponseType : XmlCommonBase
     {
         protected bool				m_IsValidStopAllOther;
@@ -60,7 +60,7 @@ namespace Zalrevel.ScenarioFileLib
 
             // The default is parsed from the same "false" text that the StopAllOther attribute
             // metadata declares as its default, so the in-memory and schema defaults match.
-            m_StopAllOther = ((bool)Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Ignore));
+            m_StopAllOther = ((bool)Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse));
             // StopAllOther starts valid because it has a default. IsValidStopAllOther can never be
             // set back to false.
             m_IsValidStopAllOther = true;
@@ -90,7 +90,7 @@ namespace Zalrevel.ScenarioFileLib
                 return "http://www.zalrevel.example/Scenario";
             }
         }
-        [AttributeInfoPrimitive("StopAllOther", "", "IsValidStopAllOther", Conversions.ConversionType.XBoolean, null, WhitespaceUtils.WhitespaceRule.Ignore, "false", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("StopAllOther", "", "IsValidStopAllOther", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "false", "", -1, -1, "", "", "", "", -1)]
         public bool StopAllOther
         {
             // Reading an attribute whose valid flag is false throws instead of returning a stale
@@ -114,7 +114,7 @@ namespace Zalrevel.ScenarioFileLib
                 }
             }
         }
-        [ElementInfoSeqClsCol("Trend", "", XmlObjectBase.XmlElementType.complex)]
+        [ElementInfoSeqClsCol("Trend", "", XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<TrendType> TrendCol
         {
             get { return m_TrendCol; }
@@ -135,7 +135,7 @@ namespace Zalrevel.ScenarioFileLib
     /// Every child element here is optional and starts as null. A null child is left out when the
     /// object is written.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.sequence, XmlObjectBase.XmlElementType.complex, "ResponsesType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.Default, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ResponsesType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class ResponsesType : XmlCommonBase
     {
         protected SingleValueResponsesType	m_SingleValueResponses;
@@ -232,7 +232,7 @@ namespace Zalrevel.ScenarioFileLib
                 return "http://www.zalrevel.example/Scenario";
             }
         }
-        [ElementInfoSeqClsOpt("SingleValueResponses", "", XmlObjectBase.XmlElementType.complex, typeof(SingleValueResponsesType))]
+        [ElementInfoSeqClsOpt("SingleValueResponses", "", XmlObjectBase.XmlElementType.Element, typeof(SingleValueResponsesType))]
         public SingleValueResponsesType SingleValueResponses
         {
             get
@@ -260,7 +260,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("SingleValueResponses");
             }
         }
-        [ElementInfoSeqClsOpt("HandlerResponse", "", XmlObjectBase.XmlElementType.complex, typeof(HandlerResponseType))]
+        [ElementInfoSeqClsOpt("HandlerResponse", "", XmlObjectBase.XmlElementType.Element, typeof(HandlerResponseType))]
         public HandlerResponseType HandlerResponse
         {
             get
@@ -281,7 +281,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("HandlerResponse");
             }
         }
-        [ElementInfoSeqClsOpt("CommentResponses", "", XmlObjectBase.XmlElementType.complex, typeof(CommentResponsesType))]
+        [ElementInfoSeqClsOpt("CommentResponses", "", XmlObjectBase.XmlElementType.Element, typeof(CommentResponsesType))]
         public CommentResponsesType CommentResponses
         {
             get
@@ -302,7 +302,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("CommentResponses");
             }
         }
-        [ElementInfoSeqClsOpt("InstructorFeedbackResponses", "", XmlObjectBase.XmlElementType.complex, typeof(InstructorFeedbackResponsesType))]
+        [ElementInfoSeqClsOpt("InstructorFeedbackResponses", "", XmlObjectBase.XmlElementType.Element, typeof(InstructorFeedbackResponsesType))]
         public InstructorFeedbackResponsesType InstructorFeedbackResponses
         {
             get
@@ -323,7 +323,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("InstructorFeedbackResponses");
             }
         }
-        [ElementInfoSeqClsOpt("MediaResponses", "", XmlObjectBase.XmlElementType.complex, typeof(MediaResponsesType))]
+        [ElementInfoSeqClsOpt("MediaResponses", "", XmlObjectBase.XmlElementType.Element, typeof(MediaResponsesType))]
         public MediaResponsesType MediaResponses
         {
             get
@@ -344,7 +344,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("MediaResponses");
             }
         }
-        [ElementInfoSeqClsOpt("TrendResponse", "", XmlObjectBase.XmlElementType.complex, typeof(TrendResponseType))]
+        [ElementInfoSeqClsOpt("TrendResponse", "", XmlObjectBase.XmlElementType.Element, typeof(TrendResponseType))]
         public TrendResponseType TrendResponse
         {
             get
@@ -365,7 +365,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("TrendResponse");
             }
         }
-        [ElementInfoSeqClsOpt("VocalSoundResponses", "", XmlObjectBase.XmlElementType.complex, typeof(VocalSoundResponsesType))]
+        [ElementInfoSeqClsOpt("VocalSoundResponses", "", XmlObjectBase.XmlElementType.Element, typeof(VocalSoundResponsesType))]
         public VocalSoundResponsesType VocalSoundResponses
         {
             get
@@ -390,7 +390,7 @@ namespace Zalrevel.ScenarioFileLib
         /// Uses the same type as SingleValueResponses. Only the element name set in the setter
         /// tells the two apart in the XML.
         /// </summary>
-        [ElementInfoSeqClsOpt("UserDefinedVariableResponses", "", XmlObjectBase.XmlElementType.complex, typeof(SingleValueResponsesType))]
+        [ElementInfoSeqClsOpt("UserDefinedVariableResponses", "", XmlObjectBase.XmlElementType.Element, typeof(SingleValueResponsesType))]
         public SingleValueResponsesType UserDefinedVariableResponses
         {
             get
@@ -411,7 +411,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("UserDefinedVariableResponses");
             }
         }
-        [ElementInfoSeqClsOpt("TimerVariableResponses", "", XmlObjectBase.XmlElementType.complex, typeof(TimerVariableResponsesType))]
+        [ElementInfoSeqClsOpt("TimerVariableResponses", "", XmlObjectBase.XmlElementType.Element, typeof(TimerVariableResponsesType))]
         public TimerVariableResponsesType TimerVariableResponses
         {
             get
@@ -444,7 +444,7 @@ namespace Zalrevel.ScenarioFileLib
     /// <summary>
     /// Holds one or more ExecutionElement children.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.sequence, XmlObjectBase.XmlElementType.complex, "ExecutionElementsType", "http://www.zalrevel.example/Scenario", true, true, Conversions.ConversionType.Default, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ExecutionElementsType", "http://www.zalrevel.example/Scenario", true, true, Conversions.ConversionType.type_none, null, false)]
     public class ExecutionElementsType : XmlCommonBase,IExecutionElementsType
     {
         protected Zalrevel.ScenarioFile.XmlObjectCollection<ExecutionElementType>	m_ExecutionElementCol;
@@ -483,7 +483,7 @@ namespace Zalrevel.ScenarioFileLib
                 return "http://www.zalrevel.example/Scenario";
             }
         }
-        [ElementInfoSeqClsCol("ExecutionElement", "", XmlObjectBase.XmlElementType.complex)]
+        [ElementInfoSeqClsCol("ExecutionElement", "", XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<ExecutionElementType> ExecutionElementCol
         {
             get { return m_ExecutionElementCol; }
@@ -497,7 +497,7 @@ namespace Zalrevel.ScenarioFileLib
             return this as XmlObjectBase;
         }
     }
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.sequence, XmlObjectBase.XmlElementType.complex, "InitialEventValuesType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.Default, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "InitialEventValuesType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class InitialEventValuesType : XmlCommonBase
     {
         protected Zalrevel.ScenarioFile.XmlObjectCollection<InitialEventValueType>	m_InitialEventValueCol;
@@ -534,7 +534,7 @@ namespace Zalrevel.ScenarioFileLib
                 return "http://www.zalrevel.example/Scenario";
             }
         }
-        [ElementInfoSeqClsCol("InitialEventValue", "", XmlObjectBase.XmlElementType.complex)]
+        [ElementInfoSeqClsCol("InitialEventValue", "", XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<InitialEventValueType> InitialEventValueCol
         {
             get { return m_InitialEventValueCol; }
@@ -548,7 +548,7 @@ namespace Zalrevel.ScenarioFileLib
             return this as XmlObjectBase;
         }
     }
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.sequence, XmlObjectBase.XmlElementType.complex, "HandlersType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.Default, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "HandlersType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class HandlersType : XmlCommonBase
     {
         protected Zalrevel.ScenarioFile.XmlObjectCollection<HandlerExecutionElementsType>	m_HandlerCol;
@@ -586,7 +586,7 @@ namespace Zalrevel.ScenarioFileLib
                 return "http://www.zalrevel.example/Scenario";
             }
         }
-        [ElementInfoSeqClsCol("Handler", "", XmlObjectBase.XmlElementType.complex)]
+        [ElementInfoSeqClsCol("Handler", "", XmlObjectBase.XmlElementType.Element)]
         public Zalrevel.ScenarioFile.XmlObjectCollection<HandlerExecutionElementsType> HandlerCol
         {
             get { return m_HandlerCol; }
@@ -604,7 +604,7 @@ namespace Zalrevel.ScenarioFileLib
     /// A layout holds StorageId, Tag and IndexRelativeStorageId attributes, a mandatory
     /// SizeLocation and an optional Extension.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.sequence, XmlObjectBase.XmlElementType.complex, "ElementLayoutType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.Default, null, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "ElementLayoutType", "http://www.zalrevel.example/Scenario", true, false, Conversions.ConversionType.type_none, null, false)]
     public class ElementLayoutType : XmlCommonBase
     {
         protected bool				m_IsValidStorageId;
@@ -631,14 +631,14 @@ namespace Zalrevel.ScenarioFileLib
 
             // StorageId defaults to 0, the same text its attribute metadata declares as the
             // default.
-            m_StorageId = ((uint)Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Ignore));
+            m_StorageId = ((uint)Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse));
             m_IsValidStorageId = true;
             m_Tag = "";
             // Tag has no default, so it starts absent. Reading Tag before it is set throws.
             m_IsValidTag = false;
             // IndexRelativeStorageId defaults to -1, again matching the declared attribute
             // default. That is why it is an int and not a uint like StorageId.
-            m_IndexRelativeStorageId = ((int)Conversions.i4FromString("-1", WhitespaceUtils.WhitespaceRule.Ignore));
+            m_IndexRelativeStorageId = ((int)Conversions.i4FromString("-1", WhitespaceUtils.WhitespaceRule.Collapse));
             m_IsValidIndexRelativeStorageId = true;
             // SizeLocation is mandatory, so it is created up front and is never null after Init.
             m_SizeLocation = new SizeLocationType("SizeLocation");
@@ -678,7 +678,7 @@ namespace Zalrevel.ScenarioFileLib
         /// Unlike Tag and IndexRelativeStorageId, StorageId is declared with the scenario
         /// namespace, so it is written as a namespace-qualified attribute.
         /// </summary>
-        [AttributeInfoPrimitive("StorageId", "http://www.zalrevel.example/Scenario", "IsValidStorageId", Conversions.ConversionType.XUInt, null, WhitespaceUtils.WhitespaceRule.Ignore, "0", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("StorageId", "http://www.zalrevel.example/Scenario", "IsValidStorageId", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
         public uint StorageId
         {
             get { if (!m_IsValidStorageId) { throw new LtInvalidStateException("The Property StorageId is not valid. Set StorageIdValid = true"); } return m_StorageId; }
@@ -699,7 +699,7 @@ namespace Zalrevel.ScenarioFileLib
                 }
             }
         }
-        [AttributeInfoPrimitive("Tag", "", "IsValidTag", Conversions.ConversionType.UnboundedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("Tag", "", "IsValidTag", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Tag
         {
             get { if (!m_IsValidTag) { throw new LtInvalidStateException("The Property Tag is not valid. Set TagValid = true"); } return m_Tag; }
@@ -728,7 +728,7 @@ namespace Zalrevel.ScenarioFileLib
                 }
             }
         }
-        [AttributeInfoPrimitive("IndexRelativeStorageId", "", "IsValidIndexRelativeStorageId", Conversions.ConversionType.XInt, null, WhitespaceUtils.WhitespaceRule.Ignore, "-1", "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("IndexRelativeStorageId", "", "IsValidIndexRelativeStorageId", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse, "-1", "", -1, -1, "", "", "", "", -1)]
         public int IndexRelativeStorageId
         {
             get { if (!m_IsValidIndexRelativeStorageId) { throw new LtInvalidStateException("The Property IndexRelativeStorageId is not valid. Set IndexRelativeStorageIdValid = true"); } return m_IndexRelativeStorageId; }
@@ -749,7 +749,7 @@ namespace Zalrevel.ScenarioFileLib
                 }
             }
         }
-        [ElementInfoSeqClsMnd("SizeLocation", "", XmlObjectBase.XmlElementType.complex, typeof(SizeLocationType), false)]
+        [ElementInfoSeqClsMnd("SizeLocation", "", XmlObjectBase.XmlElementType.Element, typeof(SizeLocationType), false)]
         public SizeLocationType SizeLocation
         {
             get
@@ -771,7 +771,7 @@ namespace Zalrevel.ScenarioFileLib
                 NotifyPropertyChanged("SizeLocation");
             }
         }
-        [ElementInfoSeqClsOpt("Extension", "", XmlObjectBase.XmlElementType.complex, typeof(ElementLayoutExtensionType))]
+        [ElementInfoSeqClsOpt("Extension", "", XmlObjectBase.XmlElementType.Element, typeof(ElementLayoutExtensionType))]
         public ElementLayoutExtensionType Extension
         {
             get

@@ -218,7 +218,7 @@ namespace Zalrevel.ScenarioFileLib {
 				}
 			}
 		}
-		[AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_unsignedInt, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("NextExecutionElementStorageId", "", "IsValidNextExecutionElementStorageId", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public uint NextExecutionElementStorageId
 		{
 			get
@@ -333,7 +333,7 @@ namespace Zalrevel.ScenarioFileLib {
 				NotifyPropertyChanged("TrueWhen");
 			}
 		}
-		[AttributeInfoPrimitive("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.type_unsignedInt, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("MustBeTrueFor_Seconds", "", "IsValidMustBeTrueFor_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public uint MustBeTrueFor_Seconds
 		{
 			get
@@ -365,7 +365,7 @@ namespace Zalrevel.ScenarioFileLib {
 				}
 			}
 		}
-		[AttributeInfoPrimitive("Timeout_Seconds", "", "IsValidTimeout_Seconds", Conversions.ConversionType.type_unsignedInt, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Timeout_Seconds", "", "IsValidTimeout_Seconds", Conversions.ConversionType.type_ui4, null, WhitespaceUtils.WhitespaceRule.Collapse, "0", "", -1, -1, "", "", "", "", -1)]
 		public uint Timeout_Seconds
 		{
 			get
@@ -474,7 +474,7 @@ namespace Zalrevel.ScenarioFileLib {
 		/// Limit is required and has no default in the schema; a fresh object holds 0, which is
 		/// compared with the event count using TestOperator (EQUAL by default).
 		/// </summary>
-		[AttributeInfoPrimitive("Limit", "", Conversions.ConversionType.type_int, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("Limit", "", Conversions.ConversionType.type_i4, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public int Limit
 		{
 			get
