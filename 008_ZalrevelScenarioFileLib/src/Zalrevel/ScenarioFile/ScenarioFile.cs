@@ -60,7 +60,7 @@ namespace Zalrevel.ScenarioFileLib
 
             // The default is parsed from the same "false" text that the StopAllOther attribute
             // metadata declares as its default, so the in-memory and schema defaults match.
-            m_StopAllOther = ((bool)Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse));
+            m_StopAllOther = Conversions.booleanFromString("false", WhitespaceUtils.WhitespaceRule.Collapse);
             // StopAllOther starts valid because it has a default. IsValidStopAllOther can never be
             // set back to false.
             m_IsValidStopAllOther = true;
@@ -631,14 +631,14 @@ namespace Zalrevel.ScenarioFileLib
 
             // StorageId defaults to 0, the same text its attribute metadata declares as the
             // default.
-            m_StorageId = ((uint)Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse));
+            m_StorageId = Conversions.ui4FromString("0", WhitespaceUtils.WhitespaceRule.Collapse);
             m_IsValidStorageId = true;
             m_Tag = "";
             // Tag has no default, so it starts absent. Reading Tag before it is set throws.
             m_IsValidTag = false;
             // IndexRelativeStorageId defaults to -1, again matching the declared attribute
             // default. That is why it is an int and not a uint like StorageId.
-            m_IndexRelativeStorageId = ((int)Conversions.i4FromString("-1", WhitespaceUtils.WhitespaceRule.Collapse));
+            m_IndexRelativeStorageId = Conversions.i4FromString("-1", WhitespaceUtils.WhitespaceRule.Collapse);
             m_IsValidIndexRelativeStorageId = true;
             // SizeLocation is mandatory, so it is created up front and is never null after Init.
             m_SizeLocation = new SizeLocationType("SizeLocation");
