@@ -239,7 +239,7 @@ namespace NetLicenses
                 for (int i = 0; i < packageIds.Length; ++i)
                 {
                     string packageIdString = packageIds[i];
-                    uint packageId = (uint)0;
+                    uint packageId = 0;
                     try
                     {
                         // Parsed as int and then cast, so a negative text wraps to a large

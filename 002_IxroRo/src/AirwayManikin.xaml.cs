@@ -518,42 +518,42 @@ namespace IxroRo
         /// </summary>
         void LarynxMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(Larynx as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(Larynx);
         }
 
         void PharynxMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(Pharynx as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(Pharynx);
         }
 
         void TrismusMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(Trismus as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(Trismus);
         }
 
         void FBAOMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(FBAO as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(FBAO);
         }
 
         void TongueMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(Tongue as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(Tongue);
         }
 
         void PneumathoraxLeftMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(PneumathoraxLeft as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(PneumathoraxLeft);
         }
 
         void PneumathoraxRightMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(PneumathoraxRight as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(PneumathoraxRight);
         }
 
         void CervicalMouse_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            OnAirwayIssueChange(Cervical as System.Windows.Shapes.Path);
+            OnAirwayIssueChange(Cervical);
         }
 
         /// <summary>

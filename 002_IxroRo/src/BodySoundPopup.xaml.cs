@@ -158,7 +158,7 @@ namespace IxroRo
             {
                 // Matches on the untranslated key; an unknown key leaves the current selection
                 // unchanged.
-                foreach (NamedString item in this.soundScheme.Items as IEnumerable)
+                foreach (NamedString item in this.soundScheme.Items)
                 {
                     if (item.Key.Equals(value))
                     {

@@ -297,8 +297,8 @@ namespace IxroRo
                 target = (Rate - averageOKRate) * (30.0) / worstOKPosAngle;
             else if (Rate < minOKRate && Rate > minOKRate - 30.0)//below bottom, down to bottom-30
                 target = (Rate - (minOKRate - 30.0)) * (36.0) / 30.0 - 66.0;
-            else if (Rate > maxOKRate && Rate < ((double)maxOKRate + 30.0))//above top, up to top+30
-                target = (Rate - (double)maxOKRate) * (36.0) / 30.0 + 30.0;
+            else if (Rate > maxOKRate && Rate < (maxOKRate + 30.0))//above top, up to top+30
+                target = (Rate - maxOKRate) * (36.0) / 30.0 + 30.0;
             else if (Rate <= minOKRate - 30.0)//below hard limit
                 target = -66.0;
             else if (Rate >= maxOKRate + 30.0)//above hard limit
