@@ -205,15 +205,8 @@ namespace ObsaVex
                         this.records.Add( record );
                         addedCount++;
                     } else if( oldrecord.Length < record.Length ) {
-                        int index = -1;
-
-                        // This lookup finds the stored record that matched above.
-                        for( int i = 0; i < this.records.Count; i++ ) {
-                            if( object.ReferenceEquals( this.records[i], oldrecord ) ) {
-                                index = i;
-                                break;
-                            }
-                        }
+                        // Arrays compare by reference, so this finds the stored record that matched above.
+                        int index = this.records.IndexOf( oldrecord );
                         if( index >= 0 ) {
                             this.records.RemoveAt( index );
                             this.records.Insert( index, record );
