@@ -321,12 +321,15 @@ namespace IxroRo
         }
         
         /// <summary>
-        /// With activate true, this wires hover and click handlers on every complication hotspot.
+        /// With activate true, this wires hover and click handlers on every complication hotspot,
+        /// after removing those of an earlier call, so that each handler is attached once.
         /// It shows each hotspot only if the capabilities model reports that feature for the
         /// manikin. With activate false, it removes the handlers and hides every hotspot.
         /// </summary>
         private void setupMouseActivity(bool activate, ManikinNameEnum manikin)
         {
+            if ( activate )
+                setupMouseActivity(false, manikin);
             this.activateMouse = activate;
             if ( activate )
             {
