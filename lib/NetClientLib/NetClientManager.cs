@@ -129,8 +129,10 @@ namespace NetClientLib {
 				return false;
 			}
 			// A server that has gone away may leave the call unanswered, so the answer is waited
-			// for only a short time; without it the link counts as lost.
-			Task ping = Task.Run(() => current.ping());
+			// for only a short time; without it the link counts as lost. The call gets a thread of
+			// its own: under Mono the channels' receive loops hold pool threads, and a ping queued
+			// behind them could wait out that time.
+			Task ping = Task.Factory.StartNew(() => current.ping(), TaskCreationOptions.LongRunning);
 			try {
 				if (ping.Wait(PingTimeout)) {
 					return true;
