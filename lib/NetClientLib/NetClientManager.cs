@@ -54,13 +54,26 @@ namespace NetClientLib {
 			DuplexChannelFactory<INetRpcService> newFactory = null;
 			INetRpcService channel;
 			try {
-				newFactory = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), address);
-				newFactory.Endpoint.Behaviors.Add(new ClientIdStamp(clientId));
-				channel = newFactory.CreateChannel();
-				((ICommunicationObject)channel).Open();
+				// Mono's net.tcp client waits for the server's handshake for ever, and Mono's listener
+				// (the stand-in server's) now and then drops a connection it has taken while another
+				// session closes: the open is waited for a short time, then made once more.
+				for (int attempt = 1; ; attempt++) {
+					newFactory = new DuplexChannelFactory<INetRpcService>(new InstanceContext(this), NetRpcBinding.create(), address);
+					newFactory.Endpoint.Behaviors.Add(new ClientIdStamp(clientId));
+					channel = newFactory.CreateChannel();
+					ICommunicationObject opening = (ICommunicationObject)channel;
+					if (Task.Factory.StartNew(() => opening.Open(), TaskCreationOptions.LongRunning).Wait(PingTimeout)) {
+						break;
+					}
+					newFactory.Abort();
+					if (attempt == 2) {
+						throw new TimeoutException("The simulation server did not answer the connection");
+					}
+				}
 				channel.ping();
 			}
 			catch (Exception e) {
+				e = e is AggregateException ? e.InnerException : e;
 				ClientWarningManager.get().reportException(e, "Cannot connect to the simulation server at " + address);
 				if (newFactory != null) {
 					newFactory.Abort();
