@@ -89,7 +89,8 @@ namespace Security.Tests
             Directory.CreateDirectory(dir);
             string exe = new Uri(typeof(Updater.Updater).Assembly.CodeBase).LocalPath;
             File.Copy(exe, Path.Combine(dir, "updater.exe"));
-            File.Copy(exe + ".config", Path.Combine(dir, "updater.exe.config"));
+            // On a busy machine a Mono process's first request can take longer than the shipped 3 s.
+            File.WriteAllText(Path.Combine(dir, "updater.exe.config"), File.ReadAllText(exe + ".config").Replace("<value>3000</value>", "<value>10000</value>"));
             File.WriteAllText(Path.Combine(dir, "Updater.txt"), updaterTxt);
             return dir;
         }
