@@ -272,7 +272,8 @@ namespace Security.Tests
                 Wait(() => events.Records.Count == 3, "event added");
                 // A longer record replaces the stored record it matches, not another with the same field 0.
                 other.server.setParameter("UT", "eventArchiveChanges", "2" + f + "d" + f + "p" + f + "q" + f + "z" + r + "2" + f + "D" + f + "p" + f + "q" + f + "z" + f + "w");
-                Wait(() => events.Records.Count == 4, "event added and replaced");
+                // OnChanged is raised after the records are updated: wait for the handler too.
+                Wait(() => { lock (heard) return heard.Count == 6; }, "event added and replaced");
                 Assert.Equal("B", events.Records[1][1]);
                 Assert.Equal(new[] { "2", "D", "p", "q", "z", "w" }, events.Records[3]);
             }
