@@ -393,7 +393,10 @@ namespace Security.Tests
             mainBoard.Start();
             serviceBoard.Start();
             int routerMain = FreePort();
+            // A port just freed may be handed out again: the two routers need two ports.
             int routerService = FreePort();
+            while (routerService == routerMain)
+                routerService = FreePort();
             NameValueCollection settings = new NameValueCollection
             {
                 { "BaseboardAddress", "127.0.0.1" },
